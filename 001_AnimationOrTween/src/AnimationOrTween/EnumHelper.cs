@@ -1,0 +1,247 @@
+/// <summary>
+/// Message codes exchanged with the game server. S_ codes are sent by the client and R_ codes are
+/// received. A reply usually sits one above its request, as with S_CONNECTREQUEST 1002 and
+/// R_CONNECTREQUEST 1003. The values are the wire protocol, so renumbering a member changes what
+/// the server sees.
+/// </summary>
+public enum PK
+{
+	R_ONEUSERDISCONNECT = 3002,
+	R_ONEUSERMESSAGESEND = 3004,
+	R_PUSHMESSAGESEND = 3006,
+	R_ALLDLGUSERMESSAGESEND = 3008,
+	R_CONNECTED = 1001,
+	R_CONNECTREQUEST = 1003,
+	/// <summary>
+	/// Unnumbered members take the previous value plus one, so this is 1004. Inserting a member
+	/// above it would shift it.
+	/// </summary>
+	R_CONNECTREQUESTERROR,
+	R_LOBBYUSERLIST = 1007,
+	R_LOBBYROOMLIST,
+	R_ONEUSERINSERT = 1009,
+	R_ONEUSERDELETE,
+	R_CHATMESSAGE = 1012,
+	R_GAMEROOMCREATE = 1014,
+	/// <summary>
+	/// Implicitly 1015, one above R_GAMEROOMCREATE.
+	/// </summary>
+	R_GAMEROOMCREATEERROR,
+	R_GAMEROOMONEINSERT = 1016,
+	R_GAMEROOMONEDELETE,
+	R_LOBBYUSERINFOMOD = 1019,
+	/// <summary>
+	/// R_GAMEROOMINVITE and R_LOBBYROOMMOD are implicitly 1020 and 1021, following
+	/// R_LOBBYUSERINFOMOD.
+	/// </summary>
+	R_GAMEROOMINVITE,
+	R_LOBBYROOMMOD,
+	R_LOBBYUSERINFOREQUEST = 1023,
+	R_LOBBYUSERINFOREQUESTERROR,
+	R_INVITESETUP = 1026,
+	R_JACKPOTREFRESH = 1028,
+	R_LOBBYJJOKJIMESSAGE = 1030,
+	R_LOBBYJJOKJIMESSAGEERROR,
+	R_LOBBYONECHATMSG = 1033,
+	R_LOBBYEMOTICONSEND = 1035,
+	R_LOBBYAVATARPOSITION = 1037,
+	R_LOBBYCHANNELLISTINFO = 1039,
+	R_CHECKINCHANNEL = 1041,
+	R_SUPERHOSTINFO = 1043,
+	R_SUPERHOSTUSEERROR,
+	R_GAMEATTACKREQUEST = 1046,
+	R_GAMEATTACKREJECT = 1048,
+	R_GAMEATTACKERROR = 1050,
+	/// <summary>
+	/// This run continues from 1050, giving 1051, 1052 and 1053.
+	/// </summary>
+	R_FREEMONEYSETCOMPLETE,
+	R_FREEMONEYSETNOTCOMPLETE,
+	R_FREEMONEYSETERROR,
+	R_ITEMLIST = 1055,
+	R_ITEMUSE = 1057,
+	R_ITEMUSEERROR,
+	R_AWAYUSER = 1060,
+	R_RETURNUSEDTIME,
+	R_REQCLOSECLIENT,
+	R_WEBSESSION = 1065,
+	R_ANTE = 1067,
+	R_PING,
+	R_GOLD_INFO = 1070,
+	R_VERSION = 1072,
+	R_AVTINFO = 1076,
+	R_SETNICK_ERR = 1080,
+	R_SETNICK_OK,
+	R_ADDROOMLIST = 1082,
+	R_REQ_SENDLIKE = 1085,
+	R_REQ_SENDMESSAGE = 1087,
+	R_INTOSESSIONROOMOK = 1502,
+	/// <summary>
+	/// Implicitly 1503. The explicit 1504 on the next member keeps the sequence in step.
+	/// </summary>
+	R_GAMEUSERLIST,
+	R_INTOSESSIONROOMERROR = 1504,
+	R_OTHERPLAYERJOINED,
+	R_OTHERPLAYERLEFT,
+	R_OUTTOSESSIONROOMERROR = 1508,
+	R_SESSIONINVITEREQUEST = 1510,
+	R_SESSIONINVITE = 1512,
+	R_SESSIONINVITEERROR,
+	R_SESSIONGAMEDATA = 1515,
+	R_SESSIONALLMESSAGE,
+	R_PLAYERINFOMOD,
+	R_CURRENTJACKPOTPOINT,
+	R_GAMESTART = 1520,
+	R_GAMESTARTERROR = 1521,
+	R_MAKENORMALGAMEROOM,
+	R_VIEWPEOPLECHANGE = 1524,
+	R_SESSIONCHATMSG = 1526,
+	R_GAMESINC = 1528,
+	R_GAMECHANGESINC = 1529,
+	R_GAMECHANGESINCALL = 1531,
+	R_AUTOJOKBO = 1533,
+	R_SETJOKBO = 1535,
+	R_MODIFYCARD = 1537,
+	R_MODIFYERROR = 1538,
+	R_RESULTINFO = 1540,
+	R_RESULTSUM,
+	/// <summary>
+	/// The run from R_RESULTINFO counts 1540 through 1546, ending at R_EVENT.
+	/// </summary>
+	R_CURRENTSUN,
+	R_EXITBOOTKING,
+	R_GAMESTATEDATA,
+	R_EXIT,
+	R_EVENT,
+	R_KICKOUT = 1548,
+	R_CHANGENORMALROOM,
+	R_EMOTICONSEND = 1552,
+	/// <summary>
+	/// Implicitly 1553, one above R_EMOTICONSEND.
+	/// </summary>
+	R_CARDINFO,
+	S_ONEUSERDISCONNECT = 3001,
+	S_ONEUSERMESSAGESEND = 3003,
+	S_PUSHMESSAGESEND = 3005,
+	S_ALLDLGUSERMESSAGESEND = 3007,
+	S_USERSERVICESTOP = 3009,
+	S_DELETEROOM = 3010,
+	S_CONNECTREQUEST = 1002,
+	S_DISCONNECTED = 1005,
+	S_PING = 1006,
+	S_CHATMESSAGE = 1011,
+	S_GAMEROOMCREATE = 1013,
+	S_BADIDSINGO = 1018,
+	S_LOBBYUSERINFOREQUEST = 1022,
+	S_INVITESETUP = 1025,
+	S_JACKPOT_OPEN = 1027,
+	S_LOBBYJJOKJIMESSAGE = 1029,
+	S_LOBBYONECHATMSG = 1032,
+	S_LOBBYEMOTICONSEND = 1034,
+	S_LOBBYAVATARPOSITION = 1036,
+	S_LOBBYCHANNELLISTINFO = 1038,
+	S_CHECKINCHANNEL = 1040,
+	S_SUPERHOSTISUSEDREQUEST = 1042,
+	S_GAMEATTACKREQUEST = 1045,
+	S_GAMEATTACKREJECT = 1047,
+	S_GAMEATTACKOK = 1049,
+	S_ITEMLISTREQUEST = 1054,
+	S_ITEMUSE = 1056,
+	S_AWAYUSER = 1059,
+	S_ADMINCHANGE = 1063,
+	S_WEBSESSION = 1064,
+	S_USERINFOREFRESH = 1066,
+	S_GOLD_INFO = 1069,
+	S_REQ_VERSION = 1071,
+	S_REQ_FREEEMONEY = 1073,
+	S_REQ_LISTINFO = 1074,
+	S_REQ_AVTINFO = 1075,
+	S_REQ_MYAVTINFO = 1077,
+	S_PING_DEALY = 1078,
+	S_SET_NICKNAME = 1079,
+	S_REQ_SAVE_TRANSACID = 1083,
+	S_REQ_SENDLIKE = 1084,
+	S_REQ_SENDMESSAGE = 1086,
+	S_INTOSESSIONROOM = 1501,
+	S_OUTTOSESSIONROOM = 1507,
+	S_SESSIONINVITEREQUEST = 1509,
+	S_SESSIONINVITE = 1511,
+	S_SESSIONGAMEDATA = 1514,
+	S_GAMESTART = 1519,
+	S_VIEWPEOPLECHANGE = 1523,
+	S_SESSIONCHATMSG = 1525,
+	S_GAMESINC = 1527,
+	S_GAMECHANGESINC = 1530,
+	S_AUTOJOKBO = 1532,
+	S_SETJOKBO = 1534,
+	S_MODIFYCARD = 1536,
+	S_RESULTINFO = 1539,
+	S_KICKOUT = 1547,
+	S_CARDINFO = 1550,
+	S_EMOTICONSEND = 1551,
+	/// <summary>
+	/// Has the same value as R_EMOTICONSEND, so Enum.ToString on 1552 can yield either name.
+	/// </summary>
+	PACKET_MAX = 1552
+}
+public enum ProcessingType
+{
+	None,
+	OnlyResolutionRevision,
+	OnlyNguiKindsProcessing,
+	All
+}
+public delegate void ProtocolEventCall();
+public enum QA_ACK
+{
+	YES,
+	NO,
+	OK,
+	END
+}
+namespace AnimationOrTween
+{
+	/// <summary>
+	/// Uses the same -1, 0 and 1 signs as Direction, so each value lines up with a play direction.
+	/// </summary>
+	public enum DisableCondition
+	{
+		/// <summary>
+		/// -1 pairs with Direction.Reverse.
+		/// </summary>
+		DisableAfterReverse = -1,
+		DoNotDisable = 0,
+		DisableAfterForward = 1
+	}
+	public enum Direction
+	{
+		Reverse = -1,
+		Toggle = 0,
+		Forward = 1
+	}
+	public enum EnableCondition
+	{
+		DoNothing = 0,
+		EnableThenPlay = 1
+	}
+	/// <summary>
+	/// Tween trigger events. The True and False variants fire on only one state of the event.
+	/// </summary>
+	public enum Trigger
+	{
+		OnClick,
+		OnHover,
+		OnPress,
+		OnHoverTrue,
+		OnHoverFalse,
+		OnPressTrue,
+		OnPressFalse,
+		OnActivate,
+		OnActivateTrue,
+		OnActivateFalse,
+		OnDoubleClick,
+		OnSelect,
+		OnSelectTrue,
+		OnSelectFalse
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ITEM_CHANNEL : MonoBehaviour {
+
+	public	int		_nChannelIndex = -1;
+
+}

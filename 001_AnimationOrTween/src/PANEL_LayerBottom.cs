@@ -1,0 +1,149 @@
+using UnityEngine;
+
+public class PANEL_LayerBottom : MonoBehaviour
+{
+    public static PANEL_LayerBottom Instance = null;
+
+    public UILabel ulBtnNotice;
+    public UILabel ulBtnGames;
+    public UILabel ulBtnMyInfo;
+    public UILabel ulBtnFriends;
+    public UILabel ulBtnOption;
+
+    public UISprite usFriendMessageCount;
+    public UILabel ulFriendMessageCount;
+
+    public UISprite usNoticeNew;
+    public UISprite usGamesNew;
+
+    /// <summary>
+    /// Static so badge state survives scene loads; Start reapplies it to the new bar's sprites.
+    /// </summary>
+    private static int iNewMessageCount;
+    private static bool bNewNotice;
+    private static bool bNewGames;
+
+
+    /// <summary>
+    /// Bit flags passed to MyInfoInterface.NextScene to choose the target scene; main home sits
+    /// apart at bit 16.
+    /// </summary>
+    const uint ActiveMainHomeScene = (uint)(1 << 16);
+    const uint ActiveMyInfoScene = (uint)(1 << 0);
+    const uint ActiveFriendsScene = (uint)(1 << 1);
+    const uint ActiveShopScene = (uint)(1 << 2);
+    const uint ActiveNewsScene = (uint)(1 << 3);
+    const uint ActiveOptionScene = (uint)(1 << 4);
+    const uint ActiveOtherGamesScene = (uint)(1 << 5);
+    const uint ActiveLoginScene = (uint)(1 << 6);
+
+    void Awake() { Instance = this; }
+
+    /// <summary>
+    /// Labels and badges come from static state, so a freshly loaded bar shows the last known
+    /// counts.
+    /// </summary>
+    void Start() {
+        SetUIText();
+        SetMessageCountOfFriends(iNewMessageCount);
+        SetNoticeNewMark(bNewNotice);
+        SetOtherGamesNewMark(bNewGames);
+    }
+
+    public void SetUIText()
+    {
+        ulBtnNotice.text = LTEXTUI.get(LTEXTUIIDX.MAINHOME_BTN_NOTICE);
+        ulBtnGames.text = LTEXTUI.get(LTEXTUIIDX.MAINHOME_BTN_OTHER);
+        ulBtnMyInfo.text = LTEXTUI.get(LTEXTUIIDX.MAINHOME_BTN_MYINFO);
+        ulBtnFriends.text = LTEXTUI.get(LTEXTUIIDX.MAINHOME_BTN_FRIENDS);
+        ulBtnOption.text = LTEXTUI.get(LTEXTUIIDX.MAINHOME_BTN_OPTION);
+    }
+
+    /// <summary>
+    /// Each button ignores clicks on its own scene, drops the connection, then leaves through
+    /// MyInfo's NextScene when in SCMyInfo, otherwise loads directly.
+    /// </summary>
+    void OnNotice() {
+        if (Application.loadedLevelName.Equals("SCNews")) return;
+
+        gPTBuffer.ResetConnection();
+
+        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene(ActiveNewsScene);
+        else gPTBuffer.SceneNews();
+    }
+
+    void OnGames() {
+        if (Application.loadedLevelName.Equals("SCOtherGames")) return;
+
+        gPTBuffer.ResetConnection();
+
+        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene((uint)ActiveOtherGamesScene);
+        else gPTBuffer.SceneOtherGames();
+    }
+
+    /// <summary>
+    /// Opening the profile goes through the current scene's socket process to request my-page data;
+    /// only scenes not listed load MyInfo directly.
+    /// </summary>
+    void OnMyInfo() {
+        if (Application.loadedLevelName.Equals("SCMyInfo")) return;
+
+        gPTBuffer.ResetConnection();
+
+        if (Application.loadedLevelName.Equals("SCMainHome")) MainHomeSocketProcess.Instance.PP_MyPageReq();
+        else if (Application.loadedLevelName.Equals("SCFriends")) FriendsSocketProcess.Instance.PP_MyPageReq();
+        else if (Application.loadedLevelName.Equals("SCNews")) NewsSocketProcess.Instance.PP_MyPageReq();
+        else if (Application.loadedLevelName.Equals("SCOption")) OptionSocketProcess.Instance.PP_MyPageReq();
+        else if (Application.loadedLevelName.Equals("SCOtherGames")) OtherGamesSocketProcess.Instance.PP_MyPageReq();
+        else if (Application.loadedLevelName.Equals("SCStore")) StoreSocketProcess.Instance.PP_MyPageReq();
+        else gPTBuffer.SceneMyInfo();
+    }
+
+    void OnFriends() {
+        if (Application.loadedLevelName.Equals("SCFriends")) return;
+
+        gPTBuffer.ResetConnection();
+
+        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene((uint)ActiveFriendsScene);
+        else gPTBuffer.SceneFriends();
+    }
+
+    void OnOption() {
+        if (Application.loadedLevelName.Equals("SCOption")) return;
+
+        gPTBuffer.ResetConnection();
+
+        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene((uint)ActiveOptionScene);
+        else gPTBuffer.SceneOption();
+    }
+
+    /// <summary>
+    /// Zero or negative hides both badge parts; the count is stored even when hidden.
+    /// </summary>
+    public void SetMessageCountOfFriends(int n)
+    {
+        iNewMessageCount = n;
+
+        if (n > 0) {
+            usFriendMessageCount.enabled = true;
+            ulFriendMessageCount.enabled = true;
+            ulFriendMessageCount.text = iNewMessageCount.ToString();
+        }
+        else {
+            usFriendMessageCount.enabled = false;
+            ulFriendMessageCount.enabled = false;
+        }
+    }
+
+    public void SetNoticeNewMark(bool onOff)
+    {
+        bNewNotice = onOff;
+        usNoticeNew.enabled = bNewNotice;
+    }
+
+    public void SetOtherGamesNewMark(bool onOff)
+    {
+        bNewGames = onOff;
+        usGamesNew.enabled = bNewGames;
+    }
+}
