@@ -2,14 +2,6 @@ using UnityEngine;
 using System;
 using System.Security.Cryptography;
 
-public enum LOADING_TYPE
-{
-	BLOCK_INPUT,
-	CONNECTING,
-	LOADING,
-	ONLY_CIRCLE,
-}
-
 /// <summary>
 /// Full-screen overlay with an 8-frame spinner and a timeout that resets the connection when it
 /// expires.
