@@ -122,7 +122,7 @@ public class S_INFO_ITEMBUYREQ_R
 		
 		// A new ByteBuffer is built on each call, so send() can be called again after changing
 		// fields; the buffer's array and _nAddPos are passed along with the packet index.
-		GameSocket.WritePacket ((int)ePACKETIDX.S_INFO_ITEMBUYREQ_R, buffer.array (), buffer._nAddPos);
+		GameSocket.WritePacket ((int)IK.S_INFO_ITEMBUYREQ_R, buffer.array (), buffer._nAddPos);
 	}
 	
 	~S_INFO_ITEMBUYREQ_R()
@@ -221,7 +221,7 @@ public class S_INFO_GAMESTART_R
 		// is the unset default.
 		PKMAKER.make_Byte(buffer, nDEVICETYPE);
 		
-		GameSocket.WritePacket ((int)ePACKETIDX.S_INFO_GAMESTART_R, buffer.array (), buffer._nAddPos);
+		GameSocket.WritePacket ((int)IK.S_INFO_GAMESTART_R, buffer.array (), buffer._nAddPos);
 	}
 	
 	~S_INFO_GAMESTART_R()
@@ -459,7 +459,7 @@ public class S_INFO_GAMERESULT_R
 		
 		// Sent under the S_INFO_GAMERESULT_R index; the variant with a trailing month string uses
 		// S_INFO_GAMERESULT2_R.
-		GameSocket.WritePacket ((int)ePACKETIDX.S_INFO_GAMERESULT_R, buffer.array (), buffer._nAddPos);
+		GameSocket.WritePacket ((int)IK.S_INFO_GAMERESULT_R, buffer.array (), buffer._nAddPos);
 	}
 	
 	~S_INFO_GAMERESULT_R()
@@ -610,7 +610,7 @@ public class S_INFO_USERINFOREQ_R
 		PKMAKER.make_String(buffer, szREQID);
 		PKMAKER.make_String(buffer, szGAMECODE);
 		
-		GameSocket.WritePacket ((int)ePACKETIDX.S_INFO_USERINFOREQ_R, buffer.array (), buffer._nAddPos);
+		GameSocket.WritePacket ((int)IK.S_INFO_USERINFOREQ_R, buffer.array (), buffer._nAddPos);
 	}
 	
 	~S_INFO_USERINFOREQ_R()
@@ -678,7 +678,7 @@ public class S_INFO_MYPAGEREQ_R
 		PKMAKER.make_Byte(buffer, nLANG);
 		PKMAKER.make_String(buffer, szGAMECODE);
 		
-		GameSocket.WritePacket ((int)ePACKETIDX.S_INFO_MYPAGEREQ_R, buffer.array (), buffer._nAddPos);
+		GameSocket.WritePacket ((int)IK.S_INFO_MYPAGEREQ_R, buffer.array (), buffer._nAddPos);
 	}
 	
 	~S_INFO_MYPAGEREQ_R()
@@ -795,7 +795,7 @@ public class S_INFO_GAMERESULT2_R
 		// The month string is the only added field and comes last, after the kill bonus count.
 		PKMAKER.make_String(buffer, szMONTH);
 		
-		GameSocket.WritePacket ((int)ePACKETIDX.S_INFO_GAMERESULT2_R, buffer.array (), buffer._nAddPos);
+		GameSocket.WritePacket ((int)IK.S_INFO_GAMERESULT2_R, buffer.array (), buffer._nAddPos);
 	}
 	
 	~S_INFO_GAMERESULT2_R()

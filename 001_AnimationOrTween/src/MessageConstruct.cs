@@ -423,6 +423,8 @@ public class stPHOTO_INFO
     /// Reads the connection byte, the photo string and then the version through get_Long, consuming
     /// the buffer in that order.
     /// </summary>
+    public void set(ref ByteBuffer[] bBuffer) { set(bBuffer); }
+    public void get(ref ByteBuffer bBuffer) { get(bBuffer); }
     public void set(ByteBuffer[] bBuffer)
     {
         nCONN       = PKMAKER.get_Byte(bBuffer);

@@ -94,4 +94,14 @@ public class PKMAKER
     {
         return (int)bBuffer[0].getInt();
     }
+
+    // The same reads for the callers that hand the buffer array by ref.
+    public static string get_String(ref ByteBuffer[] bBuffer) { return get_String(bBuffer); }
+    public static byte[] get_ByteArray(ref ByteBuffer[] bBuffer) { return get_ByteArray(bBuffer); }
+    public static int get_Byte(ref ByteBuffer[] bBuffer) { return get_Byte(bBuffer); }
+    public static int get_Long(ref ByteBuffer[] bBuffer) { return get_Long(bBuffer); }
+    public static void make_String(ref ByteBuffer bBuffer, string szText) { make_String(bBuffer, szText); }
+    public static void make_Byte(ref ByteBuffer bBuffer, int nByte) { make_Byte(bBuffer, nByte); }
+    public static void make_ByteArray(ref ByteBuffer bBuffer, byte[] szText) { make_ByteArray(bBuffer, szText); }
+    public static void make_Long(ref ByteBuffer bBuffer, int nLong) { make_Long(bBuffer, nLong); }
 }

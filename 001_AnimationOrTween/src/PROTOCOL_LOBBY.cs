@@ -121,7 +121,7 @@ public class R_GAMEROOMCREATE
 	public R_GAMEROOMCREATE(ByteBuffer[] bBuffer)
     {
 		stROOM = new stGAMEROOMINFO();
-		stROOM.set(bBuffer);
+		stROOM.set(ref bBuffer);
 	}
 
 	~R_GAMEROOMCREATE() 
@@ -168,7 +168,7 @@ public class R_GAMEROOMONEINSERT
 	public R_GAMEROOMONEINSERT(ByteBuffer[] bBuffer)
     {
 		stROOM = new stGAMEROOMINFO();
-		stROOM.set(bBuffer);
+		stROOM.set(ref bBuffer);
 	}
 
 	~R_GAMEROOMONEINSERT() 
@@ -265,7 +265,7 @@ public class R_LOBBYUSERINFOMOD
 	public R_LOBBYUSERINFOMOD(ByteBuffer[] bBuffer)
     {
 		stUSER = new stLOBBYUSERINFO();
-		stUSER.set(bBuffer);
+		stUSER.set(ref bBuffer);
 	}
 
 	~R_LOBBYUSERINFOMOD() 
@@ -319,7 +319,7 @@ public class R_GAMEROOMINVITE
 		// The nested records must be read at exactly this point, between nSEX and nGAME, because
 		// each one advances the same stream.
 		stLV = new stLEVEL();
-		stLV.set(bBuffer);
+		stLV.set(ref bBuffer);
 		stPHOTO = new stPHOTO_INFO();
 		stPHOTO.set(bBuffer);
 		nGAME = PKMAKER.get_Long(bBuffer);
@@ -390,7 +390,7 @@ public class R_LOBBYROOMMOD
 	public R_LOBBYROOMMOD(ByteBuffer[] bBuffer)
     {
 		stROOM = new stGAMEROOMINFO();
-		stROOM.set(bBuffer);
+		stROOM.set(ref bBuffer);
 	}
 
 	~R_LOBBYROOMMOD() 
@@ -465,7 +465,7 @@ public class R_LOBBYUSERINFOREQUEST
 		szAGE = PKMAKER.get_String(bBuffer);
 		nSEX = PKMAKER.get_Byte(bBuffer);
 		stLV = new stLEVEL();
-		stLV.set(bBuffer);
+		stLV.set(ref bBuffer);
 		stPHOTO = new stPHOTO_INFO();
 		stPHOTO.set(bBuffer);
 		nHMONEY = PKMAKER.get_Long(bBuffer);
@@ -1012,7 +1012,7 @@ public class R_LOBBYCHANNELLISTINFO
 			// A new record is created for each entry, so every list element is a separate object
 			// filled by set.
 			stCHANNELNAMELIST chnamelist = new stCHANNELNAMELIST();
-			chnamelist.set(bBuffer);
+			chnamelist.set(ref bBuffer);
 			lCHNAMELIST.Add(chnamelist);
 		}
 
@@ -1024,7 +1024,7 @@ public class R_LOBBYCHANNELLISTINFO
 		for (int ii = 0; ii < i; ii++) 
 		{
 			stCHANNELLISTINFO chlist = new stCHANNELLISTINFO();
-			chlist.set(bBuffer);
+			chlist.set(ref bBuffer);
 			lCHANNELLIST.Add(chlist);
 		}
 	}

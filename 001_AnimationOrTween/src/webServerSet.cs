@@ -138,7 +138,7 @@ public class webServerSet : MonoBehaviour {
 			int nCode = 100;
 			if (token.Length != 0)
 			{
-				nCode = token[0].GetHashCode();			// 처음 바디는 숫자값임. 점검중, 정상중 0 , 1  그 이외 응답이 아님
+				nCode = token[0].Length == 1 ? token[0][0] : 100;	// string hash codes are not the character code on every runtime			// 처음 바디는 숫자값임. 점검중, 정상중 0 , 1  그 이외 응답이 아님
 			}
 			
 			

@@ -28,6 +28,8 @@ public class UILabel : UIWidget
 		}
 	}
 
+	void OnBecameVisible() { if (enabled && mText.Length > 0) System.Console.WriteLine("[" + gameObject.name + "] " + mText); }
+
 	/// <summary>Size in characters by lines, as the layout code multiplies it by the scale.</summary>
 	public Vector3 relativeSize
 	{

@@ -17,8 +17,34 @@ namespace UnityEngine
 		{
 			if (!(c is MonoBehaviour m)) return;
 			behaviours.Add(m);
+			FillScene(m);
 			Call(m, "Awake", null);
 			if (m.gameObject.activeInHierarchy) Call(m, "OnEnable", null);
+		}
+
+		/// <summary>Length of a widget array that the scene would have filled.</summary>
+		public const int SceneArrayLength = 10;
+
+		/// <summary>Does what the scene file does for a component: its public widget and object
+		/// fields that nothing set are given child objects named after the field.</summary>
+		static void FillScene(MonoBehaviour m)
+		{
+			foreach (FieldInfo f in m.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				if (f.GetValue(m) != null) continue;
+				Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
+				if (t != typeof(GameObject) && !typeof(IScenePart).IsAssignableFrom(t)) continue;
+				if (!f.FieldType.IsArray) { f.SetValue(m, ScenePart(m, f.Name, t)); continue; }
+				Array a = Array.CreateInstance(t, SceneArrayLength);
+				for (int i = 0; i < a.Length; i++) a.SetValue(ScenePart(m, f.Name + i, t), i);
+				f.SetValue(m, a);
+			}
+		}
+
+		static object ScenePart(MonoBehaviour m, string name, Type t)
+		{
+			Transform child = m.transform.Find(name);
+			return t == typeof(GameObject) ? (object)child.gameObject : child.gameObject.AddComponent(t);
 		}
 
 		internal static void Remove(Component c) { behaviours.Remove(c as MonoBehaviour); }

@@ -118,7 +118,10 @@ namespace UnityEngine
 			mActive = state;
 			foreach (Component c in GetComponentsInChildren<Component>(true))
 				if (c is MonoBehaviour m && c.gameObject.activeInHierarchy == state)
+				{
 					Host.Call(m, state ? "OnEnable" : "OnDisable", null);
+					if (state) Host.Call(m, "OnBecameVisible", null);
+				}
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -261,11 +264,14 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static string loadedLevelName = "Title";
+		public static string loadedLevelName = "SCLogin";
 		public static RuntimePlatform platform = RuntimePlatform.Android;
 		public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static bool quitting;
 		public static void Quit() { quitting = true; Debug.Log("Application.Quit"); }
+		/// <summary>Builds a scene by name; the host program sets it.</summary>
+		public static Action<string> sceneLoader;
+		public static void LoadLevel(string name) { loadedLevelName = name; Console.WriteLine("[scene] " + name); sceneLoader?.Invoke(name); }
 		public static void OpenURL(string url) { Console.WriteLine("[open url] " + url); }
 		public static void ExternalCall(string function, params object[] args) { Debug.Log("ExternalCall " + function); }
 		public static void ExternalEval(string script) { Debug.Log("ExternalEval " + script); }
@@ -295,6 +301,36 @@ namespace UnityEngine
 		static readonly System.Random rnd = new System.Random();
 		public static int Range(int min, int max) { return max <= min ? min : rnd.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)rnd.NextDouble() * (max - min); }
+	}
+
+	/// <summary>Settings kept between runs, in the file named by GAME_PREFS (default prefs.txt), one "key=value" a line.</summary>
+	public static class PlayerPrefs
+	{
+		static readonly string file = Environment.GetEnvironmentVariable("GAME_PREFS") ?? "prefs.txt";
+		static Dictionary<string, string> values;
+
+		static Dictionary<string, string> Values()
+		{
+			if (values != null) return values;
+			values = new Dictionary<string, string>();
+			if (System.IO.File.Exists(file))
+				foreach (string line in System.IO.File.ReadAllLines(file))
+				{
+					int i = line.IndexOf('=');
+					if (i > 0) values[line.Substring(0, i)] = line.Substring(i + 1);
+				}
+			return values;
+		}
+
+		public static int GetInt(string key, int defaultValue) { string v; int n; return Values().TryGetValue(key, out v) && int.TryParse(v, out n) ? n : defaultValue; }
+		public static string GetString(string key, string defaultValue) { string v; return Values().TryGetValue(key, out v) ? v : defaultValue; }
+		public static void SetString(string key, string value) { Values()[key] = value.Replace("\n", " "); }
+		public static void Save()
+		{
+			var lines = new List<string>();
+			foreach (var kv in Values()) lines.Add(kv.Key + "=" + kv.Value);
+			System.IO.File.WriteAllLines(file, lines);
+		}
 	}
 
 	public class TextAsset : Object

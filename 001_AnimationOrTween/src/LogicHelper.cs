@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Small helpers the panels share for positions, scales and item strings.
+/// </summary>
+public class LogicHelper
+{
+	public static float[] ConvertToFloatArray(Vector3 v)
+	{
+		return new float[] { v.x, v.y, v.z };
+	}
+
+	/// <summary>The text between body tags of a web reply, without line breaks; empty when there is none.</summary>
+	public static string GetWebBody(string result)
+	{
+		string[] token = result.Replace("\r", string.Empty).Replace("\n", string.Empty).Split(new string[] { "<body>", "</body>", "<BODY>", "</BODY>" }, System.StringSplitOptions.None);
+		return token.Length > 2 ? token[1].Trim() : string.Empty;
+	}
+}

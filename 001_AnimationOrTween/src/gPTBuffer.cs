@@ -1,0 +1,110 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Values shared by every scene: who is logged in, the connection, the language and the game's
+/// codes and texts, with the helpers the panels call on them.
+/// </summary>
+public class gPTBuffer
+{
+	public static int GAMECODE = 1;
+	public static string thisVer = "1.0";
+	public static string NATIONAL_CODE = "VN";
+	public static string countryCode = string.Empty;
+	public static string ConnectionTarget = "0";
+	public static string FacebookAppId = string.Empty;
+	public static string GameSceneName = "SCGame";
+	public static float connectionTimeout = 30.0f;
+	public static int MAX_USER = 4;
+
+	public static LANGUAGE curLanguage = LANGUAGE.ENGLISH;
+	public static stMYINFO stMyInfo;
+	public static R_INFO_CONNECTREQ INFO_CONNECT = null;
+	public static string szLoginID = string.Empty;
+	public static string szLoginPW = string.Empty;
+	public static long myCashMoney;
+	public static bool bGetOncashFailed;
+	public static bool bSmsChargeOpen;
+
+	public static string SMSmsg = string.Empty;
+	public static string EMAILmsg = string.Empty;
+	public static string FACEBOOKmsg = string.Empty;
+	public static string SMS_for_Signup = string.Empty;
+
+	public static void Initialize()
+	{
+		stMyInfo = new stMYINFO();
+		INFO_CONNECT = null;
+		szLoginID = szLoginPW = string.Empty;
+		myCashMoney = 0;
+		curLanguage = LANGUAGE.ENGLISH;
+		SMSmsg = EMAILmsg = FACEBOOKmsg = SMS_for_Signup = string.Empty;
+	}
+
+	/// <summary>The game code as the web server knows it, two digits.</summary>
+	public static string GetGameCode()
+	{
+		return GAMECODE.ToString("00");
+	}
+
+	public static bool isPlatformAndroid()	{ return Application.platform == RuntimePlatform.Android; }
+	public static bool isPlatformIOS()		{ return Application.platform == RuntimePlatform.IPhonePlayer; }
+	public static bool isPlatformMobile()	{ return isPlatformAndroid() || isPlatformIOS(); }
+	public static bool isPlatformWeb()		{ return Application.platform == RuntimePlatform.WindowsWebPlayer; }
+	public static bool isPlatformFBWeb()	{ return false; }
+
+	/// <summary>Drops the game-server link and what came over it.</summary>
+	public static void ResetConnection()
+	{
+		GameSocket.End();
+		INFO_CONNECT = null;
+	}
+
+	public static void GameExit()
+	{
+		GameSocket.End();
+		Application.Quit();
+	}
+
+	public static void SceneLogin()
+	{
+		ResetConnection();
+		Application.LoadLevel("SCLogin");
+	}
+
+	/// <summary>High and low halves of a 64-bit value, as the packets carry them.</summary>
+	public static long __INT64(int nHi, int nLo)
+	{
+		return ((long)nHi << 32) | (uint)nLo;
+	}
+
+	/// <summary>Money with thousands separators: 1234567 gives "1,234,567".</summary>
+	public static string GetMoneyString(long money)
+	{
+		return money.ToString("#,0");
+	}
+
+	/// <summary>Checks what a user typed: an ID or nickname of 4 to 12 letters or digits, a
+	/// password of 4 to 12 characters, an e-mail with one '@', a phone or card number of digits.</summary>
+	public static bool InfoCheck(INFOCHECK type, string text)
+	{
+		if (string.IsNullOrEmpty(text))
+			return false;
+		switch (type)
+		{
+		case INFOCHECK.ID:
+		case INFOCHECK.NICKNAME:
+			if (text.Length < 4 || text.Length > 12) return false;
+			foreach (char c in text) if (!char.IsLetterOrDigit(c)) return false;
+			return true;
+		case INFOCHECK.PWD:
+			return text.Length >= 4 && text.Length <= 12 && text.IndexOf(' ') < 0;
+		case INFOCHECK.EMAIL:
+			int at = text.IndexOf('@');
+			return at > 0 && at == text.LastIndexOf('@') && text.IndexOf('.', at) > at + 1;
+		default:
+			foreach (char c in text) if (!char.IsDigit(c)) return false;
+			return true;
+		}
+	}
+}

@@ -1,0 +1,97 @@
+// The program's start: does Unity's part. It builds the objects each scene holds, runs their
+// Awake and Start and then frames, and takes the user's actions from the console:
+//   click <object> <message>      send a button's message by name, as UIButtonMessage does
+//   type <object>/<input> <text>  type into a UIInput (Enter is not pressed)
+//   submit <object>/<input> <text> type and press Enter
+//   wait <seconds>                let frames run
+//   key escape                    the back key
+//   quit
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Threading;
+using UnityEngine;
+
+public static class Program
+{
+	/// <summary>The objects of each scene, each holding the component of its name.</summary>
+	public static readonly Dictionary<string, Type[]> Scenes = new Dictionary<string, Type[]>
+	{
+		["SCLogin"] = new[] { typeof(SystemSetEnviroment), typeof(AniTickMgr), typeof(SoundBGM), typeof(SOUND),
+			typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector), typeof(PANEL_QAReconnect),
+			typeof(PANEL_ScrollMessage), typeof(PANEL_DebugLog), typeof(PANEL_CutTimeInfo), typeof(PANLogin),
+			typeof(webServerSet), typeof(webAppInfos), typeof(webSMSSignup), typeof(webVersion), typeof(webInviteMsg),
+			typeof(ServerSetProcess) },
+		["SCMainHome"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector),
+			typeof(PANEL_ScrollMessage) },
+	};
+
+	static readonly List<GameObject> sceneObjects = new List<GameObject>();
+
+	/// <summary>Replaces the scene's objects with those of the named scene.</summary>
+	public static void LoadScene(string name)
+	{
+		foreach (GameObject go in sceneObjects) UnityEngine.Object.DestroyImmediate(go);
+		sceneObjects.Clear();
+		Type[] types;
+		if (!Scenes.TryGetValue(name, out types)) return;
+		foreach (Type t in types)
+		{
+			GameObject go = new GameObject(t.Name);
+			sceneObjects.Add(go);
+			go.AddComponent(t);
+		}
+	}
+
+	public static void Main(string[] args)
+	{
+		Application.sceneLoader = LoadScene;
+		LoadScene(Application.loadedLevelName);
+
+		var commands = new BlockingCollection<string>();
+		new Thread(() => { string l; while ((l = Console.ReadLine()) != null) commands.Add(l); commands.Add("quit"); }) { IsBackground = true }.Start();
+
+		float waitUntil = 0;
+		while (!Application.quitting)
+		{
+			Host.Frame(0.02f);
+			Thread.Sleep(20);
+			string line;
+			if (Time.realtimeSinceStartup < waitUntil || !commands.TryTake(out line)) continue;
+			waitUntil = Act(line.Trim());
+		}
+	}
+
+	/// <summary>Does one user action; returns the time until which frames run before the next.</summary>
+	public static float Act(string line)
+	{
+		string[] part = line.Split(new[] { ' ' }, 3);
+		switch (part[0])
+		{
+		case "click":
+			Find(part[1])?.SendMessage(part[2], null, SendMessageOptions.RequireReceiver);
+			break;
+		case "type":
+		case "submit":
+			Find(part[1])?.GetComponent<UIInput>().Type(part.Length > 2 ? part[2] : string.Empty, part[0] == "submit");
+			break;
+		case "wait":
+			return Time.realtimeSinceStartup + float.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture);
+		case "key":
+			Input.keysUp.Add(KeyCode.Escape);
+			break;
+		case "quit":
+			Application.Quit();
+			break;
+		}
+		return 0;
+	}
+
+	static GameObject Find(string path)
+	{
+		string[] names = path.Split(new[] { '/' }, 2);
+		GameObject go = GameObject.Find(names[0]);
+		if (go == null) { Console.WriteLine("[no object] " + names[0]); return null; }
+		return names.Length > 1 ? go.transform.Find(names[1]).gameObject : go;
+	}
+}

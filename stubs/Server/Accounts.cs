@@ -1,0 +1,28 @@
+// The game-server stand-in's accounts, read from accounts.txt beside it.
+using System.Collections.Generic;
+using System.IO;
+
+public class Account
+{
+	public string id, password, nick, sid = string.Empty;
+	public long money;
+}
+
+public class Accounts
+{
+	readonly List<Account> list = new List<Account>();
+
+	public Accounts(string file)
+	{
+		foreach (string line in File.ReadAllLines(file))
+		{
+			if (line.StartsWith("#") || line.Trim().Length == 0) continue;
+			string[] f = line.Split(',');
+			list.Add(new Account { id = f[0], password = f[1], nick = f[2], money = long.Parse(f[3]) });
+		}
+	}
+
+	public Account Find(string id) { return list.Find(a => a.id == id); }
+	public Account BySession(string sid) { return list.Find(a => a.sid.Length > 0 && a.sid == sid); }
+	public void Add(Account a) { list.Add(a); }
+}

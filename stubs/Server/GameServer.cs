@@ -1,0 +1,107 @@
+// Stand-in for the game server: TCP on this machine, reading the client's frames in the
+// client's own format ([seed][length][AES(protocol + body)]) and answering each from its fields
+// with the client's own packet classes.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+public class GameServer
+{
+	readonly Accounts accounts;
+	public GameServer(Accounts accounts) { this.accounts = accounts; CryptAES.initialize(); }
+
+	public void Run(int port)
+	{
+		var listener = new TcpListener(IPAddress.Loopback, port);
+		listener.Start();
+		Console.WriteLine("game server on 127.0.0.1:" + port);
+		while (true)
+		{
+			TcpClient client = listener.AcceptTcpClient();
+			new Thread(() => Serve(client)) { IsBackground = true }.Start();
+		}
+	}
+
+	void Serve(TcpClient client)
+	{
+		var session = new Session { stream = client.GetStream() };
+		try
+		{
+			while (true)
+			{
+				byte[] head = ReadExactly(session.stream, 8);
+				int length = BitConverter.ToInt32(head, 4);
+				byte[] plain = CryptAES.decrypt(ReadExactly(session.stream, length));
+				int protocol = BitConverter.ToInt32(plain, 0);
+				var body = new ByteBuffer();
+				body.allocate(plain.Length);
+				body.addBytes(plain, 4, plain.Length - 4);
+				Console.WriteLine("[game] packet " + protocol + " (" + (plain.Length - 4) + " bytes)");
+				Handle(session, protocol, new[] { body });
+			}
+		}
+		catch (Exception e) { Console.WriteLine("[game] connection closed: " + e.Message); }
+		client.Close();
+	}
+
+	static byte[] ReadExactly(System.IO.Stream s, int n)
+	{
+		byte[] b = new byte[n];
+		s.ReadExactly(b, 0, n);
+		return b;
+	}
+
+	public class Session
+	{
+		public System.IO.Stream stream;
+		public Account account;
+	}
+
+	/// <summary>Writes one frame as the client's GameSocket reads it.</summary>
+	public static void Send(Session s, IK protocol, ByteBuffer body)
+	{
+		byte[] data = body.array() ?? new byte[0];
+		byte[] plain = new byte[4 + data.Length];
+		BitConverter.GetBytes((int)protocol).CopyTo(plain, 0);
+		data.CopyTo(plain, 4);
+		byte[] sealedBytes = CryptAES.encrypt(plain);
+		var frame = new ByteBuffer();
+		frame.allocate(8 + sealedBytes.Length);
+		frame.putInt(0);
+		frame.putInt(sealedBytes.Length);
+		frame.put(sealedBytes);
+		lock (s) s.stream.Write(frame.array(), 0, frame._nAddPos);
+		Console.WriteLine("[game] reply " + protocol);
+	}
+
+	void Handle(Session s, int protocol, ByteBuffer[] b)
+	{
+		var reply = new ByteBuffer();
+		switch (protocol)
+		{
+		case 4002: // S_INFO_CONNECTREQ: id, sid, language, device, game code, version, provider
+			string id = PKMAKER.get_String(b), sid = PKMAKER.get_String(b);
+			Account a = accounts.BySession(sid);
+			if (a == null || a.id != id)
+			{
+				PKMAKER.make_String(reply, "Session is not valid; log in again");
+				Send(s, IK.R_INFO_CONNECTREQERR, reply);
+				return;
+			}
+			s.account = a;
+			var profile = new stINFO_MINIPROFILE { szNICK = a.nick, szPHOTO = string.Empty, nLEVEL = 1,
+				nGAMEMONEY_H = (int)(a.money >> 32), nGAMEMONEY_L = (int)a.money };
+			profile.get(reply);
+			new stINFO_CASUALLEVEL().get(reply);
+			new stINFO_USEROPTION().get(reply);
+			PKMAKER.make_Long(reply, 0);    // rank records
+			PKMAKER.make_Long(reply, 0);    // gift records
+			new stINFO_NOTICEINFO().get(reply);
+			Send(s, IK.R_INFO_CONNECTREQ, reply);
+			return;
+		}
+		Console.WriteLine("[game] no answer for packet " + protocol);
+	}
+}

@@ -1,0 +1,69 @@
+// Stand-in for the maker's web server: answers each request the client makes from its query
+// fields. Server state, version and account data are this stand-in's own settings.
+using System;
+using System.Net;
+using System.Text;
+
+public class WebServer
+{
+	public int state = 0;                   // 0 open; anything else closed, with message
+	public string message = "Server is open";
+	public string minVersion = "1.0";
+	public readonly Accounts accounts;
+	public readonly int tcpPort;
+
+	public WebServer(Accounts accounts, int tcpPort) { this.accounts = accounts; this.tcpPort = tcpPort; }
+
+	public void Run(string prefix)
+	{
+		var listener = new HttpListener();
+		listener.Prefixes.Add(prefix);
+		listener.Start();
+		Console.WriteLine("web server on " + prefix);
+		while (true)
+		{
+			HttpListenerContext ctx = listener.GetContext();
+			string body;
+			try { body = Answer(ctx.Request.Url.AbsolutePath, ctx.Request.QueryString); }
+			catch (Exception e) { body = "-1|" + e.Message; }
+			Console.WriteLine("[web] " + ctx.Request.Url.PathAndQuery + " -> " + (body.Length > 80 ? body.Substring(0, 80) + "..." : body));
+			byte[] bytes = Encoding.UTF8.GetBytes("<html><body>" + body + "</body></html>");
+			ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+			ctx.Response.Close();
+		}
+	}
+
+	/// <summary>The body of the reply to one request.</summary>
+	public string Answer(string path, System.Collections.Specialized.NameValueCollection q)
+	{
+		if (path == "/index.html")
+		{
+			var sb = new StringBuilder(state + "|" + message);
+			foreach (string name in Enum.GetNames(typeof(WEBURL))) sb.Append("|http://web.example/req/" + name);
+			return sb.ToString();
+		}
+		WEBURL req;
+		if (!path.StartsWith("/req/") || !Enum.TryParse(path.Substring(5), out req)) throw new Exception("unknown request " + path);
+		switch (req)
+		{
+		case WEBURL.REQ_APP_INFOS:
+			return "01,Card game,market://details?id=card01,|02,Block game,market://details?id=block02,";
+		case WEBURL.REQ_SMS_SIGNUP:
+			return "Send &lt;ID&gt; &lt;PASSWORD&gt; to 8000 to sign up";
+		case WEBURL.REQ_CHECK_VERSION:
+			// "S01.1.0": Y when the client's version is at least the required one, so it may play.
+			string ver = (q["gversion"] ?? string.Empty);
+			ver = ver.Substring(ver.IndexOf('.') + 1);
+			return new Version(ver) >= new Version(minVersion) ? "Y" : "N";
+		case WEBURL.REQ_INVITE_MSG:
+			return "Come and play with me! (" + (WEB_MSG)int.Parse(q["type"]) + ")";
+		case WEBURL.REQ_LOGIN:
+			Account a = accounts.Find(q["userid"]);
+			if (a == null) return "1|||";
+			if (a.password != q["pwd"]) return "2|||";
+			a.sid = Guid.NewGuid().ToString("N");
+			return "0|" + a.sid + "|127.0.0.1|" + tcpPort;
+		}
+		throw new Exception("no answer for " + req);
+	}
+}
