@@ -4,7 +4,7 @@
 using System;
 using System.Threading;
 
-public static class Program
+public static class ServerProgram
 {
 	public static void Main(string[] args)
 	{

@@ -61,6 +61,14 @@ namespace UnityEngine
 			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); return null; }
 		}
 
+		/// <summary>Unloads everything, as quitting the player does.</summary>
+		public static void Reset()
+		{
+			behaviours.Clear();
+			GameObject.all.Clear();
+			Application.quitting = false;
+		}
+
 		/// <summary>Runs one frame: Start for new components, Update, then coroutines.</summary>
 		public static void Frame(float deltaTime)
 		{

@@ -1,0 +1,58 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts the server stand-ins on free ports and the program's login scene, as a user would.</summary>
+public class Play
+{
+	public readonly WebServer web;
+
+	public Play(Action<WebServer> settings = null)
+	{
+		int webPort = FreePort(), tcpPort = FreePort();
+		var accounts = new Accounts(System.IO.Path.Combine(AppContext.BaseDirectory, "accounts.txt"));
+		web = new WebServer(accounts, tcpPort);
+		settings?.Invoke(web);
+		new Thread(() => new GameServer(accounts).Run(tcpPort)) { IsBackground = true }.Start();
+		new Thread(() => web.Run("http://127.0.0.1:" + webPort + "/")) { IsBackground = true }.Start();
+		WWW.server = "http://127.0.0.1:" + webPort;
+
+		Host.Reset();
+		ServerSetProcess.bChecked = false;
+		webServerSet.runCount = 0;
+		GameSocket.End();
+		Application.loadedLevelName = "SCLogin";
+		Application.sceneLoader = Program.LoadScene;
+		Program.LoadScene("SCLogin");
+	}
+
+	static int FreePort()
+	{
+		var l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+
+	public bool Until(Func<bool> done, float seconds = 10f) { return Host.RunUntil(done, seconds); }
+	public void Act(string line) { Program.Act(line); Host.Frame(0.02f); }
+
+	/// <summary>True when the message box shows this text.</summary>
+	public static bool MessageShows(string text)
+	{
+		return PANMsgBox.Instance.isEnable() && PANMsgBox.Instance._scMsg.text == text;
+	}
+
+	public void LogIn(string id, string pwd)
+	{
+		Until(() => ServerSetProcess.bChecked && !PANLoading.Instance.gameObject.activeSelf);
+		Act("type PANLogin/_scEditID " + id);
+		Act("type PANLogin/_scEditPWD " + pwd);
+		Act("click PANLogin OnOK");
+	}
+}
