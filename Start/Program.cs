@@ -20,6 +20,7 @@ public static class Program
 		["SCLogin"] = new[] { typeof(SystemSetEnviroment), typeof(AniTickMgr), typeof(SoundBGM), typeof(SOUND),
 			typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector), typeof(PANEL_QAReconnect),
 			typeof(PANEL_ScrollMessage), typeof(PANEL_DebugLog), typeof(PANEL_CutTimeInfo), typeof(PANLogin),
+			typeof(PANRegister), typeof(webJoin),
 			typeof(webServerSet), typeof(webAppInfos), typeof(webSMSSignup), typeof(webVersion), typeof(webInviteMsg),
 			typeof(ServerSetProcess) },
 		["SCMainHome"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector),

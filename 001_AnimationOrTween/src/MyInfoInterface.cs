@@ -581,7 +581,7 @@ public class MyInfoInterface : MonoBehaviour {
 	
 	private void OnEditPassword()
 	{
-		PANChangePW.Instance.EnableWindow(true);
+		REC_DLG_CHANGEPWD.Instance.EnableWindow(true);
 	}	
 	
 	private void OnRegistration()

@@ -37,6 +37,12 @@ public class PANLogin : MonoBehaviour
 		_scEditPWD.text = szPwd;
 	}
 
+	/// <summary>The join button opens the sign-up panel.</summary>
+	void OnJoin()
+	{
+		PANRegister.Instance.EnableWindow(true);
+	}
+
 	public void OnOK()
 	{
 		string szId = _scEditID.text.Trim();

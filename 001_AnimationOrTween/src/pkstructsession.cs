@@ -673,7 +673,7 @@ public class R_SESSIONINVITE
 		szID = PKMAKER.get_String(bBuffer);
 		nSEX = PKMAKER.get_Byte(bBuffer);
 		stLV = new stLEVEL();
-		stLV.set(bBuffer);
+		stLV.set(ref bBuffer);
 		stPHOTO = new stPHOTO_INFO();
 		stPHOTO.set(bBuffer);
 		nGAME = PKMAKER.get_Long(bBuffer);

@@ -62,7 +62,16 @@ public class WebServer
 			if (a == null) return "1|||";
 			if (a.password != q["pwd"]) return "2|||";
 			a.sid = Guid.NewGuid().ToString("N");
-			return "0|" + a.sid + "|127.0.0.1|" + tcpPort;
+			return "0|" + a.sid + "|127.0.0.1|" + tcpPort + "|" + a.nick;
+		case WEBURL.REQ_REGISTER:
+			if (accounts.Find(q["userid"]) != null) return "102";
+			accounts.Add(new Account { id = q["userid"], password = q["pwd"], nick = q["userid"], money = 10000 });
+			return "0";
+		case WEBURL.REQ_CHANGE_PASS:
+			Account me = accounts.BySession(q["sid"]);
+			if (me == null || me.id != q["userid"] || me.password != q["pwd"]) return "1";
+			me.password = q["newpwd"];
+			return "0";
 		}
 		throw new Exception("no answer for " + req);
 	}

@@ -29,3 +29,64 @@ public class PacketCodecTests
 		Assert.Equal(plain, CryptAES.decrypt(sealedBytes));
 	}
 }
+
+public class FramingTests
+{
+	static byte[] Frame(int protocol, string text)
+	{
+		var body = new ByteBuffer();
+		PKMAKER.make_String(body, text);
+		var ms = new System.IO.MemoryStream();
+		var s = new GameServer.Session { stream = ms };
+		GameServer.Send(s, (IK)protocol, body);
+		return ms.ToArray();
+	}
+
+	[Fact]
+	public void FramesSplitOrJoinedAcrossReadsComeOutWhole()
+	{
+		var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		listener.Start();
+		Assert.True(GameSocket.Connect("127.0.0.1", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port));
+		byte[] a = Frame(4003, "first"), b = Frame(4004, "second");
+		byte[] both = new byte[a.Length + b.Length];
+		a.CopyTo(both, 0); b.CopyTo(both, a.Length);
+
+		// 5 bytes (under the 8-byte head), then the rest with the whole second frame.
+		GameSocket.receive(both[..5], 5);
+		GameSocket.receive(both[5..], both.Length - 5);
+
+		int[] data = new int[2];
+		var buf = new[] { new ByteBuffer() };
+		Assert.True(GameSocket.GetPacket(data, buf));
+		Assert.Equal(4003, data[0]);
+		Assert.Equal("first", PKMAKER.get_String(buf));
+		Assert.True(GameSocket.GetPacket(data, buf));
+		Assert.Equal(4004, data[0]);
+		Assert.Equal("second", PKMAKER.get_String(buf));
+		Assert.False(GameSocket.GetPacket(data, buf));
+		GameSocket.End();
+		listener.Stop();
+	}
+
+	[Fact]
+	public void NestedRecordsReadBackInTheOrderWritten()
+	{
+		var part = new stRESULTPART();
+		part.szBASISID = "player1";
+		part.nSPECIAL = 3;
+		part.lCARD.Add(new stCARDINFO { nCARD = 12 });
+		part.lCARD.Add(new stCARDINFO { nCARD = 40 });
+		part.lWINLOSE.Add(new stRESULTPARTINFO { szID = "player2", nWINLOSE = 1, nMONEY_L = 500 });
+		var buf = new ByteBuffer();
+		part.get(buf);
+
+		var back = new stRESULTPART();
+		back.set(new[] { buf });
+		Assert.Equal("player1", back.szBASISID);
+		Assert.Equal(new[] { 12, 40 }, back.lCARD.ConvertAll(c => c.nCARD));
+		Assert.Equal("player2", back.lWINLOSE[0].szID);
+		Assert.Equal(500, back.lWINLOSE[0].nMONEY_L);
+		Assert.Equal(0, buf.GetDataSize());
+	}
+}

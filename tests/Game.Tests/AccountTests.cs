@@ -1,0 +1,74 @@
+using UnityEngine;
+using Xunit;
+
+public class AccountTests
+{
+	[Fact]
+	public void TwoAccountsLogInAndTheirMoneyArrives()
+	{
+		var play = new Play();
+		play.LogIn("player1", "pass1");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+		Assert.Equal("Player One", gPTBuffer.INFO_CONNECT.stMYINFO.szNICK);
+		Assert.Equal(150000, gPTBuffer.stMyInfo.n64Money);
+
+		play = new Play();
+		play.LogIn("player2", "pass2");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+		Assert.Equal("Player Two", gPTBuffer.INFO_CONNECT.stMYINFO.szNICK);
+		Assert.Equal(2500, gPTBuffer.stMyInfo.n64Money);
+	}
+
+	[Fact]
+	public void EmptyPasswordIsRefusedBeforeAnyRequest()
+	{
+		var play = new Play();
+		play.LogIn("player1", "");
+		Assert.True(Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.LOGIN_ERR_INPUT_PW)));
+		Assert.False(GameSocket.isActive);
+	}
+
+	[Fact]
+	public void WrongPasswordShowsTheServersResult()
+	{
+		var play = new Play();
+		play.LogIn("player1", "nope");
+		Assert.True(play.Until(() => Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.LOGIN_ERR_RESULT_2))));
+		Assert.Equal("SCLogin", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void RegisterThenLogInWithTheNewAccount()
+	{
+		var play = new Play();
+		play.Until(() => ServerSetProcess.bChecked && !PANLoading.Instance.gameObject.activeSelf);
+		play.Act("click PANLogin OnJoin");
+		play.Act("type PANRegister/_scEditID newbie1");
+		play.Act("type PANRegister/_scEditPWD secret1");
+		play.Act("type PANRegister/_scEditPWDConfirm secret1");
+		play.Act("type PANRegister/_scEditEMAIL newbie@example.com");
+		play.Act("click PANRegister OnRegister");
+		Assert.True(play.Until(() => Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.REGISTER_MSG_REGRESULT_0))));
+		Assert.False(PANRegister.Instance.gameObject.activeSelf);
+		Assert.Equal("newbie1", PANLogin.Instance._scEditID.text);
+
+		play.Act("click PANMsgBox OnOk");
+		play.Act("click PANLogin OnOK");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+	}
+
+	[Fact]
+	public void RegisteringATakenIdShowsTheDuplicateMessage()
+	{
+		var play = new Play();
+		play.Until(() => ServerSetProcess.bChecked && !PANLoading.Instance.gameObject.activeSelf);
+		play.Act("click PANLogin OnJoin");
+		play.Act("type PANRegister/_scEditID player1");
+		play.Act("type PANRegister/_scEditPWD secret1");
+		play.Act("type PANRegister/_scEditPWDConfirm secret1");
+		play.Act("type PANRegister/_scEditEMAIL p1@example.com");
+		play.Act("click PANRegister OnRegister");
+		Assert.True(play.Until(() => Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.REGISTER_MSG_REGRESULT_102))));
+		Assert.True(PANRegister.Instance.gameObject.activeSelf);
+	}
+}
