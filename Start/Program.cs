@@ -3,6 +3,7 @@
 //   click <object> <message>      send a button's message by name, as UIButtonMessage does
 //   type <object>/<input> <text>  type into a UIInput (Enter is not pressed)
 //   submit <object>/<input> <text> type and press Enter
+//   pick <object>/<popup> <item>  choose an item of a popup list
 //   wait <seconds>                let frames run
 //   key escape                    the back key
 //   quit
@@ -24,8 +25,28 @@ public static class Program
 			typeof(webServerSet), typeof(webAppInfos), typeof(webSMSSignup), typeof(webVersion), typeof(webInviteMsg),
 			typeof(ServerSetProcess) },
 		["SCMainHome"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector),
-			typeof(PANEL_ScrollMessage) },
+			typeof(PANEL_ScrollMessage), typeof(REC_DLG_MAKEROOM), typeof(REC_DLG_MAKEROOM_JANG), typeof(REC_DLG_MAKEROOM_PHOM),
+			typeof(REC_DLG_MAKEROOM_VELLALIN), typeof(LobbySocketProcess) },
 	};
+
+	/// <summary>What a scene links beyond its objects' own children: prefabs, message targets and
+	/// the popups' first choice.</summary>
+	static void LinkScene(string name)
+	{
+		if (name != "SCMainHome") return;
+		REC_DLG_MAKEROOM.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_ANTI");
+		REC_DLG_MAKEROOM_JANG.Instance._ojMakeRoom = REC_DLG_MAKEROOM_JANG.Instance.gameObject;
+		REC_DLG_MAKEROOM_JANG.Instance._scAntiGrid = AnteList(REC_DLG_MAKEROOM_JANG.Instance);
+		REC_DLG_MAKEROOM_PHOM.Instance._scAntiGrid = AnteList(REC_DLG_MAKEROOM_PHOM.Instance);
+		REC_DLG_MAKEROOM_VELLALIN.Instance._scAntiGrid = AnteList(REC_DLG_MAKEROOM_VELLALIN.Instance);
+		foreach (UIPopupList popup in new[] { REC_DLG_MAKEROOM.Instance._scFilterUsers, REC_DLG_MAKEROOM_PHOM.Instance._scFilterUsers, REC_DLG_MAKEROOM_VELLALIN.Instance._scFilterUsers })
+		{
+			popup.items.AddRange(new[] { "2", "3", "4" });
+			popup.selection = "4";
+		}
+	}
+
+	static UIGrid AnteList(MonoBehaviour dialog) { return dialog.transform.Find("PANEL_ANTILIST/Grid").gameObject.GetComponent<UIGrid>(); }
 
 	static readonly List<GameObject> sceneObjects = new List<GameObject>();
 
@@ -42,6 +63,7 @@ public static class Program
 			sceneObjects.Add(go);
 			go.AddComponent(t);
 		}
+		LinkScene(name);
 	}
 
 	public static void Main(string[] args)
@@ -75,6 +97,9 @@ public static class Program
 		case "type":
 		case "submit":
 			Find(part[1])?.GetComponent<UIInput>().Type(part.Length > 2 ? part[2] : string.Empty, part[0] == "submit");
+			break;
+		case "pick":
+			Find(part[1]).GetComponent<UIPopupList>().selection = part[2];
 			break;
 		case "wait":
 			return Time.realtimeSinceStartup + float.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture);

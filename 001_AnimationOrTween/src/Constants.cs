@@ -397,4 +397,5 @@ public enum RecommendListType
 	SMS,               // SMS
 	FACEBOOK,          // Facebook
 	EMAIL,              // E-mail
+	RLT_RULE_CLASSIC_PHOM,
 };

@@ -1,6 +1,6 @@
 using UnityEngine;
 
 public class ITEM_ROOM : MonoBehaviour {
-	public	stROOODATA		_stRoom;
+	public	stGAMEROOMINFO	_stRoom;
 	public	int				_nRoomIndex = -1;
 }

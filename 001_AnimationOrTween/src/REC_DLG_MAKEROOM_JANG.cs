@@ -169,7 +169,7 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 		if (_stInfo.nPlatinum == 1)
 		{
 			int nIndex = 0;
-			nCnt = _pR_Info.csANTE.get_Count(_stInfo.nChLevel, out nIndex);
+			nCnt = _pR_Info.csANTE.get_Count(_stInfo.nChLevel, ref nIndex);
 			// Walks from the last index down, so the list is built from the highest stake to the
 			// lowest.
 			for (int i = nCnt - 1; i >= 0; i--)
@@ -180,7 +180,7 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 					continue;
 				}
 				string szMoney = string.Empty;
-				long nMoney = _pR_Info.csANTE.getAnte_char(i, out szMoney);
+				long nMoney = _pR_Info.csANTE.getAnte_char(i, ref szMoney);
 				GameObject obj = (GameObject)Instantiate(Resources.Load("Prefab/ITEM_ANTI"));
 				obj.name = "ITEM_ANTI" + szMoney;
 				obj.transform.parent = tGrid;
@@ -250,7 +250,7 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 		else
 		{
 			int nIndex = 0;
-			nCnt = _pR_Info.csANTE.get_Count(_stInfo.nChLevel, out nIndex);
+			nCnt = _pR_Info.csANTE.get_Count(_stInfo.nChLevel, ref nIndex);
 			for (int i = nCnt - 1; i >= 0; i--)
 			{
 				if (_input_EntryMoney(i, _stInfo.nChLevel) == false)
@@ -258,7 +258,7 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 					continue;
 				}
 				string szMoney = string.Empty;
-				long nMoney = _pR_Info.csANTE.getAnte_char(i, out szMoney);
+				long nMoney = _pR_Info.csANTE.getAnte_char(i, ref szMoney);
 				GameObject obj = (GameObject)Instantiate(Resources.Load("Prefab/ITEM_ANTI"));
 				obj.name = "ITEM_ANTI" + szMoney;
 				obj.transform.parent = tGrid;
@@ -330,9 +330,9 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 	bool _input_EntryMoney(int nNo, int nChLevel)
 	{
 		long nInputMoney = 0;
-		// The returned value overwrites the out value in nInputMoney, so the return is what gets
+		// The returned value overwrites the ref value in nInputMoney, so the return is what gets
 		// compared.
-		nInputMoney = _pR_Info.csANTE.getAnte(nChLevel, nNo, out nInputMoney);
+		nInputMoney = _pR_Info.csANTE.getAnte(nChLevel, nNo, ref nInputMoney);
 		// Grid 아래 리스트 개수
 		int nChildCnt = _scAntiGrid.gameObject.transform.childCount;
 		string szMoney = string.Empty;
@@ -341,10 +341,8 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 		{
 			szMoney = grp._szAntiMoney;
 			long nMoney = 0;
-			// szMoney is an out argument, so the value read from grp._szAntiMoney is discarded
-			// before the call. The lookup result does not depend on grp.
-			int index = _pR_Info.csANTE.check_Ante_char(_stInfo.nChLevel, out szMoney);
-			long lResult = _pR_Info.csANTE.getAnte(_stInfo.nChLevel, index, out nMoney);
+			int index = _pR_Info.csANTE.check_Ante_char(_stInfo.nChLevel, ref szMoney);
+			long lResult = _pR_Info.csANTE.getAnte(_stInfo.nChLevel, index, ref nMoney);
 			if (lResult == nInputMoney) return false;
 		}
 
@@ -362,8 +360,8 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 		{
 			szMoney = cAntiNumeric._szAntiMoney;
 			long nMoney = 0;
-			int index = _pR_Info.csANTE.check_Ante_char(_stInfo.nChLevel, out szMoney);
-			long lResult = _pR_Info.csANTE.getAnte(_stInfo.nChLevel, index, out nMoney);
+			int index = _pR_Info.csANTE.check_Ante_char(_stInfo.nChLevel, ref szMoney);
+			long lResult = _pR_Info.csANTE.getAnte(_stInfo.nChLevel, index, ref nMoney);
 			// Rows are matched by the value resolved through check_Ante_char and getAnte, not by
 			// the row's own _nAntiMoney. When several rows match, the last one sets the selection.
 			if (lResult == nDefaulMoney)

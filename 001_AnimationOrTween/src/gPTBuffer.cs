@@ -78,6 +78,38 @@ public class gPTBuffer
 		return ((long)nHi << 32) | (uint)nLo;
 	}
 
+	/// <summary>Money as text: plain digits, or with thousands separators when bComma. The stake
+	/// tables key on the plain form.</summary>
+	public static string int_2_char(long nMoney, bool bComma, bool bUnit)
+	{
+		return bComma ? GetMoneyString(nMoney) : nMoney.ToString();
+	}
+
+	/// <summary>Sends what a make-room dialog filled in: the stake and its entry limit as high
+	/// and low halves, the password only for a closed room.</summary>
+	public static void req_MakeRoom(stMAKEROOM pInfo)
+	{
+		long nMin = 0, nMax = 0;
+		pInfo.csANTE.getLimit(pInfo.nMoney, ref nMin, ref nMax);
+
+		S_GAMEROOMCREATE req = new S_GAMEROOMCREATE();
+		req.szNAME		= stMyInfo.szName ?? stMyInfo.szId;
+		req.szPWD		= pInfo.bOpen ? string.Empty : pInfo.szPrivateNo;
+		req.nMAX		= pInfo.nMaxUser;
+		req.nOPEN		= pInfo.bOpen ? 1 : 0;
+		req.nRULE1		= pInfo.nRule1;
+		req.nRULE2		= pInfo.nRule2;
+		req.nRULE3		= pInfo.nRule3;
+		req.nRULE4		= pInfo.nRule4;
+		req.nRULE5		= pInfo.nRule5;
+		req.nMINHMONEY	= (int)(nMin >> 32);
+		req.nMINLMONEY	= (int)nMin;
+		req.nHIPANMONEY	= (int)(pInfo.nMoney >> 32);
+		req.nLOPANMONEY	= (int)pInfo.nMoney;
+		req.nIPBLOCK	= pInfo.bIpblock ? 1 : 0;
+		req.send();
+	}
+
 	/// <summary>Money with thousands separators: 1234567 gives "1,234,567".</summary>
 	public static string GetMoneyString(long money)
 	{

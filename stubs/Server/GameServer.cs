@@ -7,7 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 
-public class GameServer
+public partial class GameServer
 {
 	readonly Accounts accounts;
 	public GameServer(Accounts accounts) { this.accounts = accounts; CryptAES.initialize(); }
@@ -43,6 +43,7 @@ public class GameServer
 			}
 		}
 		catch (Exception e) { Console.WriteLine("[game] connection closed: " + e.Message); }
+		lock (rooms) lobby.Remove(session);
 		client.Close();
 	}
 
@@ -57,14 +58,15 @@ public class GameServer
 	{
 		public System.IO.Stream stream;
 		public Account account;
+		public bool inLobby;
 	}
 
 	/// <summary>Writes one frame as the client's GameSocket reads it.</summary>
-	public static void Send(Session s, IK protocol, ByteBuffer body)
+	public static void Send(Session s, Enum protocol, ByteBuffer body)
 	{
 		byte[] data = body.array() ?? new byte[0];
 		byte[] plain = new byte[4 + data.Length];
-		BitConverter.GetBytes((int)protocol).CopyTo(plain, 0);
+		BitConverter.GetBytes(Convert.ToInt32(protocol)).CopyTo(plain, 0);
 		data.CopyTo(plain, 4);
 		byte[] sealedBytes = CryptAES.encrypt(plain);
 		var frame = new ByteBuffer();
@@ -102,6 +104,7 @@ public class GameServer
 			Send(s, IK.R_INFO_CONNECTREQ, reply);
 			return;
 		}
-		Console.WriteLine("[game] no answer for packet " + protocol);
+		if (!HandleLobby(s, protocol, b))
+			Console.WriteLine("[game] no answer for packet " + protocol);
 	}
 }

@@ -36,8 +36,15 @@ namespace UnityEngine
 			GameObject src = original as GameObject;
 			if (src == null) return original;
 			GameObject copy = new GameObject(src.name + "(Clone)");
-			foreach (Type t in src.prefabTypes ?? src.components.ConvertAll(c => c.GetType()))
-				if (t != typeof(Transform)) copy.AddComponent(t);
+			if (src.prefab == null)
+				foreach (Component c in src.components)
+					if (!(c is Transform)) copy.AddComponent(c.GetType());
+			foreach (string[] line in src.prefab ?? new List<string[]>())
+			{
+				Component c = copy.AddComponent(Type.GetType(line[0], true));
+				for (int i = 1; i < line.Length; i++)
+					c.GetType().GetField(line[i].Split('=')[0]).SetValue(c, line[i].Split('=')[1]);
+			}
 			return copy;
 		}
 
@@ -93,7 +100,7 @@ namespace UnityEngine
 	{
 		internal static readonly List<GameObject> all = new List<GameObject>();
 		internal readonly List<Component> components = new List<Component>();
-		internal List<Type> prefabTypes;
+		internal List<string[]> prefab;
 		bool mActive = true;
 		public Transform transform;
 
@@ -142,10 +149,13 @@ namespace UnityEngine
 			return null;
 		}
 
+		public Component GetComponent(string type) { return components.Find(c => c.GetType().Name == type); }
+		public Component GetComponentInChildren(Type type) { return Array.Find(GetComponentsInChildren<Component>(false), type.IsInstanceOfType); }
+
 		public T GetComponentInChildren<T>() where T : class
 		{
 			T[] found = GetComponentsInChildren<T>(false);
-			return found.Length > 0 ? found[0] : null;
+			return found.Length > 0 ? found[0] : GetComponent<T>();
 		}
 
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
@@ -351,7 +361,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Loads from the Resources folder of the project: text and binary files as TextAsset,
-	/// a ".prefab" file (one component type name a line) as a GameObject.</summary>
+	/// a ".prefab" file (a line a component: its type name, then any field=value its prefab sets) as a GameObject.</summary>
 	public static class Resources
 	{
 		public static string root = FindRoot();
@@ -371,9 +381,9 @@ namespace UnityEngine
 			string prefab = System.IO.Path.Combine(root, path + ".prefab");
 			if (type != typeof(TextAsset) && System.IO.File.Exists(prefab))
 			{
-				GameObject go = new GameObject(System.IO.Path.GetFileName(path)) { prefabTypes = new List<Type>() };
+				GameObject go = new GameObject(System.IO.Path.GetFileName(path)) { prefab = new List<string[]>() };
 				foreach (string line in System.IO.File.ReadAllLines(prefab))
-					if (line.Trim().Length > 0) go.prefabTypes.Add(Type.GetType(line.Trim(), true));
+					if (line.Trim().Length > 0) go.prefab.Add(line.Trim().Split(' '));
 				GameObject.all.Remove(go);
 				return go;
 			}

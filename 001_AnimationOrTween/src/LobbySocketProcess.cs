@@ -1,0 +1,162 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// The game lobby's side of the socket: asks for the channel list of the player's level, checks
+/// into the chosen channel, keeps its stake table (R_ANTE) and room list, and opens the
+/// make-room dialog of each game with them. A made room comes back and joins the list.
+/// </summary>
+public class LobbySocketProcess : MonoBehaviour
+{
+	public static LobbySocketProcess Instance;
+
+	public UIGrid ugChannel;													/*!< 채널 목록 */
+	public UIGrid ugRoom;														/*!< 방 목록 */
+
+	stMAKEROOM _stMakeRoom = new stMAKEROOM();
+	List<stGAMEROOMINFO> _lRoom = new List<stGAMEROOMINFO>();
+	int[] iData = new int[2];
+	ByteBuffer[] bBuffer = new ByteBuffer[] { new ByteBuffer() };
+
+	void Awake()
+	{
+		Instance = this;
+	}
+
+	void Start()
+	{
+		S_LOBBYCHANNELLISTINFO req = new S_LOBBYCHANNELLISTINFO();
+		req.nCHLVL = gPTBuffer.stMyInfo.nChLevel;
+		req.send();
+	}
+
+	void Update()
+	{
+		while (GameSocket.GetPacket(iData, bBuffer))
+		{
+			switch ((PK)iData[0])
+			{
+			case PK.R_LOBBYCHANNELLISTINFO:	PP_ChannelList(new R_LOBBYCHANNELLISTINFO(bBuffer));			break;
+			case PK.R_CHECKINCHANNEL:		PP_CheckInChannel(new R_CHECKINCHANNEL(bBuffer));				break;
+			case PK.R_ANTE:					PP_Ante();														break;
+			case PK.R_LOBBYROOMLIST:		_lRoom = Keep(new R_LOBBYROOMLIST(ref bBuffer)).lROOMS; ShowRooms();	break;
+			case PK.R_GAMEROOMCREATE:
+				PANLoading.Instance.EnableWindow(false);
+				_lRoom.Add(Keep(new R_GAMEROOMCREATE(bBuffer)).stROOM);
+				ShowRooms();
+				break;
+			case PK.R_GAMEROOMONEINSERT:	_lRoom.Add(Keep(new R_GAMEROOMONEINSERT(bBuffer)).stROOM); ShowRooms();	break;
+			case PK.R_GAMEROOMCREATEERROR:
+				PANLoading.Instance.EnableWindow(false);
+				PANMsgBox.Instance.MessageBox(string.Empty, new R_GAMEROOMCREATEERROR(bBuffer).szERRMSG);
+				break;
+			}
+		}
+	}
+
+	/// <summary>The packet's finalizer would clear the rooms it read, which the list keeps.</summary>
+	static T Keep<T>(T pkt)
+	{
+		System.GC.SuppressFinalize(pkt);
+		return pkt;
+	}
+
+	void PP_ChannelList(R_LOBBYCHANNELLISTINFO pInfo)
+	{
+		Clear(ugChannel);
+		foreach (stCHANNELLISTINFO ch in pInfo.lCHANNELLIST)
+		{
+			GameObject obj = AddItem(ugChannel, "ITEM_CHANNEL" + ch.nCHNO.ToString("00"), ch.szSERVERNAME + " " + ch.nCURUSER + "/" + ch.nMAXUSER, "OnSELECTCHANNEL");
+			obj.AddComponent<ITEM_CHANNEL>()._nChannelIndex = ch.nCHNO;
+		}
+		ugChannel.Reposition();
+	}
+
+	void OnSELECTCHANNEL(GameObject obj)
+	{
+		S_CHECKINCHANNEL req = new S_CHECKINCHANNEL();
+		req.nCHNO = obj.GetComponent<ITEM_CHANNEL>()._nChannelIndex;
+		req.send();
+	}
+
+	void PP_CheckInChannel(R_CHECKINCHANNEL pInfo)
+	{
+		if (pInfo.nISSUCCESS == 0)
+			PANMsgBox.Instance.MessageBox(string.Empty, LTEXTMSG.get(LTEXTMSGIDX.ALL_ERR_CANTJOIN_SVR));
+	}
+
+	/// <summary>The channel's stakes: a count, then one stANTE_INFO each, for the player's level.</summary>
+	void PP_Ante()
+	{
+		_stMakeRoom.csANTE.clear();
+		int nCount = PKMAKER.get_Long(bBuffer);
+		for (int i = 0; i < nCount; i++)
+		{
+			stANTE_INFO st = new stANTE_INFO();
+			st.set(ref bBuffer);
+			_stMakeRoom.csANTE.Add(gPTBuffer.stMyInfo.nChLevel, st.nANTE_H, st.nANTE_L, st.nMIN_H, st.nMIN_L, st.nMAX_H, st.nMAX_L, st.nINDEX, st.nANTE_X2, st.nDEFAULT_ANTE == 1);
+		}
+	}
+
+	void ShowRooms()
+	{
+		Clear(ugRoom);
+		for (int i = 0; i < _lRoom.Count; i++)
+		{
+			stGAMEROOMINFO room = _lRoom[i];
+			long nAnte = gPTBuffer.__INT64(room.nHIPANMONEY, room.nLOPANMONEY);
+			GameObject obj = AddItem(ugRoom, "ITEM_ROOM" + i.ToString("000"), room.nNO + " " + room.szNAME + " " + gPTBuffer.GetMoneyString(nAnte) + " " + room.nCURCNT + "/" + room.nMAXCNT + (room.nOPEN == 1 ? string.Empty : " *"), string.Empty);
+			ITEM_ROOM item = obj.AddComponent<ITEM_ROOM>();
+			item._stRoom = room;
+			item._nRoomIndex = i;
+		}
+		ugRoom.Reposition();
+	}
+
+	static void Clear(UIGrid grid)
+	{
+		Transform[] children = grid.transform.GetComponentsInChildren<Transform>(true);
+		for (int j = children.Length - 1; j > 0; --j)
+			DestroyObject(children[j].gameObject);
+	}
+
+	GameObject AddItem(UIGrid grid, string name, string text, string szMsg)
+	{
+		GameObject obj = NGUITools.AddChild(grid.gameObject, null);
+		obj.name = name;
+		obj.AddComponent<UILabel>().text = text;
+		UIButtonMessage ubMsg = obj.AddComponent<UIButtonMessage>();
+		ubMsg.target = gameObject;
+		ubMsg.functionName = szMsg;
+		return obj;
+	}
+
+	// 방만들기: 게임마다 제 대화상자를 연다
+	void OnMAKEROOM()
+	{
+		REC_DLG_MAKEROOM.Instance.set_Info(gPTBuffer.stMyInfo, ref _stMakeRoom);
+		REC_DLG_MAKEROOM.Instance.Show();
+		REC_DLG_MAKEROOM.Instance.EnableWindow(true);
+	}
+
+	void OnMAKEROOM_JANG()
+	{
+		REC_DLG_MAKEROOM_JANG.Instance.set_Info(gPTBuffer.stMyInfo, ref _stMakeRoom);
+		REC_DLG_MAKEROOM_JANG.Instance.Show();
+		REC_DLG_MAKEROOM_JANG.Instance.EnableWindow(true);
+	}
+
+	void OnMAKEROOM_PHOM()
+	{
+		REC_DLG_MAKEROOM_PHOM.Instance.set_Info(gPTBuffer.stMyInfo, ref _stMakeRoom);
+		REC_DLG_MAKEROOM_PHOM.Instance.Show();
+		REC_DLG_MAKEROOM_PHOM.Instance.EnableWindow(true);
+	}
+
+	void OnMAKEROOM_VELLALIN()
+	{
+		REC_DLG_MAKEROOM_VELLALIN.Instance.set_Info(gPTBuffer.stMyInfo, ref _stMakeRoom);
+		REC_DLG_MAKEROOM_VELLALIN.Instance.Show();
+		REC_DLG_MAKEROOM_VELLALIN.Instance.EnableWindow(true);
+	}
+}
