@@ -4,6 +4,9 @@
 //   type <object>/<input> <text>  type into a UIInput (Enter is not pressed)
 //   submit <object>/<input> <text> type and press Enter
 //   pick <object>/<popup> <item>  choose an item of a popup list
+//   touch <x> <y>                 tap the screen there: the shown button under it gets OnClick
+//   show <object>                 draw the shown sprites under the object, a line a row
+//   load <scene>                  open a scene, as the editor plays the scene it has open
 //   wait <seconds>                let frames run
 //   key escape                    the back key
 //   quit
@@ -27,12 +30,16 @@ public static class Program
 		["SCMainHome"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector),
 			typeof(PANEL_ScrollMessage), typeof(REC_DLG_MAKEROOM), typeof(REC_DLG_MAKEROOM_JANG), typeof(REC_DLG_MAKEROOM_PHOM),
 			typeof(REC_DLG_MAKEROOM_VELLALIN), typeof(LobbySocketProcess) },
+		["SCGame"] = new[] { typeof(AniTickMgr), typeof(GameSound), typeof(GamePlayMgr) },
 	};
 
 	/// <summary>What a scene links beyond its objects' own children: prefabs, message targets and
 	/// the popups' first choice.</summary>
 	static void LinkScene(string name)
 	{
+		if (name == "SCGame")
+			foreach (string layer in new[] { "BLOCK", "ITEM", "EFFECT" })
+				GamePlayMgr.GetInstance().transform.Find("PANEL_BOARD/OBJ_BLOCK/" + layer);
 		if (name != "SCMainHome") return;
 		REC_DLG_MAKEROOM.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_ANTI");
 		REC_DLG_MAKEROOM_JANG.Instance._ojMakeRoom = REC_DLG_MAKEROOM_JANG.Instance.gameObject;
@@ -101,6 +108,15 @@ public static class Program
 		case "pick":
 			Find(part[1]).GetComponent<UIPopupList>().selection = part[2];
 			break;
+		case "touch":
+			Touch(float.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(part[2], System.Globalization.CultureInfo.InvariantCulture));
+			break;
+		case "show":
+			Show(Find(part[1]));
+			break;
+		case "load":
+			Application.LoadLevel(part[1]);
+			break;
 		case "wait":
 			return Time.realtimeSinceStartup + float.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture);
 		case "key":
@@ -111,6 +127,34 @@ public static class Program
 			break;
 		}
 		return 0;
+	}
+
+	/// <summary>A shown widget covers its scale around its position; the nearest to the eye gets the tap.</summary>
+	static void Touch(float x, float y)
+	{
+		UIButtonMessage hit = null;
+		foreach (GameObject root in sceneObjects)
+		foreach (UIButtonMessage b in root.GetComponentsInChildren<UIButtonMessage>())
+		{
+			UIWidget w = b.GetComponent<UIWidget>();
+			Vector3 p = b.transform.position, s = b.transform.localScale;
+			if (w != null && w.enabled && b.gameObject.activeInHierarchy && Math.Abs(x - p.x) * 2 < s.x && Math.Abs(y - p.y) * 2 < s.y
+				&& (hit == null || p.z < hit.transform.position.z)) hit = b;
+		}
+		hit?.OnClick();
+	}
+
+	/// <summary>The renderer's part: the shown sprites under the object, from the top row down, each row from the left.</summary>
+	static void Show(GameObject go)
+	{
+		var rows = new SortedDictionary<float, List<UISprite>>(Comparer<float>.Create((a, b) => b.CompareTo(a)));
+		foreach (UISprite s in go.GetComponentsInChildren<UISprite>())
+			if (s.enabled) { if (!rows.ContainsKey(s.transform.position.y)) rows[s.transform.position.y] = new List<UISprite>(); rows[s.transform.position.y].Add(s); }
+		foreach (var row in rows)
+		{
+			row.Value.Sort((a, b) => a.transform.position.x.CompareTo(b.transform.position.x));
+			Console.WriteLine("y=" + row.Key + ": " + string.Join(" ", row.Value.ConvertAll(s => s.spriteName + "@" + s.transform.position.x)));
+		}
 	}
 
 	static GameObject Find(string path)

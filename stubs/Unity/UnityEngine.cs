@@ -27,8 +27,7 @@ namespace UnityEngine
 			if (go == null) return;
 			if (obj is Component c && !(obj is Transform)) { go.components.Remove(c); Host.Remove(c); return; }
 			go.transform.parent = null;
-			foreach (Component k in go.GetComponentsInChildren<Component>(true)) Host.Remove(k);
-			GameObject.all.Remove(go);
+			foreach (Component k in go.GetComponentsInChildren<Component>(true)) { Host.Remove(k); GameObject.all.Remove(k.gameObject); }
 		}
 
 		public static Object Instantiate(Object original)
@@ -55,6 +54,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 		public Transform transform { get { return gameObject.transform; } }
+		public Animation animation { get { return gameObject.GetComponent<Animation>(); } }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public T GetComponentInChildren<T>() where T : class { return gameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class { return gameObject.GetComponentsInChildren<T>(includeInactive); }
@@ -181,11 +181,14 @@ namespace UnityEngine
 				Debug.LogError("SendMessage " + method + " has no receiver on " + name);
 		}
 
+		/// <summary>Finds an active object by name, or by a path ("a/b") of its last parents' names.</summary>
 		public static GameObject Find(string name)
 		{
-			foreach (GameObject go in all) if (go.name == name && go.activeInHierarchy) return go;
+			string[] path = name.Split('/');
+			foreach (GameObject go in all) if (go.name == path[path.Length - 1] && go.activeInHierarchy && Under(go.transform.parent, path, path.Length - 2)) return go;
 			return null;
 		}
+		static bool Under(Transform t, string[] path, int i) { return i < 0 || (t != null && t.gameObject.name == path[i] && Under(t.parent, path, i - 1)); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -352,6 +355,13 @@ namespace UnityEngine
 	public class Texture : Object { public byte[] data; }
 	public class Texture2D : Texture { }
 	public class Material : Object { public Texture mainTexture; }
+
+	/// <summary>An animation clip player; with no renderer, playing only counts the plays.</summary>
+	public class Animation : Component, IScenePart
+	{
+		public int plays;
+		public void Play() { plays++; }
+	}
 
 	public class ParticleSystem : Component
 	{
