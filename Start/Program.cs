@@ -13,6 +13,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using UnityEngine;
 
@@ -109,7 +110,7 @@ public static class Program
 			Find(part[1]).GetComponent<UIPopupList>().selection = part[2];
 			break;
 		case "touch":
-			Touch(float.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(part[2], System.Globalization.CultureInfo.InvariantCulture));
+			Touch(Number(part[1]), Number(part[2]));
 			break;
 		case "show":
 			Show(Find(part[1]));
@@ -118,7 +119,7 @@ public static class Program
 			Application.LoadLevel(part[1]);
 			break;
 		case "wait":
-			return Time.realtimeSinceStartup + float.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture);
+			return Time.realtimeSinceStartup + Number(part[1]);
 		case "key":
 			Input.keysUp.Add(KeyCode.Escape);
 			break;
@@ -128,6 +129,8 @@ public static class Program
 		}
 		return 0;
 	}
+
+	static float Number(string text) { return float.Parse(text, System.Globalization.CultureInfo.InvariantCulture); }
 
 	/// <summary>A shown widget covers its scale around its position; the nearest to the eye gets the tap.</summary>
 	static void Touch(float x, float y)
@@ -147,14 +150,8 @@ public static class Program
 	/// <summary>The renderer's part: the shown sprites under the object, from the top row down, each row from the left.</summary>
 	static void Show(GameObject go)
 	{
-		var rows = new SortedDictionary<float, List<UISprite>>(Comparer<float>.Create((a, b) => b.CompareTo(a)));
-		foreach (UISprite s in go.GetComponentsInChildren<UISprite>())
-			if (s.enabled) { if (!rows.ContainsKey(s.transform.position.y)) rows[s.transform.position.y] = new List<UISprite>(); rows[s.transform.position.y].Add(s); }
-		foreach (var row in rows)
-		{
-			row.Value.Sort((a, b) => a.transform.position.x.CompareTo(b.transform.position.x));
-			Console.WriteLine("y=" + row.Key + ": " + string.Join(" ", row.Value.ConvertAll(s => s.spriteName + "@" + s.transform.position.x)));
-		}
+		foreach (var row in go.GetComponentsInChildren<UISprite>().Where(s => s.enabled).GroupBy(s => s.transform.position.y).OrderByDescending(r => r.Key))
+			Console.WriteLine("y=" + row.Key + ": " + string.Join(" ", row.OrderBy(s => s.transform.position.x).Select(s => s.spriteName + "@" + s.transform.position.x)));
 	}
 
 	static GameObject Find(string path)

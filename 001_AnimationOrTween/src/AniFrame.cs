@@ -18,7 +18,6 @@ public class AniFrame
 	float _fDelay;
 	int _nStart;
 	int _nEnd;
-	bool _bHideDelay;
 	bool _bHideWait;
 	float _fElapsed;
 
@@ -44,10 +43,9 @@ public class AniFrame
 		_fDelay = fDelay;
 		_nStart = nStart;
 		_nEnd = System.Math.Min(nEnd, _nFrames - 1);
-		_bHideDelay = bHideDelay;
 		_bHideWait = bHideWait;
 		_fElapsed = 0;
-		if (_bHideDelay && _spr != null)
+		if (bHideDelay && _spr != null)
 			_spr.enabled = false;
 	}
 
