@@ -30,7 +30,10 @@ public static class Program
 			typeof(ServerSetProcess) },
 		["SCMainHome"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector),
 			typeof(PANEL_ScrollMessage), typeof(REC_DLG_MAKEROOM), typeof(REC_DLG_MAKEROOM_JANG), typeof(REC_DLG_MAKEROOM_PHOM),
-			typeof(REC_DLG_MAKEROOM_VELLALIN), typeof(LobbySocketProcess) },
+			typeof(REC_DLG_MAKEROOM_VELLALIN), typeof(LobbySocketProcess), typeof(webShop), typeof(webContryCode), typeof(PANEL_LayerTop) },
+		["SCStore"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(webShop), typeof(webContryCode),
+			typeof(PANEL_LayerTop), typeof(StoreInterface), typeof(StorePPCardSMS), typeof(PANEL_PPCard), typeof(PANEL_SmsPop),
+			typeof(PANConfirm), typeof(PANEL_BuyProgress), typeof(StoreAppleIAP), typeof(StoreSocketProcess) },
 		["SCGame"] = new[] { typeof(AniTickMgr), typeof(GameSound), typeof(GamePlayMgr) },
 	};
 
@@ -41,6 +44,7 @@ public static class Program
 		if (name == "SCGame")
 			foreach (string layer in new[] { "BLOCK", "ITEM", "EFFECT" })
 				GamePlayMgr.GetInstance().transform.Find("PANEL_BOARD/OBJ_BLOCK/" + layer);
+		if (name == "SCStore") { PANEL_PPCard.Instance.upKind.items.AddRange(new[] { "Viettel", "Mobifone", "Vinaphone" }); PANEL_PPCard.Instance.upKind.selection = "Viettel"; }
 		if (name != "SCMainHome") return;
 		REC_DLG_MAKEROOM.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_ANTI");
 		REC_DLG_MAKEROOM_JANG.Instance._ojMakeRoom = REC_DLG_MAKEROOM_JANG.Instance.gameObject;

@@ -194,20 +194,27 @@ public class GameSocket
             else
             {
                 Debug.Log("DoRead : error# BytesRead = " + iRx.ToString());
-                End();
+                EndOf(asyn);
                 return;
             }
 
         }
         catch (System.ObjectDisposedException)
         {
-            End();
+            EndOf(asyn);
         }
         catch (SocketException e)
         {
             Debug.Log("DoRead, #ERROR " + e.Message);
-            End();
+            EndOf(asyn);
         }
+    }
+
+    // 이전 소켓의 늦은 읽기 실패가 새로 연결한 소켓을 끊지 않도록 한다.
+    private static void EndOf(IAsyncResult asyn)
+    {
+        if (((SocketPacket)asyn.AsyncState).thisSocket == m_Socket)
+            End();
     }
 
     public static void End()

@@ -10,6 +10,12 @@ public class LogicHelper
 		return new float[] { v.x, v.y, v.z };
 	}
 
+	/// <summary>Sets the width and height of a widget's scale, keeping its depth.</summary>
+	public static void SetXYtoLocalScale(Transform t, float x, float y)
+	{
+		t.localScale = new Vector3(x, y, t.localScale.z);
+	}
+
 	/// <summary>The text between body tags of a web reply, without line breaks; empty when there is none.</summary>
 	public static string GetWebBody(string result)
 	{

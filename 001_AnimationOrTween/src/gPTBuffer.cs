@@ -25,6 +25,8 @@ public class gPTBuffer
 	public static long myCashMoney;
 	public static bool bGetOncashFailed;
 	public static bool bSmsChargeOpen;
+	public static stGAMEHEARTINFO GameHeartInfo = new stGAMEHEARTINFO();
+	static string szLastScene = string.Empty;
 
 	public static string SMSmsg = string.Empty;
 	public static string EMAILmsg = string.Empty;
@@ -37,6 +39,7 @@ public class gPTBuffer
 		INFO_CONNECT = null;
 		szLoginID = szLoginPW = string.Empty;
 		myCashMoney = 0;
+		szLastScene = "SCLogin";
 		curLanguage = LANGUAGE.ENGLISH;
 		SMSmsg = EMAILmsg = FACEBOOKmsg = SMS_for_Signup = string.Empty;
 	}
@@ -69,7 +72,17 @@ public class gPTBuffer
 	public static void SceneLogin()
 	{
 		ResetConnection();
+		szLastScene = "SCLogin";
 		Application.LoadLevel("SCLogin");
+	}
+
+	/// <summary>The scene the current one was entered from; the login screen enters the home itself.</summary>
+	public static string LastSceneName() { return szLastScene; }
+
+	public static void SceneStore()
+	{
+		szLastScene = Application.loadedLevelName;
+		Application.LoadLevel("SCStore");
 	}
 
 	/// <summary>High and low halves of a 64-bit value, as the packets carry them.</summary>
@@ -139,4 +152,14 @@ public class gPTBuffer
 			return true;
 		}
 	}
+}
+
+/// <summary>Hearts: games the player may start, refilled one every iChargeResetTime seconds up
+/// to the maximum; iChargeTime is what is left until the next.</summary>
+public class stGAMEHEARTINFO
+{
+	public int iCurGameCount;
+	public int iMaxGameCount;
+	public int iChargeTime;
+	public int iChargeResetTime = 600;
 }

@@ -5,7 +5,7 @@ using System.IO;
 public class Account
 {
 	public string id, password, nick, sid = string.Empty;
-	public long money;
+	public long money, coin, hearts = 5;
 }
 
 public class Accounts

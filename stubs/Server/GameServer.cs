@@ -104,7 +104,7 @@ public partial class GameServer
 			Send(s, IK.R_INFO_CONNECTREQ, reply);
 			return;
 		}
-		if (!HandleLobby(s, protocol, b))
+		if (!HandleLobby(s, protocol, b) && !HandleShop(s, protocol, b))
 			Console.WriteLine("[game] no answer for packet " + protocol);
 	}
 }

@@ -1,6 +1,7 @@
 // Starts the stand-ins for the maker's web server and game server on this machine.
 // Settings: GAME_WEB_PORT (8080), GAME_TCP_PORT (9000); --closed <message> reports the server
-// closed; --min-version <v> requires at least that client version.
+// closed; --min-version <v> requires at least that client version; --country <code> is the
+// country the web reports for every IP (VN, the home market, by default).
 using System;
 using System.Threading;
 
@@ -16,6 +17,7 @@ public static class ServerProgram
 		{
 			if (args[i] == "--closed") { web.state = 1; web.message = args[i + 1]; }
 			if (args[i] == "--min-version") web.minVersion = args[i + 1];
+			if (args[i] == "--country") web.country = args[i + 1];
 		}
 		new Thread(() => new GameServer(accounts).Run(tcpPort)) { IsBackground = true }.Start();
 		web.Run("http://127.0.0.1:" + webPort + "/");

@@ -9,6 +9,7 @@ public class WebServer
 	public int state = 0;                   // 0 open; anything else closed, with message
 	public string message = "Server is open";
 	public string minVersion = "1.0";
+	public string country = "VN";           // the country every IP is in
 	public readonly Accounts accounts;
 	public readonly int tcpPort;
 
@@ -72,6 +73,16 @@ public class WebServer
 			if (me == null || me.id != q["userid"] || me.password != q["pwd"]) return "1";
 			me.password = q["newpwd"];
 			return "0";
+		case WEBURL.REQ_GET_CONTRYCODE:
+			return country;
+		case WEBURL.REQ_USER_ONCASH:
+			Account c = accounts.BySession(q["sid"]);
+			return c == null || c.id != q["userid"] ? "error" : c.money.ToString();
+		case WEBURL.REQ_GOLDITEM_BUY:
+			Account b = accounts.BySession(q["sid"]);
+			return b == null || b.id != q["userid"] ? "106" : Shop.Buy(b, q["p_bi"]).ToString();
+		case WEBURL.REQ_PPCARD_MULTI:
+			return "1";                     // no card service here: no card is taken
 		}
 		throw new Exception("no answer for " + req);
 	}
