@@ -30,10 +30,21 @@ public static class Program
 			typeof(ServerSetProcess) },
 		["SCMainHome"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector),
 			typeof(PANEL_ScrollMessage), typeof(REC_DLG_MAKEROOM), typeof(REC_DLG_MAKEROOM_JANG), typeof(REC_DLG_MAKEROOM_PHOM),
-			typeof(REC_DLG_MAKEROOM_VELLALIN), typeof(LobbySocketProcess), typeof(webShop), typeof(webContryCode), typeof(PANEL_LayerTop) },
+			typeof(REC_DLG_MAKEROOM_VELLALIN), typeof(MainHomeSocketProcess), typeof(webShop), typeof(webContryCode), typeof(PANEL_LayerTop), typeof(PANEL_LayerBottom) },
 		["SCStore"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(webShop), typeof(webContryCode),
 			typeof(PANEL_LayerTop), typeof(StoreInterface), typeof(StorePPCardSMS), typeof(PANEL_PPCard), typeof(PANEL_SmsPop),
-			typeof(PANConfirm), typeof(PANEL_BuyProgress), typeof(StoreAppleIAP), typeof(StoreSocketProcess) },
+			typeof(PANConfirm), typeof(PANEL_BuyProgress), typeof(StoreAppleIAP), typeof(StoreSocketProcess), typeof(PANEL_LayerBottom) },
+		["SCFriends"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector), typeof(AvtDownloader),
+			typeof(webShop), typeof(webContryCode), typeof(PANEL_LayerTop), typeof(PANEL_LayerBottom), typeof(FriendsCatalogOfFriends),
+			typeof(FriendsCatalogOfBlock), typeof(PANEL_FindFriend), typeof(PANEL_MessageView), typeof(PANEL_MessageReply), typeof(PANEL_QA_PHOTO),
+			typeof(FriendsSocketProcess) },
+		["SCMyInfo"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector), typeof(PANEL_ScrollMessage),
+			typeof(AvtDownloader), typeof(webServerSet), typeof(webShop), typeof(webContryCode), typeof(PANEL_LayerTop), typeof(PANEL_LayerBottom),
+			typeof(REC_DLG_CHANGEPWD), typeof(PANEL_CydazoCheck), typeof(PANEL_PhoneConfirm), typeof(PANEL_Linkage), typeof(MyInfoInterface),
+			typeof(MyInfoSocketProcess) },
+		["SCNews"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(NewsSocketProcess) },
+		["SCOption"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(OptionSocketProcess) },
+		["SCOtherGames"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(OtherGamesSocketProcess) },
 		["SCGame"] = new[] { typeof(AniTickMgr), typeof(GameSound), typeof(GamePlayMgr) },
 	};
 
@@ -45,6 +56,13 @@ public static class Program
 			foreach (string layer in new[] { "BLOCK", "ITEM", "EFFECT" })
 				GamePlayMgr.GetInstance().transform.Find("PANEL_BOARD/OBJ_BLOCK/" + layer);
 		if (name == "SCStore") { PANEL_PPCard.Instance.upKind.items.AddRange(new[] { "Viettel", "Mobifone", "Vinaphone" }); PANEL_PPCard.Instance.upKind.selection = "Viettel"; }
+		if (name == "SCFriends")
+		{
+			FriendsCatalogOfFriends.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_FRIEND");
+			FriendsCatalogOfBlock.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_BLOCK");
+			PANEL_FindFriend.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_FINDFRIEND");
+		}
+		if (name == "SCMyInfo") REC_DLG_CHANGEPWD.Instance._webPwd = REC_DLG_CHANGEPWD.Instance.gameObject.AddComponent<webPwd>();
 		if (name != "SCMainHome") return;
 		REC_DLG_MAKEROOM.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_ANTI");
 		REC_DLG_MAKEROOM_JANG.Instance._ojMakeRoom = REC_DLG_MAKEROOM_JANG.Instance.gameObject;

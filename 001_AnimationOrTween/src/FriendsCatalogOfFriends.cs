@@ -647,7 +647,7 @@ public class FriendsCatalogOfFriends : MonoBehaviour
 	{
 		// The friend is parked on the shared dialog and read back in OnAddBlockQA, so only one
 		// such request can be pending.
-		PANEL_QA.Instance.argValue = info;
+		PANEL_NetReconnector.Instance.argValue = info;
 		PANEL_QA_PHOTO.Instance.MessageYesNo(
 			info.stFRIENDPROFILE.szPHOTO,		// 아바타이미지 주소
 			info.stFRIENDPROFILE.szNICK,		// 닉네임
@@ -664,9 +664,9 @@ public class FriendsCatalogOfFriends : MonoBehaviour
 			return;
 		}
 
-		stINFO_FRIENDINFO info = (stINFO_FRIENDINFO)PANEL_QA.Instance.argValue;
+		stINFO_FRIENDINFO info = (stINFO_FRIENDINFO)PANEL_NetReconnector.Instance.argValue;
 		// Cleared after reading so a later answer cannot reuse this friend.
-		PANEL_QA.Instance.argValue = null;
+		PANEL_NetReconnector.Instance.argValue = null;
 
 		FriendsSocketProcess.Instance.PP_BlockFriend(1, info.stFRIENDPROFILE, info.stTYPE, 0, 0, 0);		
 	}

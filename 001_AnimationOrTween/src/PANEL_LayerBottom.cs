@@ -28,14 +28,14 @@ public class PANEL_LayerBottom : MonoBehaviour
     /// Bit flags passed to MyInfoInterface.NextScene to choose the target scene; main home sits
     /// apart at bit 16.
     /// </summary>
-    const uint ActiveMainHomeScene = (uint)(1 << 16);
-    const uint ActiveMyInfoScene = (uint)(1 << 0);
-    const uint ActiveFriendsScene = (uint)(1 << 1);
-    const uint ActiveShopScene = (uint)(1 << 2);
-    const uint ActiveNewsScene = (uint)(1 << 3);
-    const uint ActiveOptionScene = (uint)(1 << 4);
-    const uint ActiveOtherGamesScene = (uint)(1 << 5);
-    const uint ActiveLoginScene = (uint)(1 << 6);
+    public const uint ActiveMainHomeScene = (uint)(1 << 16);
+    public const uint ActiveMyInfoScene = (uint)(1 << 0);
+    public const uint ActiveFriendsScene = (uint)(1 << 1);
+    public const uint ActiveShopScene = (uint)(1 << 2);
+    public const uint ActiveNewsScene = (uint)(1 << 3);
+    public const uint ActiveOptionScene = (uint)(1 << 4);
+    public const uint ActiveOtherGamesScene = (uint)(1 << 5);
+    public const uint ActiveLoginScene = (uint)(1 << 6);
 
     void Awake() { Instance = this; }
 

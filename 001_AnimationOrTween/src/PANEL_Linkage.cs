@@ -471,11 +471,11 @@ public class PANEL_Linkage : MonoBehaviour
         szTitle += LTEXTUI.get(LTEXTUIIDX.LINKAGE_FB_TO_CYDAZO_2);
         
 
-        PANEL_QA.Instance.MessageYesNo(szTitle, OnLinkCydazoQA);
-        PANEL_QA.Instance.SetInfoMessage(LTEXTUI.get(LTEXTUIIDX.LINKAGE_FB_TO_CYDAZO_INFO));
+        PANEL_NetReconnector.Instance.MessageYesNo(szTitle, OnLinkCydazoQA);
+        PANEL_NetReconnector.Instance.SetInfoMessage(LTEXTUI.get(LTEXTUIIDX.LINKAGE_FB_TO_CYDAZO_INFO));
         // The labels set the current login ID as the Facebook side and the portal ID as the other
         // side; OnCheckedConfirmOfFacebook sets them the other way round.
-        PANEL_QA.Instance.SetLineEnv("Facebook :", gPTBuffer.szLoginID, "Cydazo ID :", provideID);
+        PANEL_NetReconnector.Instance.SetLineEnv("Facebook :", gPTBuffer.szLoginID, "Cydazo ID :", provideID);
 
     }
 
@@ -504,9 +504,9 @@ public class PANEL_Linkage : MonoBehaviour
         szTitle += LTEXTUI.get(LTEXTUIIDX.LINKAGE_FB_TO_CYDAZO_2);
 
 
-        PANEL_QA.Instance.MessageYesNo(szTitle, OnLinkFacebookQA);
-        PANEL_QA.Instance.SetInfoMessage(LTEXTUI.get(LTEXTUIIDX.LINKAGE_FB_TO_CYDAZO_INFO));
-        PANEL_QA.Instance.SetLineEnv("Facebook :", provideID, "Cydazo ID :", gPTBuffer.szLoginID);
+        PANEL_NetReconnector.Instance.MessageYesNo(szTitle, OnLinkFacebookQA);
+        PANEL_NetReconnector.Instance.SetInfoMessage(LTEXTUI.get(LTEXTUIIDX.LINKAGE_FB_TO_CYDAZO_INFO));
+        PANEL_NetReconnector.Instance.SetLineEnv("Facebook :", provideID, "Cydazo ID :", gPTBuffer.szLoginID);
     }
 
     private void OnLinkFacebookQA(QA_ACK ack)

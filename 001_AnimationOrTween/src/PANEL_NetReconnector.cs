@@ -98,6 +98,12 @@ public class PANEL_NetReconnector : MonoBehaviour
         ulInfo.enabled = true;
     }
 
+    /// <summary>Two "title value" lines under the question, such as the two IDs being linked.</summary>
+    public void SetLineEnv(string szTitle1, string szValue1, string szTitle2, string szValue2)
+    {
+        SetMessage(_scMsg.text + "\n" + szTitle1 + " " + szValue1 + "\n" + szTitle2 + " " + szValue2);
+    }
+
     public void MessageYesNo(string msg, OnQA_Ack eventAck)
     {
         SetMessage(msg);

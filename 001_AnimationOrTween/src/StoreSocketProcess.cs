@@ -20,11 +20,7 @@ public class StoreSocketProcess : MonoBehaviour
 
 	void Start()
 	{
-		if (!GameSocket.isActive && !GameSocket.Connect(GameSocket.m_sServerIp, GameSocket.m_iServerPort))
-		{
-			PANMsgBox.Instance.MessageBox(string.Empty, LTEXTMSG.get(LTEXTMSGIDX.ALL_ERR_CANTJOIN_SVR));
-			return;
-		}
+		if (!gPTBuffer.Reconnect()) return;
 		if (StoreInterface.INFO == null) PP_StoreInfo();
 		PP_RefreshMiniUserInfo();
 	}
@@ -56,6 +52,9 @@ public class StoreSocketProcess : MonoBehaviour
 				PANMsgBox.Instance.MessageBox(string.Empty, LTEXTMSG.get(LTEXTMSGIDX.STORE_MSG_BUYSUCCESS));
 				PP_RefreshMiniUserInfo();
 				break;
+			case IK.R_INFO_MYPAGEREQ:
+				MyInfoSocketProcess.OnMyPage(bBuffer);
+				break;
 			case IK.R_INFO_REQERR:
 				PANLoading.Instance.EnableWindow(false);
 				PANMsgBox.Instance.MessageBox(string.Empty, new R_INFO_REQERR(bBuffer).szERRMSG);
@@ -65,6 +64,11 @@ public class StoreSocketProcess : MonoBehaviour
 				break;
 			}
 		}
+	}
+
+	public void PP_MyPageReq()
+	{
+		MyInfoSocketProcess.MyPageReq();
 	}
 
 	public void PP_StoreInfo()

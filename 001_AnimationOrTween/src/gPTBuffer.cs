@@ -56,11 +56,18 @@ public class gPTBuffer
 	public static bool isPlatformWeb()		{ return Application.platform == RuntimePlatform.WindowsWebPlayer; }
 	public static bool isPlatformFBWeb()	{ return false; }
 
-	/// <summary>Drops the game-server link and what came over it.</summary>
+	/// <summary>Drops the game-server link; what came over it stays for the next scene.</summary>
 	public static void ResetConnection()
 	{
 		GameSocket.End();
-		INFO_CONNECT = null;
+	}
+
+	/// <summary>Links again to the game server when the link was dropped; says so when it can't.</summary>
+	public static bool Reconnect()
+	{
+		if (GameSocket.isActive || GameSocket.Connect(GameSocket.m_sServerIp, GameSocket.m_iServerPort)) return true;
+		PANMsgBox.Instance.MessageBox(string.Empty, LTEXTMSG.get(LTEXTMSGIDX.ALL_ERR_CANTJOIN_SVR));
+		return false;
 	}
 
 	public static void GameExit()
@@ -79,10 +86,17 @@ public class gPTBuffer
 	/// <summary>The scene the current one was entered from; the login screen enters the home itself.</summary>
 	public static string LastSceneName() { return szLastScene; }
 
-	public static void SceneStore()
+	public static void SceneStore()		{ Scene("SCStore"); }
+	public static void SceneFriends()	{ Scene("SCFriends"); }
+	public static void SceneMyInfo()	{ Scene("SCMyInfo"); }
+	public static void SceneNews()		{ Scene("SCNews"); }
+	public static void SceneOption()	{ Scene("SCOption"); }
+	public static void SceneOtherGames()	{ Scene("SCOtherGames"); }
+
+	static void Scene(string name)
 	{
 		szLastScene = Application.loadedLevelName;
-		Application.LoadLevel("SCStore");
+		Application.LoadLevel(name);
 	}
 
 	/// <summary>High and low halves of a 64-bit value, as the packets carry them.</summary>

@@ -6,6 +6,11 @@ public class Account
 {
 	public string id, password, nick, sid = string.Empty;
 	public long money, coin, hearts = 5;
+	public string status = string.Empty;
+	public int recMsg = 1, recInvite = 1, online;
+	public readonly List<Account> friends = new List<Account>();
+	public readonly List<stINFO_BLOCKFRIEND> blocks = new List<stINFO_BLOCKFRIEND>();
+	public readonly List<stINFO_MESSAGE> inbox = new List<stINFO_MESSAGE>();
 }
 
 public class Accounts
@@ -22,6 +27,19 @@ public class Accounts
 		}
 	}
 
+	/// <summary>Friends, a pair a line of friends.txt beside accounts.txt.</summary>
+	public void LoadFriends(string file)
+	{
+		foreach (string line in File.ReadAllLines(file))
+		{
+			if (line.StartsWith("#") || line.Trim().Length == 0) continue;
+			string[] f = line.Split(',');
+			Find(f[0]).friends.Add(Find(f[1]));
+			Find(f[1]).friends.Add(Find(f[0]));
+		}
+	}
+
+	public List<Account> FindByNick(string nick) { return list.FindAll(a => a.nick.IndexOf(nick, System.StringComparison.OrdinalIgnoreCase) >= 0); }
 	public Account Find(string id) { return list.Find(a => a.id == id); }
 	public Account BySession(string sid) { return list.Find(a => a.sid.Length > 0 && a.sid == sid); }
 	public void Add(Account a) { list.Add(a); }

@@ -44,6 +44,7 @@ public partial class GameServer
 		}
 		catch (Exception e) { Console.WriteLine("[game] connection closed: " + e.Message); }
 		lock (rooms) lobby.Remove(session);
+		if (session.account != null) Interlocked.Decrement(ref session.account.online);
 		client.Close();
 	}
 
@@ -92,6 +93,7 @@ public partial class GameServer
 				Send(s, IK.R_INFO_CONNECTREQERR, reply);
 				return;
 			}
+			if (s.account == null) System.Threading.Interlocked.Increment(ref a.online);
 			s.account = a;
 			var profile = new stINFO_MINIPROFILE { szNICK = a.nick, szPHOTO = string.Empty, nLEVEL = 1,
 				nGAMEMONEY_H = (int)(a.money >> 32), nGAMEMONEY_L = (int)a.money };
@@ -104,7 +106,7 @@ public partial class GameServer
 			Send(s, IK.R_INFO_CONNECTREQ, reply);
 			return;
 		}
-		if (!HandleLobby(s, protocol, b) && !HandleShop(s, protocol, b))
+		if (!HandleLobby(s, protocol, b) && !HandleShop(s, protocol, b) && !HandleFriends(s, protocol, b))
 			Console.WriteLine("[game] no answer for packet " + protocol);
 	}
 }

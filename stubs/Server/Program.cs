@@ -12,6 +12,7 @@ public static class ServerProgram
 		int webPort = int.Parse(Environment.GetEnvironmentVariable("GAME_WEB_PORT") ?? "8080");
 		int tcpPort = int.Parse(Environment.GetEnvironmentVariable("GAME_TCP_PORT") ?? "9000");
 		var accounts = new Accounts(System.IO.Path.Combine(AppContext.BaseDirectory, "accounts.txt"));
+		accounts.LoadFriends(System.IO.Path.Combine(AppContext.BaseDirectory, "friends.txt"));
 		var web = new WebServer(accounts, tcpPort);
 		for (int i = 0; i < args.Length - 1; i++)
 		{

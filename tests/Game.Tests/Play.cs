@@ -15,6 +15,7 @@ public class Play
 	{
 		int webPort = FreePort(), tcpPort = FreePort();
 		var accounts = new Accounts(System.IO.Path.Combine(AppContext.BaseDirectory, "accounts.txt"));
+		accounts.LoadFriends(System.IO.Path.Combine(AppContext.BaseDirectory, "friends.txt"));
 		web = new WebServer(accounts, tcpPort);
 		settings?.Invoke(web);
 		new Thread(() => new GameServer(accounts).Run(tcpPort)) { IsBackground = true }.Start();

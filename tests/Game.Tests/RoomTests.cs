@@ -11,13 +11,13 @@ public class RoomTests
 		var play = new Play();
 		play.LogIn(id, pwd);
 		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
-		Assert.True(play.Until(() => LobbySocketProcess.Instance.ugChannel.transform.childCount > 0));
-		play.Act("click LobbySocketProcess/ugChannel/ITEM_CHANNEL01 OnClick");
-		Assert.True(play.Until(() => { play.Act("click LobbySocketProcess OnMAKEROOM" + dialog); return antes().transform.childCount > 0; }));
+		Assert.True(play.Until(() => MainHomeSocketProcess.Instance.ugChannel.transform.childCount > 0));
+		play.Act("click MainHomeSocketProcess/ugChannel/ITEM_CHANNEL01 OnClick");
+		Assert.True(play.Until(() => { play.Act("click MainHomeSocketProcess OnMAKEROOM" + dialog); return antes().transform.childCount > 0; }));
 		return play;
 	}
 
-	static ITEM_ROOM[] Rooms() { return LobbySocketProcess.Instance.ugRoom.GetComponentsInChildren<ITEM_ROOM>(); }
+	static ITEM_ROOM[] Rooms() { return MainHomeSocketProcess.Instance.ugRoom.GetComponentsInChildren<ITEM_ROOM>(); }
 
 	/// <summary>The room the stand-in made last, once the list shows it.</summary>
 	static stGAMEROOMINFO NewRoom(Play play, int before)
@@ -45,7 +45,7 @@ public class RoomTests
 		Assert.Equal(3, room.nRULE4);			// the stake's id in the channel's table
 		Assert.False(REC_DLG_MAKEROOM.Instance.gameObject.activeSelf);
 
-		play.Act("click LobbySocketProcess OnMAKEROOM");
+		play.Act("click MainHomeSocketProcess OnMAKEROOM");
 		play.Act("type REC_DLG_MAKEROOM/uiPassword 77");
 		play.Act("click REC_DLG_MAKEROOM OnOK");
 		room = NewRoom(play, before + 1);
@@ -102,7 +102,7 @@ public class RoomTests
 		Assert.Equal(5000, Ante(room));
 		Assert.Equal((int)REG_METHOD.REGULARIZATION, room.nRULE1);
 
-		play.Act("click LobbySocketProcess OnMAKEROOM_VELLALIN");
+		play.Act("click MainHomeSocketProcess OnMAKEROOM_VELLALIN");
 		play.Act("pick REC_DLG_MAKEROOM_VELLALIN/_scFilterUsers 2");
 		play.Act("click REC_DLG_MAKEROOM_VELLALIN OnOK");
 		room = NewRoom(play, before + 1);

@@ -6,9 +6,9 @@ using System.Collections.Generic;
 /// into the chosen channel, keeps its stake table (R_ANTE) and room list, and opens the
 /// make-room dialog of each game with them. A made room comes back and joins the list.
 /// </summary>
-public class LobbySocketProcess : MonoBehaviour
+public class MainHomeSocketProcess : MonoBehaviour
 {
-	public static LobbySocketProcess Instance;
+	public static MainHomeSocketProcess Instance;
 
 	public UIGrid ugChannel;													/*!< 채널 목록 */
 	public UIGrid ugRoom;														/*!< 방 목록 */
@@ -25,6 +25,7 @@ public class LobbySocketProcess : MonoBehaviour
 
 	void Start()
 	{
+		if (!gPTBuffer.Reconnect()) return;
 		S_LOBBYCHANNELLISTINFO req = new S_LOBBYCHANNELLISTINFO();
 		req.nCHLVL = gPTBuffer.stMyInfo.nChLevel;
 		req.send();
@@ -46,6 +47,8 @@ public class LobbySocketProcess : MonoBehaviour
 				ShowRooms();
 				break;
 			case PK.R_GAMEROOMONEINSERT:	_lRoom.Add(Keep(new R_GAMEROOMONEINSERT(bBuffer)).stROOM); ShowRooms();	break;
+			case (PK)IK.R_INFO_MYPAGEREQ:	MyInfoSocketProcess.OnMyPage(bBuffer);									break;
+			case (PK)IK.R_INFO_SENDMESSAGE:	PANMsgBox.Instance.MessageBox(string.Empty, new R_INFO_SENDMESSAGE(bBuffer).szRESULTMSG);	break;
 			case PK.R_GAMEROOMCREATEERROR:
 				PANLoading.Instance.EnableWindow(false);
 				PANMsgBox.Instance.MessageBox(string.Empty, new R_GAMEROOMCREATEERROR(bBuffer).szERRMSG);
@@ -59,6 +62,16 @@ public class LobbySocketProcess : MonoBehaviour
 	{
 		System.GC.SuppressFinalize(pkt);
 		return pkt;
+	}
+
+	public void PP_MyPageReq()
+	{
+		MyInfoSocketProcess.MyPageReq();
+	}
+
+	public void PP_SendMessage(string szToID, string szToNick, int nMsgType, string szMsg, int nHMsgIdx, int nLMsgIdx)
+	{
+		MyInfoSocketProcess.SendMessage(szToID, szToNick, nMsgType, szMsg, nHMsgIdx, nLMsgIdx);
 	}
 
 	void PP_ChannelList(R_LOBBYCHANNELLISTINFO pInfo)

@@ -1,0 +1,207 @@
+// The stand-in's friends, blocks, messages and my page, kept on the accounts while it runs
+// (friends.txt gives the first friends). A friend request (message type 1) makes the two friends
+// at once; a message goes to the receiver's inbox unless they take none, and answering one
+// takes it out of the answerer's inbox.
+using System;
+using System.Collections.Generic;
+using System.Threading;
+
+public partial class GameServer
+{
+	static int messageIndex, blockIndex;
+
+	static readonly IK[] friendPackets = { IK.S_INFO_FRIENDLISTREQ, IK.S_INFO_BLOCKLISTREQ, IK.S_INFO_MSGLISTREQ, IK.S_INFO_FINDFRIEND,
+		IK.S_INFO_USERINFOREQ, IK.S_INFO_SENDMESSAGE, IK.S_INFO_BLOCKFRIEND, IK.S_INFO_MYPAGEREQ, IK.S_INFO_OPTIONCHANGE, IK.S_INFO_PHOTOINFOREQ };
+
+	static stINFO_LISTPROFILE ListProfile(Account a) { return new stINFO_LISTPROFILE { szID = a.id, szNICK = a.nick, szPHOTO = string.Empty }; }
+
+	static stINFO_FRIENDINFO FriendInfo(Account f)
+	{
+		var info = new stINFO_FRIENDINFO { stFRIENDPROFILE = ListProfile(f), szSTATUSMSG = f.status };
+		info.stCONNECTINFO.nISCONNECTED = f.online > 0 ? 1 : 0;
+		info.stTYPE.nISONGAME = 1;
+		return info;
+	}
+
+	static stINFO_USERINFO UserInfo(Account u, Account asker)
+	{
+		var info = new stINFO_USERINFO();
+		info.stPROFILE = new stINFO_PROFILEINFO { szID = u.id, szNICK = u.nick, nLEVEL = 1, szSTATUSMSG = u.status,
+			nGAMEMONEY_H = (int)(u.money >> 32), nGAMEMONEY_L = (int)u.money, nCOIN_H = (int)(u.coin >> 32), nCOIN_L = (int)u.coin };
+		info.stCONNECTINFO.nISCONNECTED = u.online > 0 ? 1 : 0;
+		lock (asker) info.nISFRIEND = asker.friends.Contains(u) ? 1 : 0;
+		return info;
+	}
+
+	static stINFO_USEROPTION Option(Account a) { return new stINFO_USEROPTION { nRECMSG = a.recMsg, nRECINVITEFRIEND = a.recInvite, szSTATUSMSG = a.status }; }
+
+	/// <summary>The id, session and language every request here opens with; the link is bound to
+	/// the account, which then counts as on line.</summary>
+	Account Caller(Session s, ByteBuffer[] b)
+	{
+		string id = PKMAKER.get_String(b), sid = PKMAKER.get_String(b);
+		PKMAKER.get_Byte(b);
+		Account a = accounts.BySession(sid);
+		if (a == null || a.id != id) return null;
+		if (s.account == null) Interlocked.Increment(ref a.online);
+		s.account = a;
+		return a;
+	}
+
+	bool HandleFriends(Session s, int protocol, ByteBuffer[] b)
+	{
+		IK k = (IK)protocol;
+		if (Array.IndexOf(friendPackets, k) < 0) return false;
+		Account a = Caller(s, b);
+		if (a == null) return false;
+		var reply = new ByteBuffer();
+		switch (k)
+		{
+		case IK.S_INFO_FRIENDLISTREQ:
+			lock (a)
+			{
+				PKMAKER.make_Long(reply, a.friends.Count);
+				a.friends.ForEach(f => FriendInfo(f).get(reply));
+			}
+			Send(s, IK.R_INFO_FRIENDLISTREQ, reply);
+			break;
+		case IK.S_INFO_BLOCKLISTREQ:
+			lock (a)
+			{
+				PKMAKER.make_Long(reply, a.blocks.Count);
+				a.blocks.ForEach(x => x.get(reply));
+			}
+			Send(s, IK.R_INFO_BLOCKLISTREQ, reply);
+			break;
+		case IK.S_INFO_MSGLISTREQ:
+			lock (a)
+			{
+				PKMAKER.make_Byte(reply, 1);
+				PKMAKER.make_Byte(reply, a.inbox.Count);
+				PKMAKER.make_Long(reply, a.inbox.Count);
+				a.inbox.ForEach(m => m.get(reply));
+			}
+			Send(s, IK.R_INFO_MSGLISTREQ, reply);
+			break;
+		case IK.S_INFO_FINDFRIEND:
+			string nick = PKMAKER.get_String(b);
+			List<Account> found = nick.Length == 0 ? new List<Account>() : accounts.FindByNick(nick);
+			found.Remove(a);
+			PKMAKER.make_Byte(reply, found.Count);
+			PKMAKER.make_String(reply, found.Count == 0 ? "No player goes by that nickname" : string.Empty);
+			PKMAKER.make_Long(reply, found.Count);
+			found.ForEach(f => ListProfile(f).get(reply));
+			lock (a) new stINFO_FRIENDTYPE { nISONGAME = found.Count > 0 && found.TrueForAll(a.friends.Contains) ? 1 : 0 }.get(reply);
+			Send(s, IK.R_INFO_FINDFRIEND, reply);
+			break;
+		case IK.S_INFO_USERINFOREQ:
+			Account u = accounts.Find(PKMAKER.get_String(b));
+			if (u == null) return Refuse(s, protocol, "No such player");
+			UserInfo(u, a).get(reply);
+			Send(s, IK.R_INFO_USERINFOREQ, reply);
+			break;
+		case IK.S_INFO_SENDMESSAGE:
+			return SendMessage(s, a, protocol, b);
+		case IK.S_INFO_BLOCKFRIEND:
+			PKMAKER.get_Byte(b);
+			var block = new stINFO_BLOCKFRIEND();
+			block.set(b);
+			int type = PKMAKER.get_Byte(b);
+			Account t = accounts.Find(block.stPROFILE.szID);
+			lock (a)
+			{
+				stINFO_BLOCKFRIEND held = a.blocks.Find(x => type == 0 ? x.stPROFILE.szID == block.stPROFILE.szID : x.nHIDX == block.nHIDX && x.nLIDX == block.nLIDX);
+				bool ok = type == 0 ? t != null && held == null : held != null;
+				if (ok && type == 0)
+				{
+					block.nLIDX = Interlocked.Increment(ref blockIndex);
+					a.blocks.Add(block);
+					a.friends.Remove(t);
+					lock (t) t.friends.Remove(a);
+				}
+				if (ok && type != 0) a.blocks.Remove(block = held);
+				PKMAKER.make_Byte(reply, type);
+				PKMAKER.make_Byte(reply, ok ? 1 : 0);
+				PKMAKER.make_String(reply, ok ? string.Empty : type == 0 ? "This player cannot be blocked" : "This player is not blocked");
+				block.get(reply);
+			}
+			Send(s, IK.R_INFO_BLOCKFRIEND, reply);
+			break;
+		case IK.S_INFO_MYPAGEREQ:
+			UserInfo(a, a).get(reply);
+			new stINFO_CASUALLEVEL().get(reply);
+			Option(a).get(reply);
+			new stINFO_PHOTOINFO().get(reply);
+			Send(s, IK.R_INFO_MYPAGEREQ, reply);
+			break;
+		case IK.S_INFO_OPTIONCHANGE:
+			a.recMsg = PKMAKER.get_Byte(b);
+			a.recInvite = PKMAKER.get_Byte(b);
+			a.status = PKMAKER.get_String(b);
+			Option(a).get(reply);
+			Send(s, IK.R_INFO_OPTIONCHANGE, reply);
+			break;
+		case IK.S_INFO_PHOTOINFOREQ:
+			new stINFO_PHOTOINFO().get(reply);
+			Send(s, IK.R_INFO_PHOTOINFOREQ, reply);
+			break;
+		}
+		return true;
+	}
+
+	bool SendMessage(Session s, Account a, int protocol, ByteBuffer[] b)
+	{
+		Account t = accounts.Find(PKMAKER.get_String(b));
+		string toNick = PKMAKER.get_String(b);
+		int type = PKMAKER.get_Byte(b);
+		string text = System.Text.Encoding.UTF8.GetString(PKMAKER.get_ByteArray(b));
+		int h = PKMAKER.get_Long(b), l = PKMAKER.get_Long(b);
+		if (t == null) return Refuse(s, protocol, "No such player");
+		var reply = new ByteBuffer();
+		string result;
+		lock (t)
+		{
+			bool friends = t.friends.Contains(a);
+			if (t.blocks.Exists(x => x.stPROFILE.szID == a.id)) result = toNick + " does not take your messages";
+			else if (type == 1 && friends) result = toNick + " is your friend already";
+			else if (type == 1)
+			{
+				t.friends.Add(a);
+				lock (a) a.friends.Add(t);
+				FriendInfo(t).get(reply);
+				Send(s, IK.R_INFO_FRIENDLISTADD, reply);
+				reply = new ByteBuffer();
+				result = toNick + " is now your friend";
+			}
+			else if (t.recMsg == 0 || (t.recMsg == 2 && !friends)) result = toNick + " does not take messages";
+			else
+			{
+				var m = new stINFO_MESSAGE { stFROMPROFILE = ListProfile(a), szDATE = DateTime.Now.ToString("yyyy-MM-dd HH:mm"), szMSG = text };
+				m.nLMSGIDX = Interlocked.Increment(ref messageIndex);
+				t.inbox.Add(m);
+				result = "Message sent";
+			}
+		}
+		if (l != 0 && a.inbox.RemoveAll(m => m.nHMSGIDX == h && m.nLMSGIDX == l) > 0)
+		{
+			var del = new ByteBuffer();
+			PKMAKER.make_Long(del, h);
+			PKMAKER.make_Long(del, l);
+			Send(s, IK.R_INFO_DELMESSAGE, del);
+		}
+		PKMAKER.make_String(reply, toNick);
+		PKMAKER.make_String(reply, result);
+		Send(s, IK.R_INFO_SENDMESSAGE, reply);
+		return true;
+	}
+
+	static bool Refuse(Session s, int protocol, string message)
+	{
+		var reply = new ByteBuffer();
+		PKMAKER.make_Long(reply, protocol);
+		PKMAKER.make_Byte(reply, 1);
+		PKMAKER.make_String(reply, message);
+		Send(s, IK.R_INFO_REQERR, reply);
+		return true;
+	}
+}

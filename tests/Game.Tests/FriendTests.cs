@@ -1,0 +1,131 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class FriendTests
+{
+	/// <summary>Logs in and opens the friends scene from the bottom bar; the server's friends arrive.</summary>
+	static Play OpenFriends(string id, string pwd, Play play = null)
+	{
+		play = play ?? new Play();
+		play.LogIn(id, pwd);
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+		play.Act("click PANEL_LayerBottom OnFriends");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCFriends" && Friends().Length > 0));
+		return play;
+	}
+
+	static string[] Friends() { return FriendsCatalogOfFriends.Instance.ugRoot.GetComponentsInChildren<FriendsInfoFriendItem>().Select(f => f.ulNickName.text).ToArray(); }
+	static string[] Blocked() { return FriendsCatalogOfBlock.Instance.ugRoot.GetComponentsInChildren<FriendsInfoBlockItem>().Select(f => f.ulNickName.text).ToArray(); }
+	static string[] Found() { return PANEL_FindFriend.Instance.ugRoot.GetComponentsInChildren<FindFriendItem>().Select(f => f.ulNickName.text).ToArray(); }
+
+	[Fact]
+	public void FriendsListShowsTheServersFriends()
+	{
+		OpenFriends("player1", "pass1");
+		Assert.Equal(new[] { "Player Two" }, Friends());
+	}
+
+	[Fact]
+	public void BlockedFriendMovesToTheBlockTabAndBackWhenUnblocked()
+	{
+		var play = OpenFriends("player1", "pass1");
+		play.Act("click FriendsCatalogOfFriends/ugRoot/ITEM_FRIEND(Clone) OnBlock");
+		play.Act("click PANEL_NetReconnector OnYES");
+		Assert.True(play.Until(() => Friends().Length == 0));
+		play.Act("click FriendsSocketProcess OnTABBLOCK");
+		Assert.True(play.Until(() => Blocked().SequenceEqual(new[] { "Player Two" })));
+		play.Act("click FriendsCatalogOfBlock/ugRoot/ITEM_BLOCK(Clone) OnUnblock");
+		Assert.True(play.Until(() => Blocked().Length == 0));
+	}
+
+	[Fact]
+	public void FindByNameListsMatchesAndAddsAFriend()
+	{
+		var play = OpenFriends("player1", "pass1");
+		play.Act("click FriendsSocketProcess OnFINDFRIEND");
+		play.Act("type PANEL_FindFriend/uiNickName three");
+		play.Act("click PANEL_FindFriend OnFind");
+		Assert.True(play.Until(() => Found().SequenceEqual(new[] { "Player Three" })));
+		play.Act("click PANEL_FindFriend/ugRoot/ITEM_FINDFRIEND(Clone) OnAddFriend");
+		Assert.True(play.Until(() => Friends().Length == 2 && Play.MessageShows("Player Three is now your friend")));
+	}
+
+	[Fact]
+	public void FindWithAnEmptyNameAsksNothingAndNoMatchIsSaid()
+	{
+		var play = OpenFriends("player1", "pass1");
+		play.Act("click FriendsSocketProcess OnFINDFRIEND");
+		play.Act("click PANEL_FindFriend OnFind");
+		play.Until(() => false, 0.5f);
+		Assert.False(PANMsgBox.Instance.isEnable());
+		play.Act("type PANEL_FindFriend/uiNickName nobody");
+		play.Act("click PANEL_FindFriend OnFind");
+		Assert.True(play.Until(() => Play.MessageShows("No player goes by that nickname")));
+		Assert.Empty(Found());
+	}
+
+	[Fact]
+	public void MessageSentIsReadByTheOtherPlayerAndAnsweredAway()
+	{
+		var play = OpenFriends("player1", "pass1");
+		play.Act("click FriendsCatalogOfFriends/ugRoot/ITEM_FRIEND(Clone) OnMessage");
+		play.Act("type PANEL_MessageReply/uiMessage hello two");
+		play.Act("click PANEL_MessageReply OnSend");
+		Assert.True(play.Until(() => Play.MessageShows("Message sent")));
+		play.Act("click PANMsgBox OnOk");
+		play.Act("click PANEL_LayerBottom OnMyInfo");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMyInfo"));
+		play.Act("click MyInfoInterface OnLogout");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCLogin"));
+		OpenFriends("player2", "pass2", play);
+		Assert.True(play.Until(() => FriendsSocketProcess.Instance.ugMessage.transform.childCount == 1));
+		play.Act("click FriendsSocketProcess/ugMessage/ITEM_MSG000 OnClick");
+		Assert.Equal("hello two", PANEL_MessageView.Instance.ulMessage.text);
+		play.Act("click PANEL_MessageView OnReply");
+		play.Act("type PANEL_MessageReply/uiMessage hi one");
+		play.Act("click PANEL_MessageReply OnSend");
+		Assert.True(play.Until(() => Play.MessageShows("Message sent") && FriendsSocketProcess.Instance.ugMessage.GetComponentsInChildren<UIButtonMessage>().Length == 0));
+		Assert.False(PANEL_MessageView.Instance.isEnable());
+	}
+
+	[Fact]
+	public void MyInfoShowsMeAndKeepsChangedOptionsOnLeaving()
+	{
+		var play = OpenFriends("player1", "pass1");
+		play.Act("click PANEL_LayerBottom OnMyInfo");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMyInfo" && MyInfoInterface.Instance.ulMyID.text.Length > 0));
+		Assert.Equal("Player One", MyInfoInterface.Instance.ulMyID.text);
+		Assert.Equal(LTEXTUI.get(LTEXTUIIDX.COMMON_T_ON), MyInfoInterface.Instance.ulMsgStatus.text);
+		play.Act("type MyInfoInterface/uiMyMsg busy today");
+		play.Act("click MyInfoInterface OnMessageSwitch");
+		play.Act("click PANEL_LayerBottom OnFriends");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCFriends"));
+		play.Act("click PANEL_LayerBottom OnMyInfo");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMyInfo" && MyInfoInterface.Instance.ulMyID.text.Length > 0));
+		Assert.Equal("busy today", MyInfoInterface.Instance.uiMyMsg.text);
+		Assert.Equal(LTEXTUI.get(LTEXTUIIDX.COMMON_T_FRIEND), MyInfoInterface.Instance.ulMsgStatus.text);
+	}
+
+	[Fact]
+	public void RecyclerShowsFifteenRowsAndMovesItsWindow()
+	{
+		var recycler = new FriendsListRecycler(20);
+		for (int i = 0; i < 20; i++)
+		{
+			LinkFriendsInfo link = recycler.nextFree;
+			link.bEnable = true;
+			recycler.AddLink(link);
+			link.bShow = recycler.isShowArea(link);
+			if (link.bShow && recycler.linkStartPoint == -1) recycler.linkStartPoint = i;
+		}
+		Assert.Equal(15, recycler.GetShowEntryLink());
+		Assert.True(recycler.CheckNextEnableRoomInfos(5, 15));
+		Assert.False(recycler.CheckNextEnableRoomInfos(6, 15));
+		recycler.CalcStartPoint(recycler.MoveNextLikeStartPoint(5));
+		Assert.Equal(5, recycler.linkStartPoint);
+		Assert.Equal(15, recycler.GetShowEntryLink());
+		Assert.False(recycler.GetLinkInfoOfIndex(4).bShow);
+		Assert.True(recycler.GetLinkInfoOfIndex(19).bShow);
+	}
+}
