@@ -40,7 +40,7 @@ public static class Program
 			typeof(FriendsSocketProcess) },
 		["SCMyInfo"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector), typeof(PANEL_ScrollMessage),
 			typeof(AvtDownloader), typeof(webServerSet), typeof(webShop), typeof(webContryCode), typeof(PANEL_LayerTop), typeof(PANEL_LayerBottom),
-			typeof(REC_DLG_CHANGEPWD), typeof(PANEL_CydazoCheck), typeof(PANEL_PhoneConfirm), typeof(PANEL_Linkage), typeof(MyInfoInterface),
+			typeof(REC_DLG_CHANGEPWD), typeof(PANEL_CydazoCheck), typeof(PANEL_PhoneConfirm), typeof(PANEL_Linkage), typeof(PhoneAddressManager), typeof(MyInfoInterface),
 			typeof(MyInfoSocketProcess) },
 		["SCNews"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(NewsSocketProcess) },
 		["SCOption"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(OptionSocketProcess) },

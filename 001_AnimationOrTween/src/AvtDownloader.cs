@@ -43,6 +43,12 @@ public class AvtDownloader : MonoBehaviour
 		StartCoroutine(Download(utTarget, szPhoto, bCache));
 	}
 
+	/// <summary>Another player's photo, kept in the cache; blank (the default of the sex) without one.</summary>
+	public void set_OtherAvt(string szPhoto, UITexture utTarget, bool bDownload, int nSex)
+	{
+		reqAvatar(false, bDownload, false, szPhoto, null, utTarget, utTarget.transform.localScale.x, utTarget.transform.localScale.y, false, false, nSex);
+	}
+
 	IEnumerator Download(UITexture utTarget, string szPhoto, bool bCache)
 	{
 		WWW w = new WWW(szPhoto);

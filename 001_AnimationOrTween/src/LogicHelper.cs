@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Linq;
 
 /// <summary>
 /// Small helpers the panels share for positions, scales and item strings.
@@ -14,6 +15,20 @@ public class LogicHelper
 	public static void SetXYtoLocalScale(Transform t, float x, float y)
 	{
 		t.localScale = new Vector3(x, y, t.localScale.z);
+	}
+
+	/// <summary>Moves a widget across, keeping its height and depth.</summary>
+	public static void SetXtoLocalPosition(Transform t, float x)
+	{
+		t.localPosition = new Vector3(x, t.localPosition.y, t.localPosition.z);
+	}
+
+	/// <summary>The values tagged so in a record of "tag:value" items split by '|', as the phone's
+	/// contact records come (N name, P phone, E email).</summary>
+	public static string[] GetItemsFormStringData(char tag, string data)
+	{
+		return System.Array.FindAll(data.Split('|'), item => item.Length > 1 && item[0] == tag && item[1] == ':')
+			.Select(item => item.Substring(2)).ToArray();
 	}
 
 	/// <summary>The text between body tags of a web reply, without line breaks; empty when there is none.</summary>

@@ -47,6 +47,10 @@ public class MainHomeSocketProcess : MonoBehaviour
 				ShowRooms();
 				break;
 			case PK.R_GAMEROOMONEINSERT:	_lRoom.Add(Keep(new R_GAMEROOMONEINSERT(bBuffer)).stROOM); ShowRooms();	break;
+			case (PK)IK.R_INFO_PLAYITEMREQ:
+				MainHomeSelectItem.INFO = new R_INFO_PLAYITEMREQ(bBuffer);
+				MainHomeSelectItem.Instance.UpdateItems();
+				break;
 			case (PK)IK.R_INFO_MYPAGEREQ:	MyInfoSocketProcess.OnMyPage(bBuffer);									break;
 			case (PK)IK.R_INFO_SENDMESSAGE:	PANMsgBox.Instance.MessageBox(string.Empty, new R_INFO_SENDMESSAGE(bBuffer).szRESULTMSG);	break;
 			case PK.R_GAMEROOMCREATEERROR:
@@ -67,6 +71,16 @@ public class MainHomeSocketProcess : MonoBehaviour
 	public void PP_MyPageReq()
 	{
 		MyInfoSocketProcess.MyPageReq();
+	}
+
+	public void PP_PlayItemReq()
+	{
+		S_INFO_PLAYITEMREQ req = new S_INFO_PLAYITEMREQ();
+		req.szID = gPTBuffer.szLoginID;
+		req.szSID = gPTBuffer.szLoginPW;
+		req.nLANG = (int)gPTBuffer.curLanguage;
+		req.szGAMECODE = gPTBuffer.GetGameCode();
+		req.send();
 	}
 
 	public void PP_SendMessage(string szToID, string szToNick, int nMsgType, string szMsg, int nHMsgIdx, int nLMsgIdx)

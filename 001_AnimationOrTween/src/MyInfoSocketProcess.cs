@@ -11,6 +11,7 @@ public class MyInfoSocketProcess : MonoBehaviour
 	public static MyInfoSocketProcess Instance;
 
 	uint nNextScene = 0;
+	int nAddressBlocks = 0;
 	int[] iData = new int[2];
 	ByteBuffer[] bBuffer = new ByteBuffer[] { new ByteBuffer() };
 
@@ -34,6 +35,18 @@ public class MyInfoSocketProcess : MonoBehaviour
 				GameSocket.End();
 				MyInfoInterface.MYINFO.stMYPHOTO = new R_INFO_PHOTOINFOREQ(bBuffer).stMYPHOTO;
 				MyInfoInterface.Instance.UpdatePhoto();
+				break;
+			case IK.R_INFO_SYNCADDRESSREADY:
+				PP_SyncAddressData();
+				break;
+			case IK.R_INFO_SYNCADDRESSOK:
+				R_INFO_SYNCADDRESSOK pSync = new R_INFO_SYNCADDRESSOK(bBuffer);
+				if (pSync.nTRANSMITCNT < nAddressBlocks) break;
+				GameSocket.End();
+				PhoneAddressManager.Instance.SavePhoneBook();
+				gPTBuffer.INFO_CONNECT.stMYOPTION = pSync.stMYOPTION;
+				PANEL_Linkage.Instance.EnableWindow(false);
+				PANMsgBox.Instance.MessageBox(string.Empty, pSync.szSUCCESSMSG);
 				break;
 			case IK.R_INFO_REQERR:
 				GameSocket.End();
@@ -79,16 +92,34 @@ public class MyInfoSocketProcess : MonoBehaviour
 		req.send();
 	}
 
-	/// <summary>Tells the server that the phone's address book is about to be sent.</summary>
+	/// <summary>Tells the server how many blocks of 50 numbers, new since the last sync, the phone's
+	/// address book sends; the server's go-ahead sends them.</summary>
 	public void PP_SyncAddressReady()
 	{
 		if (!gPTBuffer.Reconnect()) return;
+		nAddressBlocks = (PhoneAddressManager.Instance.isNewPhoneBook() + 49) / 50;
 		S_INFO_SYNCADDRESSREADY req = new S_INFO_SYNCADDRESSREADY();
 		req.szID = gPTBuffer.szLoginID;
 		req.szSID = gPTBuffer.szLoginPW;
 		req.nLANG = (int)gPTBuffer.curLanguage;
+		req.nTRANSMITCNT = nAddressBlocks;
 		req.szGAMECODE = gPTBuffer.GetGameCode();
 		req.send();
+	}
+
+	void PP_SyncAddressData()
+	{
+		for (int i = 0; i < nAddressBlocks; i++)
+		{
+			S_INFO_SYNCADDRESSDATA req = new S_INFO_SYNCADDRESSDATA();
+			req.szID = gPTBuffer.szLoginID;
+			req.szSID = gPTBuffer.szLoginPW;
+			req.nLANG = (int)gPTBuffer.curLanguage;
+			req.nTRANSMITNUM = i + 1;
+			req.szDATA = PhoneAddressManager.Instance.GetBlockOnNewPhoneBook(i);
+			req.szGAMECODE = gPTBuffer.GetGameCode();
+			req.send();
+		}
 	}
 
 	/// <summary>Links this account with another provider's: 0 the portal, 1 Facebook.</summary>

@@ -114,6 +114,22 @@ public class gPTBuffer
 
 	/// <summary>Sends what a make-room dialog filled in: the stake and its entry limit as high
 	/// and low halves, the password only for a closed room.</summary>
+	/// <summary>Asks to sit in a room by its number, with its password when it is closed.</summary>
+	public static void req_JoinRoom(int nNo, string szPwd, bool bInvite)
+	{
+		S_INTOSESSIONROOM req = new S_INTOSESSIONROOM();
+		req.nSESSIONINDEX = nNo;
+		req.szPWD = szPwd ?? string.Empty;
+		req.nALZZAINVITE = bInvite ? 1 : 0;
+		req.send();
+	}
+
+	/// <summary>The card game's 24 levels on the 11 level marks: 1-2 is mark 1, ..., 23-24 mark 11 (as 22 is).</summary>
+	public static int Convert24LvTo11Lv(int nLevel)
+	{
+		return Math.Min(11, Math.Max(1, (nLevel + 1) / 2));
+	}
+
 	public static void req_MakeRoom(stMAKEROOM pInfo)
 	{
 		long nMin = 0, nMax = 0;

@@ -27,7 +27,8 @@ public class JavaCallTest
 	public void JavaTakePhotoAction(string id) { Do("camera for " + id); }
 	public void JavaSelectPicture(string id) { Do("picture picker for " + id); }
 
-	/// <summary>The Java activity: "GetContactDatas" hands the phone book to the callback.</summary>
+	/// <summary>The Java activity: "GetContactDatas" hands the phone book (GAME_CONTACTS: contacts
+	/// split by ';', each "N:name|P:number|E:email") to the callback, a contact a call.</summary>
 	public class AndroidJavaObject
 	{
 		readonly JavaCallTest owner;
@@ -36,7 +37,8 @@ public class JavaCallTest
 		{
 			owner.Do("activity " + method);
 			if (method == "GetContactDatas" && owner.OnCallBackPhoneBookDB != null)
-				owner.OnCallBackPhoneBookDB(Environment.GetEnvironmentVariable("GAME_CONTACTS") ?? string.Empty);
+				foreach (string contact in (Environment.GetEnvironmentVariable("GAME_CONTACTS") ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+					owner.OnCallBackPhoneBookDB(contact);
 		}
 	}
 }

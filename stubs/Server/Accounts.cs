@@ -6,7 +6,9 @@ public class Account
 {
 	public string id, password, nick, sid = string.Empty;
 	public long money, coin, hearts = 5;
-	public string status = string.Empty;
+	public string status = string.Empty, phone = string.Empty;
+	public int syncBlocks, syncGot, syncFound;
+	public bool synced;
 	public int recMsg = 1, recInvite = 1, online;
 	public readonly List<Account> friends = new List<Account>();
 	public readonly List<stINFO_BLOCKFRIEND> blocks = new List<stINFO_BLOCKFRIEND>();
@@ -23,7 +25,7 @@ public class Accounts
 		{
 			if (line.StartsWith("#") || line.Trim().Length == 0) continue;
 			string[] f = line.Split(',');
-			list.Add(new Account { id = f[0], password = f[1], nick = f[2], money = long.Parse(f[3]) });
+			list.Add(new Account { id = f[0], password = f[1], nick = f[2], money = long.Parse(f[3]), phone = f.Length > 4 ? f[4] : string.Empty });
 		}
 	}
 
@@ -40,6 +42,8 @@ public class Accounts
 	}
 
 	public List<Account> FindByNick(string nick) { return list.FindAll(a => a.nick.IndexOf(nick, System.StringComparison.OrdinalIgnoreCase) >= 0); }
+	/// <summary>The member whose phone ends with these 9 digits, as the client cuts numbers.</summary>
+	public Account ByPhone(string digits) { return list.Find(a => a.phone.Length >= 9 && digits.Length >= 9 && a.phone.EndsWith(digits)); }
 	public Account Find(string id) { return list.Find(a => a.id == id); }
 	public Account BySession(string sid) { return list.Find(a => a.sid.Length > 0 && a.sid == sid); }
 	public void Add(Account a) { list.Add(a); }

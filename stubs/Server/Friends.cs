@@ -1,6 +1,7 @@
 // The stand-in's friends, blocks, messages and my page, kept on the accounts while it runs
 // (friends.txt gives the first friends). A friend request (message type 1) makes the two friends
-// at once; a message goes to the receiver's inbox unless they take none, and answering one
+// at once; the phone's address book befriends the members whose numbers it holds
+// (accounts.txt's fifth field); a message goes to the receiver's inbox unless they take none, and answering one
 // takes it out of the answerer's inbox.
 using System;
 using System.Collections.Generic;
@@ -11,7 +12,8 @@ public partial class GameServer
 	static int messageIndex, blockIndex;
 
 	static readonly IK[] friendPackets = { IK.S_INFO_FRIENDLISTREQ, IK.S_INFO_BLOCKLISTREQ, IK.S_INFO_MSGLISTREQ, IK.S_INFO_FINDFRIEND,
-		IK.S_INFO_USERINFOREQ, IK.S_INFO_SENDMESSAGE, IK.S_INFO_BLOCKFRIEND, IK.S_INFO_MYPAGEREQ, IK.S_INFO_OPTIONCHANGE, IK.S_INFO_PHOTOINFOREQ };
+		IK.S_INFO_USERINFOREQ, IK.S_INFO_SENDMESSAGE, IK.S_INFO_BLOCKFRIEND, IK.S_INFO_MYPAGEREQ, IK.S_INFO_OPTIONCHANGE, IK.S_INFO_PHOTOINFOREQ,
+		IK.S_INFO_SYNCADDRESSREADY, IK.S_INFO_SYNCADDRESSDATA };
 
 	static stINFO_LISTPROFILE ListProfile(Account a) { return new stINFO_LISTPROFILE { szID = a.id, szNICK = a.nick, szPHOTO = string.Empty }; }
 
@@ -33,7 +35,7 @@ public partial class GameServer
 		return info;
 	}
 
-	static stINFO_USEROPTION Option(Account a) { return new stINFO_USEROPTION { nRECMSG = a.recMsg, nRECINVITEFRIEND = a.recInvite, szSTATUSMSG = a.status }; }
+	static stINFO_USEROPTION Option(Account a) { return new stINFO_USEROPTION { nRECMSG = a.recMsg, nRECINVITEFRIEND = a.recInvite, szSTATUSMSG = a.status, nISSYNCADDRESS = a.synced ? 1 : 0 }; }
 
 	/// <summary>The id, session and language every request here opens with; the link is bound to
 	/// the account, which then counts as on line.</summary>
@@ -141,6 +143,25 @@ public partial class GameServer
 			Option(a).get(reply);
 			Send(s, IK.R_INFO_OPTIONCHANGE, reply);
 			break;
+		case IK.S_INFO_SYNCADDRESSREADY:
+			a.syncBlocks = PKMAKER.get_Byte(b);
+			a.syncGot = a.syncFound = 0;
+			if (a.syncBlocks > 0) Send(s, IK.R_INFO_SYNCADDRESSREADY, reply);
+			else SyncAddressOk(s, a);
+			break;
+		case IK.S_INFO_SYNCADDRESSDATA:
+			PKMAKER.get_Byte(b);
+			foreach (string number in System.Text.Encoding.UTF8.GetString(PKMAKER.get_ByteArray(b)).Split(','))
+			{
+				Account f = accounts.ByPhone(number);
+				if (f == null || f == a) continue;
+				lock (a) { if (a.friends.Contains(f)) continue; a.friends.Add(f); }
+				lock (f) f.friends.Add(a);
+				a.syncFound++;
+			}
+			a.syncGot++;
+			SyncAddressOk(s, a);
+			break;
 		case IK.S_INFO_PHOTOINFOREQ:
 			new stINFO_PHOTOINFO().get(reply);
 			Send(s, IK.R_INFO_PHOTOINFOREQ, reply);
@@ -193,6 +214,16 @@ public partial class GameServer
 		PKMAKER.make_String(reply, result);
 		Send(s, IK.R_INFO_SENDMESSAGE, reply);
 		return true;
+	}
+
+	static void SyncAddressOk(Session s, Account a)
+	{
+		if (a.syncGot >= a.syncBlocks) a.synced = true;
+		var reply = new ByteBuffer();
+		PKMAKER.make_String(reply, a.syncFound + " friends found in your address book");
+		PKMAKER.make_Byte(reply, a.syncGot);
+		Option(a).get(reply);
+		Send(s, IK.R_INFO_SYNCADDRESSOK, reply);
 	}
 
 	static bool Refuse(Session s, int protocol, string message)

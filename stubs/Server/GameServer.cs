@@ -99,7 +99,7 @@ public partial class GameServer
 				nGAMEMONEY_H = (int)(a.money >> 32), nGAMEMONEY_L = (int)a.money };
 			profile.get(reply);
 			new stINFO_CASUALLEVEL().get(reply);
-			new stINFO_USEROPTION().get(reply);
+			Option(a).get(reply);
 			PKMAKER.make_Long(reply, 0);    // rank records
 			PKMAKER.make_Long(reply, 0);    // gift records
 			new stINFO_NOTICEINFO().get(reply);

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -105,6 +107,28 @@ public class FriendTests
 		Assert.True(play.Until(() => Application.loadedLevelName == "SCMyInfo" && MyInfoInterface.Instance.ulMyID.text.Length > 0));
 		Assert.Equal("busy today", MyInfoInterface.Instance.uiMyMsg.text);
 		Assert.Equal(LTEXTUI.get(LTEXTUIIDX.COMMON_T_FRIEND), MyInfoInterface.Instance.ulMsgStatus.text);
+	}
+
+	[Fact]
+	public void AddressBookSyncBefriendsTheMembersWhoseNumbersItHolds()
+	{
+		foreach (string list in new[] { "ReadPhoneBook", "LoadPhoneBook" })
+			typeof(PhoneAddressManager).GetField(list, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		JavaCallTest.Instance.OnCallBackPhoneBookDB = null;
+		Config.setString(CONFIGIDX.PHONEBOOK_DATA, string.Empty);
+		Environment.SetEnvironmentVariable("GAME_CONTACTS", "N:Three|P:010-9876-5432;N:Short|P:12345");
+		try
+		{
+			var play = OpenFriends("player1", "pass1");
+			play.Act("click PANEL_LayerBottom OnMyInfo");
+			Assert.True(play.Until(() => Application.loadedLevelName == "SCMyInfo" && MyInfoInterface.Instance.ulMyID.text.Length > 0));
+			play.Act("click MyInfoInterface OnLinkage");
+			play.Act("click PANEL_Linkage OnLink2");
+			Assert.True(play.Until(() => Play.MessageShows("1 friends found in your address book")));
+			Assert.Equal("010-9876-5432", Config.getString(CONFIGIDX.PHONEBOOK_DATA));
+			Assert.Equal(1, gPTBuffer.INFO_CONNECT.stMYOPTION.nISSYNCADDRESS);
+		}
+		finally { Environment.SetEnvironmentVariable("GAME_CONTACTS", null); }
 	}
 
 	[Fact]

@@ -1,0 +1,12 @@
+/// <summary>
+/// What a home ranking row asks the player to do to find more friends, in place of a ranked player.
+/// </summary>
+public enum FriendLinkKind
+{
+	PhoneConfirm,
+	Addressbook,
+	Facebook,
+	Cydazo,
+	Invite,
+	InfoMessage,
+}
