@@ -26,6 +26,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 	void Start()
 	{
 		if (!gPTBuffer.Reconnect()) return;
+		PP_ActivityCheck();
 		S_LOBBYCHANNELLISTINFO req = new S_LOBBYCHANNELLISTINFO();
 		req.nCHLVL = gPTBuffer.stMyInfo.nChLevel;
 		req.send();
@@ -71,6 +72,19 @@ public class MainHomeSocketProcess : MonoBehaviour
 	public void PP_MyPageReq()
 	{
 		MyInfoSocketProcess.MyPageReq();
+	}
+
+	/// <summary>Tells the server that the player is active, on which device, under which login.</summary>
+	void PP_ActivityCheck()
+	{
+		S_INFO_ACTIVITYCHECK req = new S_INFO_ACTIVITYCHECK();
+		req.szID = gPTBuffer.szLoginID;
+		req.szSID = gPTBuffer.szLoginPW;
+		req.nLANG = (int)gPTBuffer.curLanguage;
+		req.szGAMECODE = gPTBuffer.GetGameCode();
+		req.szPROVIDEID = gPTBuffer.szLoginID;
+		req.nDEVICETYPE = (int)Application.platform;
+		req.send();
 	}
 
 	public void PP_PlayItemReq()

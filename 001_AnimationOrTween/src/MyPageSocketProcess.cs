@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The socket side of the scenes that ask the server nothing but my page on the way to my info:
-/// news, option and other games.
+/// The socket side of the scenes that hold no link of their own: news, option and other games.
+/// They ask for my page on the way to my info and hand their other replies to OnPacket.
 /// </summary>
 public class MyPageSocketProcess<T> : MonoBehaviour where T : MyPageSocketProcess<T>
 {
@@ -20,7 +20,11 @@ public class MyPageSocketProcess<T> : MonoBehaviour where T : MyPageSocketProces
 	{
 		while (GameSocket.GetPacket(iData, bBuffer))
 			if ((IK)iData[0] == IK.R_INFO_MYPAGEREQ) MyInfoSocketProcess.OnMyPage(bBuffer);
+			else OnPacket((IK)iData[0], bBuffer);
 	}
+
+	/// <summary>The scene's own replies.</summary>
+	protected virtual void OnPacket(IK k, ByteBuffer[] bBuffer) { }
 
 	public void PP_MyPageReq()
 	{
@@ -29,5 +33,4 @@ public class MyPageSocketProcess<T> : MonoBehaviour where T : MyPageSocketProces
 }
 
 public class NewsSocketProcess : MyPageSocketProcess<NewsSocketProcess> { }
-public class OptionSocketProcess : MyPageSocketProcess<OptionSocketProcess> { }
 public class OtherGamesSocketProcess : MyPageSocketProcess<OtherGamesSocketProcess> { }

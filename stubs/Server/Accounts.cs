@@ -9,6 +9,8 @@ public class Account
 	public string status = string.Empty, phone = string.Empty;
 	public int syncBlocks, syncGot, syncFound;
 	public bool synced;
+	public int pushReceive = 1;
+	public string lastActive = string.Empty;
 	public int recMsg = 1, recInvite = 1, online;
 	public readonly List<Account> friends = new List<Account>();
 	public readonly List<stINFO_BLOCKFRIEND> blocks = new List<stINFO_BLOCKFRIEND>();

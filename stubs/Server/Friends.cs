@@ -13,7 +13,7 @@ public partial class GameServer
 
 	static readonly IK[] friendPackets = { IK.S_INFO_FRIENDLISTREQ, IK.S_INFO_BLOCKLISTREQ, IK.S_INFO_MSGLISTREQ, IK.S_INFO_FINDFRIEND,
 		IK.S_INFO_USERINFOREQ, IK.S_INFO_SENDMESSAGE, IK.S_INFO_BLOCKFRIEND, IK.S_INFO_MYPAGEREQ, IK.S_INFO_OPTIONCHANGE, IK.S_INFO_PHOTOINFOREQ,
-		IK.S_INFO_SYNCADDRESSREADY, IK.S_INFO_SYNCADDRESSDATA };
+		IK.S_INFO_SYNCADDRESSREADY, IK.S_INFO_SYNCADDRESSDATA, IK.S_INFO_ACTIVITYCHECK };
 
 	static stINFO_LISTPROFILE ListProfile(Account a) { return new stINFO_LISTPROFILE { szID = a.id, szNICK = a.nick, szPHOTO = string.Empty }; }
 
@@ -53,6 +53,7 @@ public partial class GameServer
 	bool HandleFriends(Session s, int protocol, ByteBuffer[] b)
 	{
 		IK k = (IK)protocol;
+		if (k == IK.S_INFO_SETPUSHMESSAGE) return SetPushMessage(s, b);
 		if (Array.IndexOf(friendPackets, k) < 0) return false;
 		Account a = Caller(s, b);
 		if (a == null) return false;
@@ -162,6 +163,12 @@ public partial class GameServer
 			a.syncGot++;
 			SyncAddressOk(s, a);
 			break;
+		case IK.S_INFO_ACTIVITYCHECK:
+			PKMAKER.get_String(b);
+			string provider = PKMAKER.get_String(b);
+			a.lastActive = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " on device type " + PKMAKER.get_Byte(b);
+			Console.WriteLine("[game] " + a.id + " (" + provider + ") active " + a.lastActive);
+			break;
 		case IK.S_INFO_PHOTOINFOREQ:
 			new stINFO_PHOTOINFO().get(reply);
 			Send(s, IK.R_INFO_PHOTOINFOREQ, reply);
@@ -213,6 +220,27 @@ public partial class GameServer
 		PKMAKER.make_String(reply, toNick);
 		PKMAKER.make_String(reply, result);
 		Send(s, IK.R_INFO_SENDMESSAGE, reply);
+		return true;
+	}
+
+	/// <summary>Push messages on (1) or off (0) for the caller; its fields come in their own order.</summary>
+	bool SetPushMessage(Session s, ByteBuffer[] b)
+	{
+		string id = PKMAKER.get_String(b), sid = PKMAKER.get_String(b);
+		PKMAKER.get_String(b);
+		PKMAKER.get_Byte(b);
+		PKMAKER.get_Byte(b);
+		int receive = PKMAKER.get_Byte(b);
+		string device = System.Text.Encoding.UTF8.GetString(PKMAKER.get_ByteArray(b));
+		Account a = accounts.BySession(sid);
+		if (a == null || a.id != id) return false;
+		bool ok = (receive == 0 || receive == 1) && device.Length > 0;
+		if (ok) a.pushReceive = receive;
+		var reply = new ByteBuffer();
+		PKMAKER.make_Byte(reply, ok ? 1 : 0);
+		PKMAKER.make_Byte(reply, a.pushReceive);
+		PKMAKER.make_String(reply, ok ? (receive == 1 ? "Push messages are on" : "Push messages are off") : "Push setting refused");
+		Send(s, IK.R_INFO_SETPUSHMESSAGE, reply);
 		return true;
 	}
 

@@ -317,6 +317,9 @@ namespace UnityEngine
 	}
 
 	/// <summary>Settings kept between runs, in the file named by GAME_PREFS (default prefs.txt), one "key=value" a line.</summary>
+	/// <summary>The device: its id is this machine's name.</summary>
+	public static class SystemInfo { public static readonly string deviceUniqueIdentifier = Environment.MachineName; }
+
 	public static class PlayerPrefs
 	{
 		static readonly string file = Environment.GetEnvironmentVariable("GAME_PREFS") ?? "prefs.txt";

@@ -71,4 +71,29 @@ public class AccountTests
 		Assert.True(play.Until(() => Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.REGISTER_MSG_REGRESULT_102))));
 		Assert.True(PANRegister.Instance.gameObject.activeSelf);
 	}
+
+	[Fact]
+	public void HomeReportsTheActivityOfThePlayer()
+	{
+		var play = new Play();
+		play.LogIn("player1", "pass1");
+		Assert.True(play.Until(() => play.web.accounts.Find("player1").lastActive.Length > 0));
+	}
+
+	[Fact]
+	public void OptionTurnsPushMessagesOffOnTheServer()
+	{
+		var play = new Play();
+		play.LogIn("player1", "pass1");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+		play.Act("click PANEL_LayerBottom OnOption");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCOption"));
+		play.Act("click OptionSocketProcess OnPUSHMESSAGE");
+		Assert.True(play.Until(() => Play.MessageShows("Push messages are off")));
+		Assert.Equal(0, play.web.accounts.Find("player1").pushReceive);
+		Assert.Equal(LTEXTUI.get(LTEXTUIIDX.COMMON_T_OFF), OptionSocketProcess.Instance.ulPush.text);
+		play.Act("click PANMsgBox OnOk");
+		play.Act("click OptionSocketProcess OnPUSHMESSAGE");
+		Assert.True(play.Until(() => Play.MessageShows("Push messages are on")));
+	}
 }
