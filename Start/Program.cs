@@ -64,6 +64,7 @@ public static class Program
 		}
 		if (name == "SCMyInfo") REC_DLG_CHANGEPWD.Instance._webPwd = REC_DLG_CHANGEPWD.Instance.gameObject.AddComponent<webPwd>();
 		if (name != "SCMainHome") return;
+		MainHomeSocketProcess.Instance.pfRANKING = (GameObject)Resources.Load("Prefab/ITEM_RANKING");
 		REC_DLG_MAKEROOM.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_ANTI");
 		REC_DLG_MAKEROOM_JANG.Instance._ojMakeRoom = REC_DLG_MAKEROOM_JANG.Instance.gameObject;
 		REC_DLG_MAKEROOM_JANG.Instance._scAntiGrid = AnteList(REC_DLG_MAKEROOM_JANG.Instance);

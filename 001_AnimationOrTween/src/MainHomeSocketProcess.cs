@@ -12,6 +12,8 @@ public class MainHomeSocketProcess : MonoBehaviour
 
 	public UIGrid ugChannel;													/*!< 채널 목록 */
 	public UIGrid ugRoom;														/*!< 방 목록 */
+	public UIGrid ugRanking;													/*!< 친구 랭킹 */
+	public GameObject pfRANKING;
 
 	stMAKEROOM _stMakeRoom = new stMAKEROOM();
 	List<stGAMEROOMINFO> _lRoom = new List<stGAMEROOMINFO>();
@@ -27,6 +29,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 	{
 		if (!gPTBuffer.Reconnect()) return;
 		PP_ActivityCheck();
+		ShowRanking();
 		S_LOBBYCHANNELLISTINFO req = new S_LOBBYCHANNELLISTINFO();
 		req.nCHLVL = gPTBuffer.stMyInfo.nChLevel;
 		req.send();
@@ -137,6 +140,34 @@ public class MainHomeSocketProcess : MonoBehaviour
 			st.set(ref bBuffer);
 			_stMakeRoom.csANTE.Add(gPTBuffer.stMyInfo.nChLevel, st.nANTE_H, st.nANTE_L, st.nMIN_H, st.nMIN_L, st.nMAX_H, st.nMAX_L, st.nINDEX, st.nANTE_X2, st.nDEFAULT_ANTE == 1);
 		}
+	}
+
+	/// <summary>The friends' ranking of the connect reply, then a row for each way of finding
+	/// friends not used yet (phone, address book).</summary>
+	void ShowRanking()
+	{
+		Clear(ugRanking);
+		foreach (stINFO_RANKINFO rank in gPTBuffer.INFO_CONNECT.lRANKLIST)
+			NGUITools.AddChild(ugRanking.gameObject, pfRANKING).GetComponent<MainHomeRankingInfoItem>().SetUserInfo(rank);
+		if (gPTBuffer.INFO_CONNECT.stMYOPTION.nISCONFIRMPHONENUM == 0) AddLinkRow(FriendLinkKind.PhoneConfirm);
+		if (gPTBuffer.INFO_CONNECT.stMYOPTION.nISSYNCADDRESS == 0) AddLinkRow(FriendLinkKind.Addressbook);
+		ugRanking.Reposition();
+	}
+
+	void AddLinkRow(FriendLinkKind kind)
+	{
+		MainHomeRankingInfoItem item = NGUITools.AddChild(ugRanking.gameObject, pfRANKING).GetComponent<MainHomeRankingInfoItem>();
+		item.gameObject.name = "ITEM_LINK_" + kind;
+		item.SetLinkFriendInfo(kind);
+		item.ubmLinkFriend.target = gameObject;
+		item.ubmLinkFriend.functionName = "OnLINKFRIEND";
+	}
+
+	/// <summary>Phone and address book are linked in my info's linkage panel.</summary>
+	void OnLINKFRIEND(GameObject obj)
+	{
+		gPTBuffer.ResetConnection();
+		PP_MyPageReq();
 	}
 
 	void ShowRooms()

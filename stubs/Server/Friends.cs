@@ -35,6 +35,18 @@ public partial class GameServer
 		return info;
 	}
 
+	/// <summary>The player and friends, ranked by game money; no heart can be sent here.</summary>
+	static void Ranking(Account a, ByteBuffer reply)
+	{
+		var ranked = new List<Account> { a };
+		lock (a) ranked.AddRange(a.friends);
+		ranked.Sort((x, y) => y.money.CompareTo(x.money));
+		PKMAKER.make_Long(reply, ranked.Count);
+		for (int i = 0; i < ranked.Count; i++)
+			new stINFO_RANKINFO { szID = ranked[i].id, szNICK = ranked[i].nick, szPHOTO = string.Empty, nRANK = i + 1,
+				nPOINT_H = (int)(ranked[i].money >> 32), nPOINT_L = (int)ranked[i].money, nISPHONEAUTH = ranked[i].phone.Length > 0 ? 1 : 0 }.get(reply);
+	}
+
 	static stINFO_USEROPTION Option(Account a) { return new stINFO_USEROPTION { nRECMSG = a.recMsg, nRECINVITEFRIEND = a.recInvite, szSTATUSMSG = a.status, nISSYNCADDRESS = a.synced ? 1 : 0 }; }
 
 	/// <summary>The id, session and language every request here opens with; the link is bound to

@@ -100,7 +100,8 @@ public partial class GameServer
 			profile.get(reply);
 			new stINFO_CASUALLEVEL().get(reply);
 			Option(a).get(reply);
-			PKMAKER.make_Long(reply, 0);    // rank records
+			Ranking(a, reply);
+
 			PKMAKER.make_Long(reply, 0);    // gift records
 			new stINFO_NOTICEINFO().get(reply);
 			Send(s, IK.R_INFO_CONNECTREQ, reply);

@@ -132,6 +132,19 @@ public class FriendTests
 	}
 
 	[Fact]
+	public void HomeRanksMeWithMyFriendsAndItsLinkRowOpensMyInfo()
+	{
+		var play = new Play();
+		play.LogIn("player2", "pass2");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome" && MainHomeSocketProcess.Instance.ugRanking.transform.childCount > 0));
+		MainHomeRankingInfoItem[] rows = MainHomeSocketProcess.Instance.ugRanking.GetComponentsInChildren<MainHomeRankingInfoItem>();
+		Assert.Equal(new[] { "Player One", "Player Two" }, rows.Take(2).Select(r => r.ulRankID.text).ToArray());
+		Assert.Equal(new[] { FriendLinkKind.PhoneConfirm, FriendLinkKind.Addressbook }, rows.Skip(2).Select(r => r.GetLinkageKind()).ToArray());
+		play.Act("click MainHomeSocketProcess/ugRanking/ITEM_LINK_Addressbook/ubmLinkFriend OnClick");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMyInfo"));
+	}
+
+	[Fact]
 	public void RecyclerShowsFifteenRowsAndMovesItsWindow()
 	{
 		var recycler = new FriendsListRecycler(20);
