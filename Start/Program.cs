@@ -30,7 +30,7 @@ public static class Program
 			typeof(ServerSetProcess) },
 		["SCMainHome"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_NetReconnector),
 			typeof(PANEL_ScrollMessage), typeof(REC_DLG_MAKEROOM), typeof(REC_DLG_MAKEROOM_JANG), typeof(REC_DLG_MAKEROOM_PHOM),
-			typeof(REC_DLG_MAKEROOM_VELLALIN), typeof(MainHomeSocketProcess), typeof(webShop), typeof(webContryCode), typeof(PANEL_LayerTop), typeof(PANEL_LayerBottom) },
+			typeof(REC_DLG_MAKEROOM_VELLALIN), typeof(MainHomeSocketProcess), typeof(webShop), typeof(webContryCode), typeof(PANEL_LayerTop), typeof(PANEL_LayerBottom), typeof(MainHomeSelectItem) },
 		["SCStore"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(webShop), typeof(webContryCode),
 			typeof(PANEL_LayerTop), typeof(StoreInterface), typeof(StorePPCardSMS), typeof(PANEL_PPCard), typeof(PANEL_SmsPop),
 			typeof(PANConfirm), typeof(PANEL_BuyProgress), typeof(StoreAppleIAP), typeof(StoreSocketProcess), typeof(PANEL_LayerBottom) },

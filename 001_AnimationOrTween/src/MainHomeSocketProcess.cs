@@ -55,6 +55,17 @@ public class MainHomeSocketProcess : MonoBehaviour
 				MainHomeSelectItem.INFO = new R_INFO_PLAYITEMREQ(bBuffer);
 				MainHomeSelectItem.Instance.UpdateItems();
 				break;
+			case (PK)IK.R_INFO_GAMESTARTREQ:
+				R_INFO_GAMESTARTREQ pStart = new R_INFO_GAMESTARTREQ(bBuffer);
+				PANLoading.Instance.EnableWindow(false);
+				PANEL_LayerTop.Instance.SetCoin(gPTBuffer.__INT64(pStart.nCOIN_H, pStart.nCOIN_L));
+				gPTBuffer.GameHeartInfo.iCurGameCount = pStart.nCURGAMECNT;
+				Application.LoadLevel(gPTBuffer.GameSceneName);
+				break;
+			case (PK)IK.R_INFO_REQERR:
+				PANLoading.Instance.EnableWindow(false);
+				PANMsgBox.Instance.MessageBox(string.Empty, new R_INFO_REQERR(bBuffer).szERRMSG);
+				break;
 			case (PK)IK.R_INFO_MYPAGEREQ:	MyInfoSocketProcess.OnMyPage(bBuffer);									break;
 			case (PK)IK.R_INFO_SENDMESSAGE:	PANMsgBox.Instance.MessageBox(string.Empty, new R_INFO_SENDMESSAGE(bBuffer).szRESULTMSG);	break;
 			case PK.R_GAMEROOMCREATEERROR:
@@ -88,6 +99,30 @@ public class MainHomeSocketProcess : MonoBehaviour
 		req.szPROVIDEID = gPTBuffer.szLoginID;
 		req.nDEVICETYPE = (int)Application.platform;
 		req.send();
+	}
+
+	// 게임 선택: 아이템을 고르고 시작한다
+	void OnGAMESELECT()
+	{
+		MainHomeSelectItem.Instance.EnableWindow(true);
+	}
+
+	/// <summary>Starts a game with the items in the picker's slots.</summary>
+	void OnGAMESTART()
+	{
+		S_INFO_GAMESTARTREQ req = new S_INFO_GAMESTARTREQ();
+		req.szID = gPTBuffer.szLoginID;
+		req.szSID = gPTBuffer.szLoginPW;
+		req.nLANG = (int)gPTBuffer.curLanguage;
+		req.szGAMECODE = gPTBuffer.GetGameCode();
+		for (int i = 0; i < 3; i++)
+		{
+			stINFO_PLAYITEM item = MainHomeSelectItem.Instance.GetSlotItemInfo(i);
+			if (item != null) req.lEQUIPITEM.Add(new stINFO_EQUIPPLAYITEM { szCODE = item.szCODE });
+		}
+		req.nDEVICETYPE = (int)Application.platform;
+		req.send();
+		PANLoading.Instance.EnableWindow(true);
 	}
 
 	public void PP_PlayItemReq()

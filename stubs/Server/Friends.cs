@@ -9,11 +9,12 @@ using System.Threading;
 
 public partial class GameServer
 {
-	static int messageIndex, blockIndex;
+	static int messageIndex, blockIndex, gameIndex;
 
 	static readonly IK[] friendPackets = { IK.S_INFO_FRIENDLISTREQ, IK.S_INFO_BLOCKLISTREQ, IK.S_INFO_MSGLISTREQ, IK.S_INFO_FINDFRIEND,
 		IK.S_INFO_USERINFOREQ, IK.S_INFO_SENDMESSAGE, IK.S_INFO_BLOCKFRIEND, IK.S_INFO_MYPAGEREQ, IK.S_INFO_OPTIONCHANGE, IK.S_INFO_PHOTOINFOREQ,
-		IK.S_INFO_SYNCADDRESSREADY, IK.S_INFO_SYNCADDRESSDATA, IK.S_INFO_ACTIVITYCHECK };
+		IK.S_INFO_SYNCADDRESSREADY, IK.S_INFO_SYNCADDRESSDATA, IK.S_INFO_ACTIVITYCHECK,
+		IK.S_INFO_PLAYITEMREQ, IK.S_INFO_GAMESTARTREQ };
 
 	static stINFO_LISTPROFILE ListProfile(Account a) { return new stINFO_LISTPROFILE { szID = a.id, szNICK = a.nick, szPHOTO = string.Empty }; }
 
@@ -181,6 +182,13 @@ public partial class GameServer
 			a.lastActive = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " on device type " + PKMAKER.get_Byte(b);
 			Console.WriteLine("[game] " + a.id + " (" + provider + ") active " + a.lastActive);
 			break;
+		case IK.S_INFO_PLAYITEMREQ:
+			PKMAKER.make_Long(reply, Shop.playItems.Count);
+			Shop.playItems.ForEach(i => i.get(reply));
+			Send(s, IK.R_INFO_PLAYITEMREQ, reply);
+			break;
+		case IK.S_INFO_GAMESTARTREQ:
+			return GameStart(s, a, protocol, b);
 		case IK.S_INFO_PHOTOINFOREQ:
 			new stINFO_PHOTOINFO().get(reply);
 			Send(s, IK.R_INFO_PHOTOINFOREQ, reply);
@@ -232,6 +240,42 @@ public partial class GameServer
 		PKMAKER.make_String(reply, toNick);
 		PKMAKER.make_String(reply, result);
 		Send(s, IK.R_INFO_SENDMESSAGE, reply);
+		return true;
+	}
+
+	/// <summary>A game costs a heart, and its items their coins; the reply gives what is left.</summary>
+	bool GameStart(Session s, Account a, int protocol, ByteBuffer[] b)
+	{
+		PKMAKER.get_String(b);
+		var equip = new List<stINFO_EQUIPPLAYITEM>();
+		for (int n = PKMAKER.get_Long(b); n > 0; n--)
+		{
+			var e = new stINFO_EQUIPPLAYITEM();
+			e.set(b);
+			equip.Add(e);
+		}
+		long cost = 0;
+		foreach (stINFO_EQUIPPLAYITEM e in equip)
+		{
+			stINFO_PLAYITEM item = Shop.playItems.Find(i => i.szCODE == e.szCODE);
+			if (item == null) return Refuse(s, protocol, "No such item");
+			cost += item.nCONSUMEVALUE;
+		}
+		lock (a)
+		{
+			if (a.hearts <= 0) return Refuse(s, protocol, "No heart left to play");
+			if (a.coin < cost) return Refuse(s, protocol, "Not enough coins for these items");
+			a.hearts--;
+			a.coin -= cost;
+		}
+		var reply = new ByteBuffer();
+		foreach (long v in new[] { a.coin >> 32, a.coin & 0xffffffff, a.hearts, 0, Interlocked.Increment(ref gameIndex), 0, 0, 0, 0, 0, 0 })
+			PKMAKER.make_Long(reply, (int)v);
+		PKMAKER.make_Long(reply, equip.Count);
+		equip.ForEach(e => e.get(reply));
+		for (int i = 0; i < 5; i++) PKMAKER.make_Long(reply, 0);
+		PKMAKER.make_String(reply, DateTime.Now.ToString("yyyyMM"));
+		Send(s, IK.R_INFO_GAMESTARTREQ, reply);
 		return true;
 	}
 

@@ -9,6 +9,7 @@ public static class Shop
 {
 	public static readonly List<stINFO_GAMEITEM> items = new List<stINFO_GAMEITEM>();
 	public static readonly List<stINFO_SMSONCASH> sms = new List<stINFO_SMSONCASH>();
+	public static readonly List<stINFO_PLAYITEM> playItems = new List<stINFO_PLAYITEM>();
 
 	static Shop()
 	{
@@ -16,7 +17,9 @@ public static class Shop
 		{
 			if (line.StartsWith("#") || line.Trim().Length == 0) continue;
 			string[] f = line.Split(',');
-			if (f[0] == "sms")
+			if (f[0] == "play")
+				playItems.Add(new stINFO_PLAYITEM { szCODE = f[1], szITEMNAME = f[2], szITEMFUNC = string.Empty, nCONSUMETYPE = (int)SHOP_ITEM.eCOIN, nCONSUMEVALUE = int.Parse(f[3]) });
+			else if (f[0] == "sms")
 				sms.Add(new stINFO_SMSONCASH { szSMSNUM = f[1], szSMSTEXT = f[2], nSALEVALUE = int.Parse(f[3]), nONCASH = int.Parse(f[4]),
 					nHEARTVALUE = int.Parse(f[5]), nCOINVALUE = int.Parse(f[6]), szHEARTMSG = f[7], szCOINMSG = f[8] });
 			else

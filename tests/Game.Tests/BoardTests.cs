@@ -198,4 +198,22 @@ public class BoardTests
 		cells[4, 2].blockType = cells[4, 5].blockType = T.BLOCK_NONE;
 		Assert.Equal(new[] { 0f, 1, 3, 4, 6 }, new CRules().GetHeightBoardBlocks(cells, 4).Select(p => p.y));
 	}
+
+	[Fact]
+	public void HomeStartsAGameForAHeartAndRefusesItemsBeyondTheCoins()
+	{
+		var play = new Play();
+		play.LogIn("player1", "pass1");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome" && MainHomeSocketProcess.Instance.ugRanking.transform.childCount > 0));
+		play.Act("click MainHomeSocketProcess OnGAMESELECT");
+		Assert.True(play.Until(() => MainHomeSelectItem.Instance.ulGameItemCost[0].text == "300"));
+		play.Act("click MainHomeSelectItem OnSelItem_0");
+		play.Act("click MainHomeSocketProcess OnGAMESTART");
+		Assert.True(play.Until(() => Play.MessageShows("Not enough coins for these items")));
+		play.Act("click PANMsgBox OnOk");
+		play.Act("click MainHomeSelectItem OnSelItem_0");
+		play.Act("click MainHomeSocketProcess OnGAMESTART");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCGame"));
+		Assert.Equal(4, play.web.accounts.Find("player1").hearts);
+	}
 }
