@@ -96,4 +96,23 @@ public class AccountTests
 		play.Act("click OptionSocketProcess OnPUSHMESSAGE");
 		Assert.True(play.Until(() => Play.MessageShows("Push messages are on")));
 	}
+
+	[Fact]
+	public void PasswordChangedInMyInfoLogsInAfterwards()
+	{
+		var play = new Play();
+		play.LogIn("player2", "pass2");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+		play.Act("click PANEL_LayerBottom OnMyInfo");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMyInfo" && MyInfoInterface.Instance.ulMyID.text.Length > 0));
+		play.Act("click MyInfoInterface OnEditPassword");
+		play.Act("type REC_DLG_CHANGEPWD/_scEditPWDNOW pass2");
+		play.Act("type REC_DLG_CHANGEPWD/_scEditPWDNEW newpass2");
+		play.Act("click REC_DLG_CHANGEPWD OnOK");
+		Assert.True(play.Until(() => Play.MessageShows("0" + LTEXTMSG.get(LTEXTMSGIDX.CHANPWD_MSG_RESULT_0))));
+		play.Act("click PANMsgBox OnOk");
+		play.Act("click MyInfoInterface OnLogout");
+		play.LogIn("player2", "newpass2");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+	}
 }
