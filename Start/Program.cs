@@ -63,6 +63,7 @@ public static class Program
 			PANEL_FindFriend.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_FINDFRIEND");
 		}
 		if (name == "SCMyInfo") REC_DLG_CHANGEPWD.Instance._webPwd = REC_DLG_CHANGEPWD.Instance.gameObject.AddComponent<webPwd>();
+		if (name == "SCOtherGames") OtherGamesSocketProcess.Instance.pfAPP = (GameObject)Resources.Load("Prefab/ITEM_APP");
 		if (name != "SCMainHome") return;
 		MainHomeSocketProcess.Instance.pfRANKING = (GameObject)Resources.Load("Prefab/ITEM_RANKING");
 		REC_DLG_MAKEROOM.Instance.pfITEM = (GameObject)Resources.Load("Prefab/ITEM_ANTI");

@@ -33,4 +33,3 @@ public class MyPageSocketProcess<T> : MonoBehaviour where T : MyPageSocketProces
 }
 
 public class NewsSocketProcess : MyPageSocketProcess<NewsSocketProcess> { }
-public class OtherGamesSocketProcess : MyPageSocketProcess<OtherGamesSocketProcess> { }

@@ -145,6 +145,18 @@ public class FriendTests
 	}
 
 	[Fact]
+	public void OtherGamesListsTheMakersAppsAndOpensTheirStorePage()
+	{
+		var play = new Play();
+		play.LogIn("player1", "pass1");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+		play.Act("click PANEL_LayerBottom OnGames");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCOtherGames" && OtherGamesSocketProcess.Instance.ugApps.transform.childCount == 2));
+		play.Act("click OtherGamesSocketProcess/ugApps/ITEM_APP02 OnClick");
+		Assert.Contains("open web market://details?id=block02", JavaCallTest.Instance.sent);
+	}
+
+	[Fact]
 	public void RecyclerShowsFifteenRowsAndMovesItsWindow()
 	{
 		var recycler = new FriendsListRecycler(20);
