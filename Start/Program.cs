@@ -43,7 +43,7 @@ public static class Program
 			typeof(REC_DLG_CHANGEPWD), typeof(PANEL_CydazoCheck), typeof(PANEL_PhoneConfirm), typeof(PANEL_Linkage), typeof(PhoneAddressManager), typeof(MyInfoInterface),
 			typeof(MyInfoSocketProcess) },
 		["SCNews"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(NewsSocketProcess) },
-		["SCOption"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(OptionSocketProcess) },
+		["SCOption"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(PhoneAddressManager), typeof(RecommendCatalog), typeof(OptionSocketProcess) },
 		["SCOtherGames"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(OtherGamesSocketProcess) },
 		["SCGame"] = new[] { typeof(AniTickMgr), typeof(GameSound), typeof(GamePlayMgr) },
 	};

@@ -109,14 +109,20 @@ public class FriendTests
 		Assert.Equal(LTEXTUI.get(LTEXTUIIDX.COMMON_T_FRIEND), MyInfoInterface.Instance.ulMsgStatus.text);
 	}
 
-	[Fact]
-	public void AddressBookSyncBefriendsTheMembersWhoseNumbersItHolds()
+	/// <summary>A phone book read afresh from these contacts, none of them synced yet.</summary>
+	static void FreshContacts(string contacts)
 	{
 		foreach (string list in new[] { "ReadPhoneBook", "LoadPhoneBook" })
 			typeof(PhoneAddressManager).GetField(list, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		JavaCallTest.Instance.OnCallBackPhoneBookDB = null;
 		Config.setString(CONFIGIDX.PHONEBOOK_DATA, string.Empty);
-		Environment.SetEnvironmentVariable("GAME_CONTACTS", "N:Three|P:010-9876-5432;N:Short|P:12345");
+		Environment.SetEnvironmentVariable("GAME_CONTACTS", contacts);
+	}
+
+	[Fact]
+	public void AddressBookSyncBefriendsTheMembersWhoseNumbersItHolds()
+	{
+		FreshContacts("N:Three|P:010-9876-5432;N:Short|P:12345");
 		try
 		{
 			var play = OpenFriends("player1", "pass1");
@@ -154,6 +160,27 @@ public class FriendTests
 		Assert.True(play.Until(() => Application.loadedLevelName == "SCOtherGames" && OtherGamesSocketProcess.Instance.ugApps.transform.childCount == 2));
 		play.Act("click OtherGamesSocketProcess/ugApps/ITEM_APP02 OnClick");
 		Assert.Contains("open web market://details?id=block02", JavaCallTest.Instance.sent);
+	}
+
+	[Fact]
+	public void InviteBySmsTextsTheChosenContactsOnly()
+	{
+		FreshContacts("N:Three|P:010-9876-5432;N:Kim|P:010-1111-2222");
+		try
+		{
+			var play = new Play();
+			play.LogIn("player1", "pass1");
+			Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+			play.Act("click PANEL_LayerBottom OnOption");
+			Assert.True(play.Until(() => Application.loadedLevelName == "SCOption" && PhoneAddressManager.Instance.GetPhonebookCount() == 2));
+			JavaCallTest.Instance.sent.Clear();
+			play.Act("click RecommendCatalog OnINVITESMS");
+			play.Act("click RecommendCatalog/ugRoot/ITEM_RECOMMEND01 OnClick");
+			play.Act("click RecommendCatalog OnSEND");
+			Assert.Equal(new[] { "sms #D:010-1111-2222#B:" + gPTBuffer.SMSmsg }, JavaCallTest.Instance.sent.ToArray());
+			Assert.True(Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.SENT_INVITE_MESSAGE)));
+		}
+		finally { Environment.SetEnvironmentVariable("GAME_CONTACTS", null); }
 	}
 
 	[Fact]
