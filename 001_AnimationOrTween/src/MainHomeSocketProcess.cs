@@ -2,9 +2,11 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// The game lobby's side of the socket: asks for the channel list of the player's level, checks
+/// The main home's side of the socket: the lobby part asks for the channel list of the player's level, checks
 /// into the chosen channel, keeps its stake table (R_ANTE) and room list, and opens the
-/// make-room dialog of each game with them. A made room comes back and joins the list.
+/// make-room dialog of each game with them. A made room comes back and joins the list. It also
+/// links again when the bar dropped the link, shows the friends' ranking, reports activity,
+/// starts the block game from the item picker, and leaves for my info.
 /// </summary>
 public class MainHomeSocketProcess : MonoBehaviour
 {
