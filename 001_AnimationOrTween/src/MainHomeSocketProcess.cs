@@ -5,8 +5,9 @@ using System.Collections.Generic;
 /// The main home's side of the socket: the lobby part asks for the channel list of the player's level, checks
 /// into the chosen channel, keeps its stake table (R_ANTE) and room list, and opens the
 /// make-room dialog of each game with them. A made room comes back and joins the list. It also
-/// links again when the bar dropped the link, shows the friends' ranking, reports activity,
-/// starts the block game from the item picker, and leaves for my info.
+/// links again when the bar dropped the link, shows an invitation into a room and the seat it gives,
+/// shows the friends' ranking, reports activity, starts the block game from the item picker, and
+/// leaves for my info.
 /// </summary>
 public class MainHomeSocketProcess : MonoBehaviour
 {
@@ -70,6 +71,17 @@ public class MainHomeSocketProcess : MonoBehaviour
 				break;
 			case (PK)IK.R_INFO_MYPAGEREQ:	MyInfoSocketProcess.OnMyPage(bBuffer);									break;
 			case (PK)IK.R_INFO_SENDMESSAGE:	PANMsgBox.Instance.MessageBox(string.Empty, new R_INFO_SENDMESSAGE(bBuffer).szRESULTMSG);	break;
+			case PK.R_GAMEROOMINVITE:		PANInviteMsg.Instance.EnableShow(Invite(new R_GAMEROOMINVITE(bBuffer)));	break;
+			case PK.R_INTOSESSIONROOMOK:
+				PANLoading.Instance.EnableWindow(false);
+				R_INTOSESSIONROOMOK pInto = new R_INTOSESSIONROOMOK(bBuffer);
+				stGAMEROOMINFO joined = _lRoom.Find(r => r.nNO == pInto.nNO);
+				if (joined != null) { joined.nCURCNT = pInto.nCURCNT; ShowRooms(); }
+				break;
+			case PK.R_INTOSESSIONROOMERROR:
+				PANLoading.Instance.EnableWindow(false);
+				PANMsgBox.Instance.MessageBox(string.Empty, new R_INTOSESSIONROOMERROR(bBuffer).szERRMSG);
+				break;
 			case PK.R_GAMEROOMCREATEERROR:
 				PANLoading.Instance.EnableWindow(false);
 				PANMsgBox.Instance.MessageBox(string.Empty, new R_GAMEROOMCREATEERROR(bBuffer).szERRMSG);
@@ -83,6 +95,17 @@ public class MainHomeSocketProcess : MonoBehaviour
 	{
 		System.GC.SuppressFinalize(pkt);
 		return pkt;
+	}
+
+	/// <summary>The inviter and the room as the invitation popup shows them.</summary>
+	static stINVITEMSG Invite(R_GAMEROOMINVITE p)
+	{
+		stINVITEMSG st = new stINVITEMSG();
+		st.szID = p.szID; st.nSEX = p.nSEX; st.stLV = p.stLV; st.stPHOTO = p.stPHOTO;
+		st.nGAME = p.nGAME; st.nWIN = p.nWIN; st.nLOSE = p.nLOSE; st.nHPOINT = p.nHPOINT; st.nLPOINT = p.nLPOINT;
+		st.nNO = p.nROOMNO; st.szPWD = p.szPWD; st.nHIPANMONEY = p.nPANMONEY_H; st.nLOPANMONEY = p.nPANMONEY_L;
+		st.nRULE1 = p.nRULE1; st.nRULE2 = p.nRULE2; st.nRULE3 = p.nRULE3; st.nRULE4 = p.nRULE4; st.nRULE5 = p.nRULE5;
+		return st;
 	}
 
 	public void PP_MyPageReq()

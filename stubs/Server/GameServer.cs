@@ -60,6 +60,7 @@ public partial class GameServer
 		public System.IO.Stream stream;
 		public Account account;
 		public bool inLobby;
+		public stGAMEROOMINFO room;
 	}
 
 	/// <summary>Writes one frame as the client's GameSocket reads it.</summary>

@@ -1,6 +1,7 @@
 // The game-server stand-in's lobby: one channel, its stakes (antes.txt), and the rooms made in
 // it. A room is made when the maker's money enters its stake, and every player in the lobby is
-// told of it.
+// told of it. A player in a room invites one in the lobby by id; a room is joined while it has a
+// free seat, with its password when it is closed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -79,12 +80,64 @@ public partial class GameServer
 			{
 				room.nNO = rooms.Count + 1;
 				rooms.Add(room);
+				s.room = room;
 				others = lobby.FindAll(o => o != s);
 			}
 			Console.WriteLine("[game] room " + room.nNO + " '" + room.szNAME + "' ante " + ante + " seats " + room.nMAXCNT + (room.nOPEN == 1 ? " open" : " password " + room.szPWD) + " rules " + room.nRULE1 + room.nRULE2 + room.nRULE3 + room.nRULE4 + room.nRULE5);
 			room.get(ref reply);
 			Send(s, PK.R_GAMEROOMCREATE, reply);
 			foreach (Session o in others) Send(o, PK.R_GAMEROOMONEINSERT, reply);
+			return true;
+		case PK.S_SESSIONINVITE:
+			string invited = PKMAKER.get_String(b);
+			Session to;
+			lock (rooms) to = lobby.Find(o => o.account?.id == invited && o.account.recInvite == 1);
+			if (s.room == null || to == null)
+			{
+				PKMAKER.make_String(reply, s.room == null ? "Sit in a room first" : "That player can not be invited now");
+				Send(s, PK.R_SESSIONINVITEERROR, reply);
+				return true;
+			}
+			PKMAKER.make_String(reply, s.account.id);
+			PKMAKER.make_Byte(reply, 0);
+			new stLEVEL { nLEVEL = 1 }.get(ref reply);
+			new stPHOTO_INFO().get(reply);
+			foreach (int n in new[] { 0, 0, 0, (int)(s.account.money >> 32), (int)s.account.money, s.room.nNO }) PKMAKER.make_Long(reply, n);
+			PKMAKER.make_String(reply, s.room.szPWD);
+			foreach (int n in new[] { 0, s.room.nRULE1, s.room.nRULE2, s.room.nRULE3, s.room.nRULE4, s.room.nRULE5 }) PKMAKER.make_Byte(reply, n);
+			foreach (int n in new[] { s.room.nHIPANMONEY, s.room.nLOPANMONEY, s.room.nMIN_LIMIT_HI, s.room.nMIN_LIMIT_LO, 0, 0 }) PKMAKER.make_Long(reply, n);
+			PKMAKER.make_Byte(reply, 0);
+			Send(to, PK.R_GAMEROOMINVITE, reply);
+			return true;
+		case PK.S_INTOSESSIONROOM:
+			int no = PKMAKER.get_Long(b);
+			string pwd = PKMAKER.get_String(b);
+			stGAMEROOMINFO into;
+			lock (rooms)
+			{
+				into = rooms.Find(r => r.nNO == no);
+				error = into == null ? "There is no such room" : into.nOPEN == 0 && into.szPWD != pwd ? "The password is wrong"
+					: into.nCURCNT >= into.nMAXCNT ? "The room is full" : null;
+				if (error == null) { into.nCURCNT++; s.room = into; }
+			}
+			if (error != null)
+			{
+				PKMAKER.make_String(reply, error);
+				Send(s, PK.R_INTOSESSIONROOMERROR, reply);
+				return true;
+			}
+			PKMAKER.make_Long(reply, into.nNO);
+			PKMAKER.make_String(reply, into.szNAME);
+			PKMAKER.make_String(reply, into.szPWD);
+			foreach (int n in new[] { into.nCURCNT, into.nMAXCNT, into.nOPEN, 0 }) PKMAKER.make_Byte(reply, n);
+			PKMAKER.make_Long(reply, 0);
+			foreach (int n in new[] { 0, into.nRULE1, into.nRULE2, into.nRULE3, into.nRULE4, into.nRULE5 }) PKMAKER.make_Byte(reply, n);
+			foreach (int n in new[] { into.nMIN_LIMIT_HI, into.nMIN_LIMIT_LO, into.nHIPANMONEY, into.nLOPANMONEY }) PKMAKER.make_Long(reply, n);
+			PKMAKER.make_Byte(reply, 0);
+			PKMAKER.make_Byte(reply, 0);
+			PKMAKER.make_Long(reply, 0);
+			PKMAKER.make_Long(reply, 0);
+			Send(s, PK.R_INTOSESSIONROOMOK, reply);
 			return true;
 		}
 		return false;

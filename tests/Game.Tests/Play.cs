@@ -10,11 +10,14 @@ using UnityEngine;
 public class Play
 {
 	public readonly WebServer web;
+	readonly Accounts accounts;
+	readonly int tcpPort;
 
 	public Play(Action<WebServer> settings = null)
 	{
-		int webPort = FreePort(), tcpPort = FreePort();
-		var accounts = new Accounts(System.IO.Path.Combine(AppContext.BaseDirectory, "accounts.txt"));
+		int webPort = FreePort();
+		tcpPort = FreePort();
+		accounts = new Accounts(System.IO.Path.Combine(AppContext.BaseDirectory, "accounts.txt"));
 		accounts.LoadFriends(System.IO.Path.Combine(AppContext.BaseDirectory, "friends.txt"));
 		web = new WebServer(accounts, tcpPort);
 		settings?.Invoke(web);
@@ -38,6 +41,26 @@ public class Play
 		int port = ((IPEndPoint)l.LocalEndpoint).Port;
 		l.Stop();
 		return port;
+	}
+
+	/// <summary>Another player's own link to the game server, for what only unshipped scenes send.</summary>
+	public TcpClient Connect(string id)
+	{
+		accounts.Find(id).sid = "sid-" + id;
+		var tcp = new TcpClient("127.0.0.1", tcpPort);
+		Send(tcp, IK.S_INFO_CONNECTREQ, id, "sid-" + id);
+		return tcp;
+	}
+
+	/// <summary>One packet of strings, bytes and longs, framed as the client frames it.</summary>
+	public static void Send(TcpClient tcp, Enum protocol, params object[] fields)
+	{
+		var body = new ByteBuffer();
+		foreach (object f in fields)
+			if (f is string t) PKMAKER.make_String(body, t);
+			else if (f is byte y) PKMAKER.make_Byte(body, y);
+			else PKMAKER.make_Long(body, (int)f);
+		GameServer.Send(new GameServer.Session { stream = tcp.GetStream() }, protocol, body);
 	}
 
 	public bool Until(Func<bool> done, float seconds = 10f) { return Host.RunUntil(done, seconds); }

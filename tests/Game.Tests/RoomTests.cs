@@ -140,4 +140,28 @@ public class RoomTests
 		string text = "1000";
 		Assert.Equal(1, ante.check_Ante_char(9, ref text));
 	}
+
+	[Fact]
+	public void InvitationSeatsMeInTheInvitersRoomAndAFullRoomIsSaid()
+	{
+		var play = new Play();
+		play.LogIn("player1", "pass1");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome" && MainHomeSocketProcess.Instance.ugChannel.transform.childCount > 0));
+		play.Act("click MainHomeSocketProcess/ugChannel/ITEM_CHANNEL01 OnClick");
+		play.Until(() => false, 0.5f);
+		using var two = play.Connect("player2");		// in a room, as the unshipped room scene would be
+		Play.Send(two, PK.S_CHECKINCHANNEL, (byte)1);
+		Play.Send(two, PK.S_GAMEROOMCREATE, "Room of two", "9", (byte)2, (byte)0, (byte)0, (byte)1, (byte)0, (byte)0, (byte)0, 0, 0, 0, 100);
+		Play.Send(two, PK.S_SESSIONINVITE, "player1");
+		Assert.True(play.Until(() => PANInviteMsg.Instance.gameObject.activeSelf));
+		Assert.Equal("player2", PANInviteMsg.Instance._scId.text);
+		Assert.Equal("25", PANInviteMsg.Instance.ulMGold.text);
+		play.Act("click PANInviteMsg OnOK");
+		Assert.True(play.Until(() => Rooms().Any(r => r._stRoom.szNAME == "Room of two" && r._stRoom.nCURCNT == 2) && !PANLoading.Instance.gameObject.activeSelf));
+
+		Play.Send(two, PK.S_SESSIONINVITE, "player1");
+		Assert.True(play.Until(() => PANInviteMsg.Instance.gameObject.activeSelf));
+		play.Act("click PANInviteMsg OnOK");
+		Assert.True(play.Until(() => Play.MessageShows("The room is full")));
+	}
 }
