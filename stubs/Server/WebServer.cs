@@ -15,12 +15,21 @@ public class WebServer
 
 	public WebServer(Accounts accounts, int tcpPort) { this.accounts = accounts; this.tcpPort = tcpPort; }
 
-	public void Run(string prefix)
+	public void Run(string prefix) { Run(Listen(prefix)); }
+
+	/// <summary>Listens before any client asks: HttpListener's start fails on a connection
+	/// already waiting.</summary>
+	public HttpListener Listen(string prefix)
 	{
 		var listener = new HttpListener();
 		listener.Prefixes.Add(prefix);
 		listener.Start();
 		Console.WriteLine("web server on " + prefix);
+		return listener;
+	}
+
+	public void Run(HttpListener listener)
+	{
 		while (true)
 		{
 			HttpListenerContext ctx = listener.GetContext();

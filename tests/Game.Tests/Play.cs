@@ -22,7 +22,8 @@ public class Play
 		web = new WebServer(accounts, tcpPort);
 		settings?.Invoke(web);
 		new Thread(() => new GameServer(accounts).Run(tcpPort)) { IsBackground = true }.Start();
-		new Thread(() => web.Run("http://127.0.0.1:" + webPort + "/")) { IsBackground = true }.Start();
+		HttpListener listener = web.Listen("http://127.0.0.1:" + webPort + "/");
+		new Thread(() => web.Run(listener)) { IsBackground = true }.Start();
 		WWW.server = "http://127.0.0.1:" + webPort;
 
 		Host.Reset();
