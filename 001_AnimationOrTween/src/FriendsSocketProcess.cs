@@ -103,9 +103,7 @@ public class FriendsSocketProcess : MonoBehaviour
 
 	void ShowMessages()
 	{
-		Transform[] children = ugMessage.transform.GetComponentsInChildren<Transform>(true);
-		for (int j = children.Length - 1; j > 0; --j)
-			DestroyImmediate(children[j].gameObject);
+		LogicHelper.DestroyChildren(ugMessage.transform);
 		for (int i = 0; i < lMessage.Count; i++)
 		{
 			GameObject obj = NGUITools.AddChild(ugMessage.gameObject, null);

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Linq;
 
 /// <summary>
-/// Small helpers the panels share for positions, scales and item strings.
+/// Small helpers the panels share for positions, scales, item strings and emptying lists.
 /// </summary>
 public class LogicHelper
 {
@@ -36,5 +36,13 @@ public class LogicHelper
 	{
 		string[] token = result.Replace("\r", string.Empty).Replace("\n", string.Empty).Split(new string[] { "<body>", "</body>", "<BODY>", "</BODY>" }, System.StringSplitOptions.None);
 		return token.Length > 2 ? token[1].Trim() : string.Empty;
+	}
+
+	/// <summary>Empties a list's root: every object under it goes, last first, the root stays.</summary>
+	public static void DestroyChildren(Transform root)
+	{
+		Transform[] children = root.GetComponentsInChildren<Transform>(true);
+		for (int j = children.Length - 1; j > 0; --j)
+			Object.DestroyImmediate(children[j].gameObject);
 	}
 }

@@ -167,7 +167,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 
 	void PP_ChannelList(R_LOBBYCHANNELLISTINFO pInfo)
 	{
-		Clear(ugChannel);
+		LogicHelper.DestroyChildren(ugChannel.transform);
 		foreach (stCHANNELLISTINFO ch in pInfo.lCHANNELLIST)
 		{
 			GameObject obj = AddItem(ugChannel, "ITEM_CHANNEL" + ch.nCHNO.ToString("00"), ch.szSERVERNAME + " " + ch.nCURUSER + "/" + ch.nMAXUSER, "OnSELECTCHANNEL");
@@ -206,7 +206,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 	/// friends not used yet (phone, address book).</summary>
 	void ShowRanking()
 	{
-		Clear(ugRanking);
+		LogicHelper.DestroyChildren(ugRanking.transform);
 		foreach (stINFO_RANKINFO rank in gPTBuffer.INFO_CONNECT.lRANKLIST)
 			NGUITools.AddChild(ugRanking.gameObject, pfRANKING).GetComponent<MainHomeRankingInfoItem>().SetUserInfo(rank);
 		if (gPTBuffer.INFO_CONNECT.stMYOPTION.nISCONFIRMPHONENUM == 0) AddLinkRow(FriendLinkKind.PhoneConfirm);
@@ -232,7 +232,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 
 	void ShowRooms()
 	{
-		Clear(ugRoom);
+		LogicHelper.DestroyChildren(ugRoom.transform);
 		for (int i = 0; i < _lRoom.Count; i++)
 		{
 			stGAMEROOMINFO room = _lRoom[i];
@@ -243,13 +243,6 @@ public class MainHomeSocketProcess : MonoBehaviour
 			item._nRoomIndex = i;
 		}
 		ugRoom.Reposition();
-	}
-
-	static void Clear(UIGrid grid)
-	{
-		Transform[] children = grid.transform.GetComponentsInChildren<Transform>(true);
-		for (int j = children.Length - 1; j > 0; --j)
-			DestroyObject(children[j].gameObject);
 	}
 
 	GameObject AddItem(UIGrid grid, string name, string text, string szMsg)

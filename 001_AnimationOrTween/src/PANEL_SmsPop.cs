@@ -19,8 +19,7 @@ public class PANEL_SmsPop : MonoBehaviour
 	public void Set_Info(List<stINFO_SMSONCASH> list, SHOP_ITEM eItem)
 	{
 		gameObject.SetActive(true);
-		foreach (Transform t in ugItem.transform.GetComponentsInChildren<Transform>(true))
-			if (t != ugItem.transform) DestroyObject(t.gameObject);
+		LogicHelper.DestroyChildren(ugItem.transform);
 		for (int i = 0; i < list.Count; i++)
 		{
 			GameObject obj = NGUITools.AddChild(ugItem.gameObject, null);

@@ -30,9 +30,7 @@ public class RecommendCatalog : MonoBehaviour
 
 	void ShowList(RecommendListType type)
 	{
-		Transform[] children = ugRoot.transform.GetComponentsInChildren<Transform>(true);
-		for (int j = children.Length - 1; j > 0; --j)
-			DestroyImmediate(children[j].gameObject);
+		LogicHelper.DestroyChildren(ugRoot.transform);
 		RLRecycler.ResetGridObjects();
 		RLRecycler.ResetLink();
 

@@ -50,8 +50,7 @@ public class StoreInterface : MonoBehaviour
 
 		recycler.ResetLink();
 		recycler.ResetGridObjects();
-		foreach (Transform t in ugItem.transform.GetComponentsInChildren<Transform>(true))
-			if (t != ugItem.transform) DestroyObject(t.gameObject);
+		LogicHelper.DestroyChildren(ugItem.transform);
 		if (INFO == null || bCashByPhone) return;
 
 		int n = 0;
