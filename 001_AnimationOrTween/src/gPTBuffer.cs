@@ -112,8 +112,6 @@ public class gPTBuffer
 		return bComma ? GetMoneyString(nMoney) : nMoney.ToString();
 	}
 
-	/// <summary>Sends what a make-room dialog filled in: the stake and its entry limit as high
-	/// and low halves, the password only for a closed room.</summary>
 	/// <summary>Asks to sit in a room by its number, with its password when it is closed.</summary>
 	public static void req_JoinRoom(int nNo, string szPwd, bool bInvite)
 	{
@@ -130,6 +128,8 @@ public class gPTBuffer
 		return Math.Min(11, Math.Max(1, (nLevel + 1) / 2));
 	}
 
+	/// <summary>Sends what a make-room dialog filled in: the stake and its entry limit as high
+	/// and low halves, the password only for a closed room.</summary>
 	public static void req_MakeRoom(stMAKEROOM pInfo)
 	{
 		long nMin = 0, nMax = 0;

@@ -316,10 +316,10 @@ namespace UnityEngine
 		public static float Range(float min, float max) { return min + (float)rnd.NextDouble() * (max - min); }
 	}
 
-	/// <summary>Settings kept between runs, in the file named by GAME_PREFS (default prefs.txt), one "key=value" a line.</summary>
 	/// <summary>The device: its id is this machine's name.</summary>
 	public static class SystemInfo { public static readonly string deviceUniqueIdentifier = Environment.MachineName; }
 
+	/// <summary>Settings kept between runs, in the file named by GAME_PREFS (default prefs.txt), one "key=value" a line.</summary>
 	public static class PlayerPrefs
 	{
 		static readonly string file = Environment.GetEnvironmentVariable("GAME_PREFS") ?? "prefs.txt";
