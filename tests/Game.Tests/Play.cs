@@ -10,14 +10,11 @@ using UnityEngine;
 public class Play
 {
 	public readonly WebServer web;
-	readonly Accounts accounts;
-	readonly int tcpPort;
 
 	public Play(Action<WebServer> settings = null)
 	{
-		int webPort = FreePort();
-		tcpPort = FreePort();
-		accounts = new Accounts(System.IO.Path.Combine(AppContext.BaseDirectory, "accounts.txt"));
+		int webPort = FreePort(), tcpPort = FreePort();
+		var accounts = new Accounts(System.IO.Path.Combine(AppContext.BaseDirectory, "accounts.txt"));
 		accounts.LoadFriends(System.IO.Path.Combine(AppContext.BaseDirectory, "friends.txt"));
 		web = new WebServer(accounts, tcpPort);
 		settings?.Invoke(web);
@@ -47,8 +44,8 @@ public class Play
 	/// <summary>Another player's own link to the game server, for what only unshipped scenes send.</summary>
 	public TcpClient Connect(string id)
 	{
-		accounts.Find(id).sid = "sid-" + id;
-		var tcp = new TcpClient("127.0.0.1", tcpPort);
+		web.accounts.Find(id).sid = "sid-" + id;
+		var tcp = new TcpClient("127.0.0.1", web.tcpPort);
 		Send(tcp, IK.S_INFO_CONNECTREQ, id, "sid-" + id);
 		return tcp;
 	}
