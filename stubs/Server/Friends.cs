@@ -56,6 +56,12 @@ public partial class GameServer
 	{
 		string id = PKMAKER.get_String(b), sid = PKMAKER.get_String(b);
 		PKMAKER.get_Byte(b);
+		return Bind(s, id, sid);
+	}
+
+	/// <summary>The account logged in under this id and session, or null; the link is bound to it.</summary>
+	Account Bind(Session s, string id, string sid)
+	{
 		Account a = accounts.BySession(sid);
 		if (a == null || a.id != id) return null;
 		if (s.account == null) Interlocked.Increment(ref a.online);
@@ -288,8 +294,8 @@ public partial class GameServer
 		PKMAKER.get_Byte(b);
 		int receive = PKMAKER.get_Byte(b);
 		string device = System.Text.Encoding.UTF8.GetString(PKMAKER.get_ByteArray(b));
-		Account a = accounts.BySession(sid);
-		if (a == null || a.id != id) return false;
+		Account a = Bind(s, id, sid);
+		if (a == null) return false;
 		bool ok = (receive == 0 || receive == 1) && device.Length > 0;
 		if (ok) a.pushReceive = receive;
 		var reply = new ByteBuffer();

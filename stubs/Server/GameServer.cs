@@ -87,22 +87,19 @@ public partial class GameServer
 		{
 		case 4002: // S_INFO_CONNECTREQ: id, sid, language, device, game code, version, provider
 			string id = PKMAKER.get_String(b), sid = PKMAKER.get_String(b);
-			Account a = accounts.BySession(sid);
-			if (a == null || a.id != id)
+			Account a = Bind(s, id, sid);
+			if (a == null)
 			{
 				PKMAKER.make_String(reply, "Session is not valid; log in again");
 				Send(s, IK.R_INFO_CONNECTREQERR, reply);
 				return;
 			}
-			if (s.account == null) System.Threading.Interlocked.Increment(ref a.online);
-			s.account = a;
 			var profile = new stINFO_MINIPROFILE { szNICK = a.nick, szPHOTO = string.Empty, nLEVEL = 1,
 				nGAMEMONEY_H = (int)(a.money >> 32), nGAMEMONEY_L = (int)a.money };
 			profile.get(reply);
 			new stINFO_CASUALLEVEL().get(reply);
 			Option(a).get(reply);
 			Ranking(a, reply);
-
 			PKMAKER.make_Long(reply, 0);    // gift records
 			new stINFO_NOTICEINFO().get(reply);
 			Send(s, IK.R_INFO_CONNECTREQ, reply);
