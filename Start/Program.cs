@@ -132,13 +132,15 @@ public static class Program
 			Find(part[1])?.GetComponent<UIInput>().Type(part.Length > 2 ? part[2] : string.Empty, part[0] == "submit");
 			break;
 		case "pick":
-			Find(part[1]).GetComponent<UIPopupList>().selection = part[2];
+			UIPopupList popup = Find(part[1])?.GetComponent<UIPopupList>();
+			if (popup != null) popup.selection = part[2];
 			break;
 		case "touch":
 			Touch(Number(part[1]), Number(part[2]));
 			break;
 		case "show":
-			Show(Find(part[1]));
+			GameObject shown = Find(part[1]);
+			if (shown != null) Show(shown);
 			break;
 		case "load":
 			Application.LoadLevel(part[1]);

@@ -59,7 +59,7 @@ public class WebServer
 		case WEBURL.REQ_APP_INFOS:
 			return "01,Card game,market://details?id=card01,|02,Block game,market://details?id=block02,";
 		case WEBURL.REQ_SMS_SIGNUP:
-			return "Send &lt;ID&gt; &lt;PASSWORD&gt; to 8000 to sign up";
+			return "#D:8000#B:join &lt;U&gt; &lt;P&gt; &lt;E&gt;";    // the client puts its ID, password and e-mail for U, P and E
 		case WEBURL.REQ_CHECK_VERSION:
 			// "S01.1.0": Y when the client's version is at least the required one, so it may play.
 			string ver = (q["gversion"] ?? string.Empty);

@@ -73,6 +73,21 @@ public class AccountTests
 	}
 
 	[Fact]
+	public void RegisteringBySmsTextsTheIdAndPasswordInTheWebsTemplate()
+	{
+		var play = new Play();
+		play.Until(() => ServerSetProcess.bChecked && !PANLoading.Instance.gameObject.activeSelf);
+		JavaCallTest.Instance.sent.Clear();
+		play.Act("click PANLogin OnJoin");
+		play.Act("type PANRegister/_scEditID smsuser1");
+		play.Act("type PANRegister/_scEditPWD abc123");
+		play.Act("type PANRegister/_scEditPWDConfirm abc123");
+		play.Act("type PANRegister/_scEditEMAIL sms@example.com");
+		play.Act("click PANRegister OnRegisterSMS");
+		Assert.Contains("sms #D:8000#B:join smsuser1 abc123 sms@example.com", JavaCallTest.Instance.sent);
+	}
+
+	[Fact]
 	public void HomeReportsTheActivityOfThePlayer()
 	{
 		var play = new Play();
