@@ -31,5 +31,3 @@ public class MyPageSocketProcess<T> : MonoBehaviour where T : MyPageSocketProces
 		MyInfoSocketProcess.MyPageReq();
 	}
 }
-
-public class NewsSocketProcess : MyPageSocketProcess<NewsSocketProcess> { }

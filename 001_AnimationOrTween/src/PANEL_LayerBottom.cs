@@ -45,6 +45,11 @@ public class PANEL_LayerBottom : MonoBehaviour
     /// </summary>
     void Start() {
         SetUIText();
+        // The first bar after login shows the login reply's unread messages and notice mark.
+        if (gPTBuffer.LastSceneName().Equals("SCLogin") && gPTBuffer.INFO_CONNECT != null) {
+            iNewMessageCount = gPTBuffer.INFO_CONNECT.stNOTICEINFO.nNEWMSGCNT;
+            bNewNotice = gPTBuffer.INFO_CONNECT.stNOTICEINFO.nNEWNOTICE > 0;
+        }
         SetMessageCountOfFriends(iNewMessageCount);
         SetNoticeNewMark(bNewNotice);
         SetOtherGamesNewMark(bNewGames);

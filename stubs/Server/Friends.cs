@@ -14,7 +14,7 @@ public partial class GameServer
 	static readonly IK[] friendPackets = { IK.S_INFO_FRIENDLISTREQ, IK.S_INFO_BLOCKLISTREQ, IK.S_INFO_MSGLISTREQ, IK.S_INFO_FINDFRIEND,
 		IK.S_INFO_USERINFOREQ, IK.S_INFO_SENDMESSAGE, IK.S_INFO_BLOCKFRIEND, IK.S_INFO_MYPAGEREQ, IK.S_INFO_OPTIONCHANGE, IK.S_INFO_PHOTOINFOREQ,
 		IK.S_INFO_SYNCADDRESSREADY, IK.S_INFO_SYNCADDRESSDATA, IK.S_INFO_ACTIVITYCHECK,
-		IK.S_INFO_PLAYITEMREQ, IK.S_INFO_GAMESTARTREQ };
+		IK.S_INFO_PLAYITEMREQ, IK.S_INFO_GAMESTARTREQ, IK.S_INFO_NEWSREQ };
 
 	static stINFO_LISTPROFILE ListProfile(Account a) { return new stINFO_LISTPROFILE { szID = a.id, szNICK = a.nick, szPHOTO = string.Empty }; }
 
@@ -79,6 +79,11 @@ public partial class GameServer
 		var reply = new ByteBuffer();
 		switch (k)
 		{
+		case IK.S_INFO_NEWSREQ:
+			PKMAKER.make_Long(reply, News.items.Count);
+			News.items.ForEach(n => n.get(reply));
+			Send(s, IK.R_INFO_NEWSREQ, reply);
+			break;
 		case IK.S_INFO_FRIENDLISTREQ:
 			lock (a)
 			{

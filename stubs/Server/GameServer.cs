@@ -10,7 +10,8 @@ using System.Threading;
 public partial class GameServer
 {
 	readonly Accounts accounts;
-	public GameServer(Accounts accounts) { this.accounts = accounts; CryptAES.initialize(); }
+	readonly string country;            // the web's country: text-message charging is open in the home market
+	public GameServer(Accounts accounts, string country) { this.accounts = accounts; this.country = country; CryptAES.initialize(); }
 
 	public void Run(int port)
 	{
@@ -101,7 +102,9 @@ public partial class GameServer
 			Option(a).get(reply);
 			Ranking(a, reply);
 			PKMAKER.make_Long(reply, 0);    // gift records
-			new stINFO_NOTICEINFO().get(reply);
+			lock (a) new stINFO_NOTICEINFO { nMAXGAMECNT = 5, nCURGAMECNT = (int)a.hearts, nCHARGETIME = a.hearts < 5 ? 600 : 0, nRESETTIME = 600,
+				nNEWMSGCNT = a.inbox.Count, nNEWNOTICE = News.items.Count > 0 ? 1 : 0, szUSERIP = "127.0.0.1",
+				nSMSOPEN = country == gPTBuffer.NATIONAL_CODE ? 1 : 0 }.get(reply);
 			Send(s, IK.R_INFO_CONNECTREQ, reply);
 			return;
 		}

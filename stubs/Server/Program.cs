@@ -20,7 +20,7 @@ public static class ServerProgram
 			if (args[i] == "--min-version") web.minVersion = args[i + 1];
 			if (args[i] == "--country") web.country = args[i + 1];
 		}
-		new Thread(() => new GameServer(accounts).Run(tcpPort)) { IsBackground = true }.Start();
+		new Thread(() => new GameServer(accounts, web.country).Run(tcpPort)) { IsBackground = true }.Start();
 		web.Run("http://127.0.0.1:" + webPort + "/");
 	}
 }

@@ -163,6 +163,21 @@ public class FriendTests
 	}
 
 	[Fact]
+	public void NoticeButtonListsTheServersNewsAndOpensALink()
+	{
+		var play = new Play();
+		play.LogIn("player1", "pass1");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+		Assert.True(PANEL_LayerBottom.Instance.usNoticeNew.enabled);
+		play.Act("click PANEL_LayerBottom OnNotice");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCNews" && NewsSocketProcess.Instance.ugNews.transform.childCount == 2));
+		Assert.False(PANLoading.Instance.gameObject.activeSelf);
+		Assert.StartsWith("Winter event (2026-12-24 ~ 2027-01-07)", NewsSocketProcess.Instance.ugNews.transform.Find("ITEM_NEWS01").GetComponent<UILabel>().text);
+		play.Act("click NewsSocketProcess/ugNews/ITEM_NEWS01 OnClick");
+		Assert.Contains("open web http://web.example/event/winter", JavaCallTest.Instance.sent);
+	}
+
+	[Fact]
 	public void InviteBySmsTextsTheChosenContactsOnly()
 	{
 		FreshContacts("N:Three|P:010-9876-5432;N:Kim|P:010-1111-2222");

@@ -18,7 +18,7 @@ public class Play
 		accounts.LoadFriends(System.IO.Path.Combine(AppContext.BaseDirectory, "friends.txt"));
 		web = new WebServer(accounts, tcpPort);
 		settings?.Invoke(web);
-		new Thread(() => new GameServer(accounts).Run(tcpPort)) { IsBackground = true }.Start();
+		new Thread(() => new GameServer(accounts, web.country).Run(tcpPort)) { IsBackground = true }.Start();
 		HttpListener listener = web.Listen("http://127.0.0.1:" + webPort + "/");
 		new Thread(() => web.Run(listener)) { IsBackground = true }.Start();
 		WWW.server = "http://127.0.0.1:" + webPort;

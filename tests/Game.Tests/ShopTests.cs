@@ -55,7 +55,6 @@ public class ShopTests
 		Assert.True(StorePPCardSMS.Instance.isFocus());
 		Assert.Empty(StoreInterface.Instance.ugItem.GetComponentsInChildren<StoreShopBuyItem>());
 
-		gPTBuffer.bSmsChargeOpen = true;
 		JavaCallTest.Instance.sent.Clear();
 		play.Act("click StorePPCardSMS OnSMSHEART");
 		play.Act("click PANEL_SmsPop/ugItem/ITEM_SMS0 OnItem");
