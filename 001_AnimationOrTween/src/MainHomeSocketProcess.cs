@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// into the chosen channel, keeps its stake table (R_ANTE) and room list, and opens the
 /// make-room dialog of each game with them. A made room comes back and joins the list. It also
 /// links again when the bar dropped the link, shows an invitation into a room and the seat it gives,
-/// shows the friends' ranking, reports activity, starts the block game from the item picker, and
+/// shows the friends' ranking with the gift box, sends hearts and takes gifts, reports activity, starts the block game from the item picker, and
 /// leaves for my info.
 /// </summary>
 public class MainHomeSocketProcess : MonoBehaviour
@@ -20,6 +20,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 
 	stMAKEROOM _stMakeRoom = new stMAKEROOM();
 	List<stGAMEROOMINFO> _lRoom = new List<stGAMEROOMINFO>();
+	MainHomeRankingInfoItem _heartRow;
 	int[] iData = new int[2];
 	ByteBuffer[] bBuffer = new ByteBuffer[] { new ByteBuffer() };
 
@@ -71,6 +72,8 @@ public class MainHomeSocketProcess : MonoBehaviour
 				break;
 			case (PK)IK.R_INFO_MYPAGEREQ:	MyInfoSocketProcess.OnMyPage(bBuffer);									break;
 			case (PK)IK.R_INFO_SENDMESSAGE:	PANMsgBox.Instance.MessageBox(string.Empty, new R_INFO_SENDMESSAGE(bBuffer).szRESULTMSG);	break;
+			case (PK)IK.R_INFO_SENDGIFTREQ:	PP_SendGift(new R_INFO_SENDGIFTREQ(bBuffer));							break;
+			case (PK)IK.R_INFO_GIFTBOXRECREQ:	PP_TakeGift(new R_INFO_GIFTBOXRECREQ(bBuffer));						break;
 			case PK.R_GAMEROOMINVITE:		PANInviteMsg.Instance.EnableShow(Invite(new R_GAMEROOMINVITE(bBuffer)));	break;
 			case PK.R_INTOSESSIONROOMOK:
 				PANLoading.Instance.EnableWindow(false);
@@ -202,22 +205,85 @@ public class MainHomeSocketProcess : MonoBehaviour
 		}
 	}
 
-	/// <summary>The friends' ranking of the connect reply, then a row for each way of finding
+	/// <summary>The gift box and the friends' ranking of the connect reply, then a row for each way of finding
 	/// friends not used yet (phone, address book).</summary>
 	void ShowRanking()
 	{
 		LogicHelper.DestroyChildren(ugRanking.transform);
+		List<stINFO_GIFTBOXMSG> lGift = gPTBuffer.INFO_CONNECT.lGIFTLIST;
+		for (int i = 0; i < lGift.Count; i++)
+			AddRankingRow("ITEM_GIFT" + i.ToString("00"), "OnTAKEGIFT").SetGlodBox(lGift[i]);
 		foreach (stINFO_RANKINFO rank in gPTBuffer.INFO_CONNECT.lRANKLIST)
-			NGUITools.AddChild(ugRanking.gameObject, pfRANKING).GetComponent<MainHomeRankingInfoItem>().SetUserInfo(rank);
+			AddRankingRow("ITEM_RANK_" + rank.szID, "OnSENDHEART").SetUserInfo(rank);
 		if (gPTBuffer.INFO_CONNECT.stMYOPTION.nISCONFIRMPHONENUM == 0) AddLinkRow(FriendLinkKind.PhoneConfirm);
 		if (gPTBuffer.INFO_CONNECT.stMYOPTION.nISSYNCADDRESS == 0) AddLinkRow(FriendLinkKind.Addressbook);
 		ugRanking.Reposition();
 	}
 
-	void AddLinkRow(FriendLinkKind kind)
+	/// <summary>A ranking row whose take button sends szMsg here.</summary>
+	MainHomeRankingInfoItem AddRankingRow(string name, string szMsg)
 	{
 		MainHomeRankingInfoItem item = NGUITools.AddChild(ugRanking.gameObject, pfRANKING).GetComponent<MainHomeRankingInfoItem>();
-		item.gameObject.name = "ITEM_LINK_" + kind;
+		item.gameObject.name = name;
+		item.ubmTake.target = gameObject;
+		item.ubmTake.functionName = szMsg;
+		return item;
+	}
+
+	/// <summary>A heart to the friend of the row.</summary>
+	void OnSENDHEART(GameObject obj)
+	{
+		_heartRow = obj.transform.parent.GetComponent<MainHomeRankingInfoItem>();
+		S_INFO_SENDGIFTREQ req = new S_INFO_SENDGIFTREQ();
+		req.szFROMID = gPTBuffer.szLoginID;
+		req.szFROMSID = gPTBuffer.szLoginPW;
+		req.nLANG = (int)gPTBuffer.curLanguage;
+		req.szTOID = _heartRow.GetRankingInfo().szID;
+		req.szGAMECODE = gPTBuffer.GetGameCode();
+		req.send();
+	}
+
+	/// <summary>Takes the gift of the row out of the gift box.</summary>
+	void OnTAKEGIFT(GameObject obj)
+	{
+		stINFO_GIFTBOXMSG gift = obj.transform.parent.GetComponent<MainHomeRankingInfoItem>().GetGoldBoxInfo();
+		S_INFO_GIFTBOXRECREQ req = new S_INFO_GIFTBOXRECREQ();
+		req.szID = gPTBuffer.szLoginID;
+		req.szSID = gPTBuffer.szLoginPW;
+		req.nLANG = (int)gPTBuffer.curLanguage;
+		req.nHMSGIDX = gift.nHMSGIDX;
+		req.nLMSGIDX = gift.nLMSGIDX;
+		req.szGAMECODE = gPTBuffer.GetGameCode();
+		req.send();
+	}
+
+	/// <summary>A sent heart turns its row to the wait the login gave; a taken gift leaves the box for the hearts it held.</summary>
+	void PP_SendGift(R_INFO_SENDGIFTREQ pInfo)
+	{
+		if (pInfo.nISSUCCESS == 1 && _heartRow != null)
+		{
+			_heartRow.GetRankingInfo().nISSENDGAMECNT = 0;
+			_heartRow.GetRankingInfo().nREMAININGTIME = gPTBuffer.INFO_CONNECT.stNOTICEINFO.nGIFTDELAYTIME;
+			_heartRow.RefreshHeartInfo();
+		}
+		PANMsgBox.Instance.MessageBox(string.Empty, pInfo.szRESULTMSG);
+	}
+
+	void PP_TakeGift(R_INFO_GIFTBOXRECREQ pInfo)
+	{
+		stINFO_GIFTBOXMSG gift = gPTBuffer.INFO_CONNECT.lGIFTLIST.Find(g => g.nHMSGIDX == pInfo.nHMSGIDX && g.nLMSGIDX == pInfo.nLMSGIDX);
+		if (pInfo.nISSUCCESS == 1 && gift != null)
+		{
+			gPTBuffer.INFO_CONNECT.lGIFTLIST.Remove(gift);
+			gPTBuffer.GameHeartInfo.iCurGameCount += gift.nRECVALUE;
+			ShowRanking();
+		}
+		PANMsgBox.Instance.MessageBox(string.Empty, pInfo.szRESULTMSG);
+	}
+
+	void AddLinkRow(FriendLinkKind kind)
+	{
+		MainHomeRankingInfoItem item = AddRankingRow("ITEM_LINK_" + kind, string.Empty);
 		item.SetLinkFriendInfo(kind);
 		item.ubmLinkFriend.target = gameObject;
 		item.ubmLinkFriend.functionName = "OnLINKFRIEND";

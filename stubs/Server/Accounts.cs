@@ -15,6 +15,8 @@ public class Account
 	public readonly List<Account> friends = new List<Account>();
 	public readonly List<stINFO_BLOCKFRIEND> blocks = new List<stINFO_BLOCKFRIEND>();
 	public readonly List<stINFO_MESSAGE> inbox = new List<stINFO_MESSAGE>();
+	public readonly List<stINFO_GIFTBOXMSG> gifts = new List<stINFO_GIFTBOXMSG>();
+	public readonly Dictionary<Account, System.DateTime> heartSent = new Dictionary<Account, System.DateTime>();
 }
 
 public class Accounts

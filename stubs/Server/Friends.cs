@@ -2,19 +2,22 @@
 // (friends.txt gives the first friends). A friend request (message type 1) makes the two friends
 // at once; the phone's address book befriends the members whose numbers it holds
 // (accounts.txt's fifth field); a message goes to the receiver's inbox unless they take none, and answering one
-// takes it out of the answerer's inbox.
+// takes it out of the answerer's inbox. A heart sent to a friend lands in the friend's gift box, and
+// the sender waits GiftDelay before sending that friend another; taking a gift adds its hearts.
 using System;
 using System.Collections.Generic;
 using System.Threading;
 
 public partial class GameServer
 {
-	static int messageIndex, blockIndex, gameIndex;
+	static int messageIndex, blockIndex, gameIndex, giftIndex;
+	/// <summary>The wait before the same friend may be sent another heart.</summary>
+	public const int GiftDelay = 3600;
 
 	static readonly IK[] friendPackets = { IK.S_INFO_FRIENDLISTREQ, IK.S_INFO_BLOCKLISTREQ, IK.S_INFO_MSGLISTREQ, IK.S_INFO_FINDFRIEND,
 		IK.S_INFO_USERINFOREQ, IK.S_INFO_SENDMESSAGE, IK.S_INFO_BLOCKFRIEND, IK.S_INFO_MYPAGEREQ, IK.S_INFO_OPTIONCHANGE, IK.S_INFO_PHOTOINFOREQ,
 		IK.S_INFO_SYNCADDRESSREADY, IK.S_INFO_SYNCADDRESSDATA, IK.S_INFO_ACTIVITYCHECK,
-		IK.S_INFO_PLAYITEMREQ, IK.S_INFO_GAMESTARTREQ, IK.S_INFO_NEWSREQ };
+		IK.S_INFO_PLAYITEMREQ, IK.S_INFO_GAMESTARTREQ, IK.S_INFO_NEWSREQ, IK.S_INFO_SENDGIFTREQ, IK.S_INFO_GIFTBOXRECREQ };
 
 	static stINFO_LISTPROFILE ListProfile(Account a) { return new stINFO_LISTPROFILE { szID = a.id, szNICK = a.nick, szPHOTO = string.Empty }; }
 
@@ -36,7 +39,8 @@ public partial class GameServer
 		return info;
 	}
 
-	/// <summary>The player and friends, ranked by game money; no heart can be sent here.</summary>
+	/// <summary>The player and friends, ranked by game money; a friend may be sent a heart once
+	/// the wait since the last one is over.</summary>
 	static void Ranking(Account a, ByteBuffer reply)
 	{
 		var ranked = new List<Account> { a };
@@ -44,8 +48,20 @@ public partial class GameServer
 		ranked.Sort((x, y) => y.money.CompareTo(x.money));
 		PKMAKER.make_Long(reply, ranked.Count);
 		for (int i = 0; i < ranked.Count; i++)
+		{
+			int wait = HeartWait(a, ranked[i]);
 			new stINFO_RANKINFO { szID = ranked[i].id, szNICK = ranked[i].nick, szPHOTO = string.Empty, nRANK = i + 1,
-				nPOINT_H = (int)(ranked[i].money >> 32), nPOINT_L = (int)ranked[i].money, nISPHONEAUTH = ranked[i].phone.Length > 0 ? 1 : 0 }.get(reply);
+				nPOINT_H = (int)(ranked[i].money >> 32), nPOINT_L = (int)ranked[i].money, nISPHONEAUTH = ranked[i].phone.Length > 0 ? 1 : 0,
+				nISSENDGAMECNT = ranked[i] != a && wait == 0 ? 1 : 0, nREMAININGTIME = wait }.get(reply);
+		}
+	}
+
+	/// <summary>Seconds until a may send f another heart.</summary>
+	static int HeartWait(Account a, Account f)
+	{
+		System.DateTime sent;
+		lock (a) if (!a.heartSent.TryGetValue(f, out sent)) return 0;
+		return System.Math.Max(0, (int)System.Math.Ceiling(GiftDelay - (System.DateTime.Now - sent).TotalSeconds));
 	}
 
 	static stINFO_USEROPTION Option(Account a) { return new stINFO_USEROPTION { nRECMSG = a.recMsg, nRECINVITEFRIEND = a.recInvite, szSTATUSMSG = a.status, nISSYNCADDRESS = a.synced ? 1 : 0 }; }
@@ -79,6 +95,41 @@ public partial class GameServer
 		var reply = new ByteBuffer();
 		switch (k)
 		{
+		case IK.S_INFO_SENDGIFTREQ:
+			Account to = accounts.Find(PKMAKER.get_String(b));
+			bool sent = false;
+			lock (a)
+				if (to != null && a.friends.Contains(to) && HeartWait(a, to) == 0)
+				{
+					a.heartSent[to] = DateTime.Now;
+					sent = true;
+				}
+			if (sent)
+				lock (to) to.gifts.Add(new stINFO_GIFTBOXMSG { nLMSGIDX = Interlocked.Increment(ref giftIndex), szFROMID = a.id, szFROMNICK = a.nick,
+					szMSG = "A heart from " + a.nick, nRECVALUE = 1 });
+			PKMAKER.make_Byte(reply, sent ? 1 : 0);
+			PKMAKER.make_String(reply, to == null ? string.Empty : to.nick);
+			PKMAKER.make_String(reply, sent ? "A heart is on its way to " + to.nick : to == null || !a.friends.Contains(to) ? "Hearts go to friends only" : "Wait before sending this friend another heart");
+			PKMAKER.make_Long(reply, 0);
+			Send(s, IK.R_INFO_SENDGIFTREQ, reply);
+			break;
+		case IK.S_INFO_GIFTBOXRECREQ:
+			int gh = PKMAKER.get_Long(b), gl = PKMAKER.get_Long(b), recType = PKMAKER.get_Byte(b);
+			stINFO_GIFTBOXMSG gift;
+			lock (a)
+			{
+				gift = a.gifts.Find(g => g.nHMSGIDX == gh && g.nLMSGIDX == gl);
+				if (gift != null) { a.gifts.Remove(gift); a.hearts += gift.nRECVALUE; }
+			}
+			PKMAKER.make_Byte(reply, gift != null ? 1 : 0);
+			PKMAKER.make_String(reply, gift != null ? gift.nRECVALUE + " heart(s) taken; you have " + a.hearts : "No such gift");
+			PKMAKER.make_Long(reply, gh);
+			PKMAKER.make_Long(reply, gl);
+			PKMAKER.make_Byte(reply, recType);
+			PKMAKER.make_Long(reply, gift != null ? 1 : 0);
+			if (gift != null) new stINFO_GIFTIDX { nIDX_H = gh, nIDX_L = gl }.get(reply);
+			Send(s, IK.R_INFO_GIFTBOXRECREQ, reply);
+			break;
 		case IK.S_INFO_NEWSREQ:
 			PKMAKER.make_Long(reply, News.items.Count);
 			News.items.ForEach(n => n.get(reply));

@@ -101,9 +101,13 @@ public partial class GameServer
 			new stINFO_CASUALLEVEL().get(reply);
 			Option(a).get(reply);
 			Ranking(a, reply);
-			PKMAKER.make_Long(reply, 0);    // gift records
+			lock (a)
+			{
+				PKMAKER.make_Long(reply, a.gifts.Count);
+				a.gifts.ForEach(g => g.get(reply));
+			}
 			lock (a) new stINFO_NOTICEINFO { nMAXGAMECNT = 5, nCURGAMECNT = (int)a.hearts, nCHARGETIME = a.hearts < 5 ? 600 : 0, nRESETTIME = 600,
-				nNEWMSGCNT = a.inbox.Count, nNEWNOTICE = News.items.Count > 0 ? 1 : 0, szUSERIP = "127.0.0.1",
+				nNEWMSGCNT = a.inbox.Count, nNEWNOTICE = News.items.Count > 0 ? 1 : 0, szUSERIP = "127.0.0.1", nGIFTDELAYTIME = GiftDelay,
 				nSMSOPEN = country == gPTBuffer.NATIONAL_CODE ? 1 : 0 }.get(reply);
 			Send(s, IK.R_INFO_CONNECTREQ, reply);
 			return;

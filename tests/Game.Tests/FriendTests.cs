@@ -178,6 +178,41 @@ public class FriendTests
 	}
 
 	[Fact]
+	public void HeartSentToAFriendTurnsItsButtonToTheWait()
+	{
+		var play = new Play();
+		play.LogIn("player1", "pass1");
+		Assert.True(play.Until(() => GameObject.Find("MainHomeSocketProcess/ugRanking/ITEM_RANK_player2") != null));
+		MainHomeRankingInfoItem row = GameObject.Find("MainHomeSocketProcess/ugRanking/ITEM_RANK_player2").GetComponent<MainHomeRankingInfoItem>();
+		Assert.True(row.ubTake.isEnabled);
+		play.Act("click MainHomeSocketProcess/ugRanking/ITEM_RANK_player2/ubmTake OnClick");
+		Assert.True(play.Until(() => Play.MessageShows("A heart is on its way to Player Two")));
+		Assert.False(row.ubTake.isEnabled);
+		Assert.Equal("1h 0m", row.ulHeartTime.text);
+		Assert.Single(play.web.accounts.Find("player2").gifts);
+		play.Act("click PANMsgBox OnOk");
+		play.Act("click MainHomeSocketProcess/ugRanking/ITEM_RANK_player2/ubmTake OnClick");
+		Assert.True(play.Until(() => Play.MessageShows("Wait before sending this friend another heart")));
+		Assert.Single(play.web.accounts.Find("player2").gifts);
+	}
+
+	[Fact]
+	public void GiftFromAFriendIsTakenForAHeart()
+	{
+		var play = new Play();
+		using var one = play.Connect("player1");
+		Play.Send(one, IK.S_INFO_SENDGIFTREQ, "player1", "sid-player1", (byte)0, "player2", "");
+		Assert.True(play.Until(() => play.web.accounts.Find("player2").gifts.Count == 1));
+		play.LogIn("player2", "pass2");
+		Assert.True(play.Until(() => GameObject.Find("MainHomeSocketProcess/ugRanking/ITEM_GIFT00") != null));
+		Assert.Equal("A heart from Player One", GameObject.Find("MainHomeSocketProcess/ugRanking/ITEM_GIFT00").GetComponent<MainHomeRankingInfoItem>().ulRankID.text);
+		play.Act("click MainHomeSocketProcess/ugRanking/ITEM_GIFT00/ubmTake OnClick");
+		Assert.True(play.Until(() => Play.MessageShows("1 heart(s) taken; you have 6")));
+		Assert.Null(GameObject.Find("MainHomeSocketProcess/ugRanking/ITEM_GIFT00"));
+		Assert.Equal(6, gPTBuffer.GameHeartInfo.iCurGameCount);
+	}
+
+	[Fact]
 	public void InviteBySmsTextsTheChosenContactsOnly()
 	{
 		FreshContacts("N:Three|P:010-9876-5432;N:Kim|P:010-1111-2222");
