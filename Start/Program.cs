@@ -46,7 +46,7 @@ public static class Program
 		["SCNews"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(NewsSocketProcess) },
 		["SCOption"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(PhoneAddressManager), typeof(RecommendCatalog), typeof(OptionSocketProcess) },
 		["SCOtherGames"] = new[] { typeof(AniTickMgr), typeof(PANLoading), typeof(PANMsgBox), typeof(PANEL_LayerBottom), typeof(OtherGamesSocketProcess) },
-		["SCGame"] = new[] { typeof(AniTickMgr), typeof(GameSound), typeof(GamePlayMgr) },
+		["SCGame"] = new[] { typeof(AniTickMgr), typeof(PANMsgBox), typeof(GameSound), typeof(GamePlayMgr) },
 	};
 
 	/// <summary>What a scene links beyond its objects' own children: prefabs, message targets and

@@ -31,6 +31,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 
 	void Start()
 	{
+		if (GamePlayMgr.RESULT != null) ShowGameResult();
 		if (!gPTBuffer.Reconnect()) return;
 		PP_ActivityCheck();
 		ShowRanking();
@@ -64,6 +65,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 				PANLoading.Instance.EnableWindow(false);
 				PANEL_LayerTop.Instance.SetCoin(gPTBuffer.__INT64(pStart.nCOIN_H, pStart.nCOIN_L));
 				gPTBuffer.GameHeartInfo.iCurGameCount = pStart.nCURGAMECNT;
+				GamePlayMgr.START = pStart;
 				Application.LoadLevel(gPTBuffer.GameSceneName);
 				break;
 			case (PK)IK.R_INFO_REQERR:
@@ -109,6 +111,16 @@ public class MainHomeSocketProcess : MonoBehaviour
 		st.nNO = p.nROOMNO; st.szPWD = p.szPWD; st.nHIPANMONEY = p.nPANMONEY_H; st.nLOPANMONEY = p.nPANMONEY_L;
 		st.nRULE1 = p.nRULE1; st.nRULE2 = p.nRULE2; st.nRULE3 = p.nRULE3; st.nRULE4 = p.nRULE4; st.nRULE5 = p.nRULE5;
 		return st;
+	}
+
+	/// <summary>The coins and level that the last game left, on the top bar.</summary>
+	void ShowGameResult()
+	{
+		stINFO_CASUALLEVEL lv = GamePlayMgr.RESULT.stMYLEVEL;
+		long nStart = gPTBuffer.__INT64(lv.nCURLVSTARTPOINT_H, lv.nCURLVSTARTPOINT_L), nNext = gPTBuffer.__INT64(lv.nNEXTLVPOINT_H, lv.nNEXTLVPOINT_L);
+		PANEL_LayerTop.Instance.SetCoin(gPTBuffer.__INT64(GamePlayMgr.RESULT.nCOIN_H, GamePlayMgr.RESULT.nCOIN_L));
+		PANEL_LayerTop.Instance.SetLevel(lv.nCURLEVEL, nNext > nStart ? (int)((gPTBuffer.__INT64(lv.nCURLVPOINT_H, lv.nCURLVPOINT_L) - nStart) * 100 / (nNext - nStart)) : 1);
+		GamePlayMgr.RESULT = null;
 	}
 
 	public void PP_MyPageReq()

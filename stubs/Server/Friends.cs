@@ -17,7 +17,7 @@ public partial class GameServer
 	static readonly IK[] friendPackets = { IK.S_INFO_FRIENDLISTREQ, IK.S_INFO_BLOCKLISTREQ, IK.S_INFO_MSGLISTREQ, IK.S_INFO_FINDFRIEND,
 		IK.S_INFO_USERINFOREQ, IK.S_INFO_SENDMESSAGE, IK.S_INFO_BLOCKFRIEND, IK.S_INFO_MYPAGEREQ, IK.S_INFO_OPTIONCHANGE, IK.S_INFO_PHOTOINFOREQ,
 		IK.S_INFO_SYNCADDRESSREADY, IK.S_INFO_SYNCADDRESSDATA, IK.S_INFO_ACTIVITYCHECK,
-		IK.S_INFO_PLAYITEMREQ, IK.S_INFO_GAMESTARTREQ, IK.S_INFO_NEWSREQ, IK.S_INFO_SENDGIFTREQ, IK.S_INFO_GIFTBOXRECREQ };
+		IK.S_INFO_PLAYITEMREQ, IK.S_INFO_GAMESTARTREQ, IK.S_INFO_GAMERESULTREQ, IK.S_INFO_NEWSREQ, IK.S_INFO_SENDGIFTREQ, IK.S_INFO_GIFTBOXRECREQ };
 
 	static stINFO_LISTPROFILE ListProfile(Account a) { return new stINFO_LISTPROFILE { szID = a.id, szNICK = a.nick, szPHOTO = string.Empty }; }
 
@@ -34,6 +34,7 @@ public partial class GameServer
 		var info = new stINFO_USERINFO();
 		info.stPROFILE = new stINFO_PROFILEINFO { szID = u.id, szNICK = u.nick, nLEVEL = 1, szSTATUSMSG = u.status,
 			nGAMEMONEY_H = (int)(u.money >> 32), nGAMEMONEY_L = (int)u.money, nCOIN_H = (int)(u.coin >> 32), nCOIN_L = (int)u.coin };
+		info.stRECORD.nBESTSCORE_L = u.bestScore;
 		info.stCONNECTINFO.nISCONNECTED = u.online > 0 ? 1 : 0;
 		lock (asker) info.nISFRIEND = asker.friends.Contains(u) ? 1 : 0;
 		return info;
@@ -207,7 +208,7 @@ public partial class GameServer
 			break;
 		case IK.S_INFO_MYPAGEREQ:
 			UserInfo(a, a).get(reply);
-			new stINFO_CASUALLEVEL().get(reply);
+			Level(a).get(reply);
 			Option(a).get(reply);
 			new stINFO_PHOTOINFO().get(reply);
 			Send(s, IK.R_INFO_MYPAGEREQ, reply);
@@ -251,6 +252,8 @@ public partial class GameServer
 			break;
 		case IK.S_INFO_GAMESTARTREQ:
 			return GameStart(s, a, protocol, b);
+		case IK.S_INFO_GAMERESULTREQ:
+			return GameResult(s, a, protocol, b);
 		case IK.S_INFO_PHOTOINFOREQ:
 			new stINFO_PHOTOINFO().get(reply);
 			Send(s, IK.R_INFO_PHOTOINFOREQ, reply);
@@ -331,13 +334,50 @@ public partial class GameServer
 			a.coin -= cost;
 		}
 		var reply = new ByteBuffer();
-		foreach (long v in new[] { a.coin >> 32, a.coin & 0xffffffff, a.hearts, 0, Interlocked.Increment(ref gameIndex), 0, 0, 0, 0, 0, 0 })
+		foreach (long v in new[] { a.coin >> 32, a.coin & 0xffffffff, a.hearts, 0, a.gameIndex = Interlocked.Increment(ref gameIndex), 0, 0, 0, 0, 0, 0 })
 			PKMAKER.make_Long(reply, (int)v);
 		PKMAKER.make_Long(reply, equip.Count);
 		equip.ForEach(e => e.get(reply));
 		for (int i = 0; i < 5; i++) PKMAKER.make_Long(reply, 0);
 		PKMAKER.make_String(reply, DateTime.Now.ToString("yyyyMM"));
 		Send(s, IK.R_INFO_GAMESTARTREQ, reply);
+		return true;
+	}
+
+	/// <summary>The block game's level: a level every 100 points of experience.</summary>
+	static stINFO_CASUALLEVEL Level(Account a)
+	{
+		int level = 1 + (int)(a.exp / 100);
+		return new stINFO_CASUALLEVEL { nCURLEVEL = level, nCURLVPOINT_L = (int)a.exp, nCURLVSTARTPOINT_L = (level - 1) * 100, nNEXTLVPOINT_L = level * 100 };
+	}
+
+	/// <summary>Ends the round the player started: a tenth of the score in coins, the score in game
+	/// money and a hundredth in experience; the best score is kept.</summary>
+	bool GameResult(Session s, Account a, int protocol, ByteBuffer[] b)
+	{
+		PKMAKER.get_String(b);
+		int score = PKMAKER.get_Long(b), indexH = PKMAKER.get_Long(b), indexL = PKMAKER.get_Long(b);
+		stINFO_CASUALLEVEL level;
+		lock (a)
+		{
+			if (indexL == 0 || indexH != 0 || indexL != a.gameIndex) return Refuse(s, protocol, "No such game to end");
+			a.gameIndex = 0;
+			a.bestScore = Math.Max(a.bestScore, score);
+			a.coin += score / 10;
+			a.money += score;
+			int before = Level(a).nCURLEVEL;
+			a.exp += score / 100;
+			level = Level(a);
+			level.nISLEVELUP = level.nCURLEVEL > before ? 1 : 0;
+		}
+		var reply = new ByteBuffer();
+		foreach (long v in new[] { a.coin >> 32, a.coin & 0xffffffff, a.money >> 32, a.money & 0xffffffff, 5, a.hearts, a.hearts < 5 ? 600 : 0,
+			a.bestScore, score, 0, score / 100, score / 10, score })
+			PKMAKER.make_Long(reply, (int)v);
+		PKMAKER.make_Byte(reply, 0);
+		level.get(reply);
+		for (int i = 0; i < 3; i++) PKMAKER.make_Long(reply, 0);
+		Send(s, IK.R_INFO_GAMERESULTREQ, reply);
 		return true;
 	}
 

@@ -98,7 +98,7 @@ public partial class GameServer
 			var profile = new stINFO_MINIPROFILE { szNICK = a.nick, szPHOTO = string.Empty, nLEVEL = 1,
 				nGAMEMONEY_H = (int)(a.money >> 32), nGAMEMONEY_L = (int)a.money };
 			profile.get(reply);
-			new stINFO_CASUALLEVEL().get(reply);
+			Level(a).get(reply);
 			Option(a).get(reply);
 			Ranking(a, reply);
 			lock (a)

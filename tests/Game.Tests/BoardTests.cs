@@ -216,4 +216,35 @@ public class BoardTests
 		Assert.True(play.Until(() => Application.loadedLevelName == "SCGame"));
 		Assert.Equal(4, play.web.accounts.Find("player1").hearts);
 	}
+
+	[Fact]
+	public void RoundFromTheHomeEndsAtItsTimeWithTheServersResultAndKeepsTheBestScore()
+	{
+		var play = new Play();
+		play.LogIn("player1", "pass1");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome" && MainHomeSocketProcess.Instance.ugRanking.transform.childCount > 0));
+		play.Act("click MainHomeSocketProcess OnGAMESELECT");
+		Assert.True(play.Until(() => MainHomeSelectItem.INFO != null));
+		play.Act("click MainHomeSocketProcess OnGAMESTART");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCGame"));
+		CBoard board = GamePlayMgr.GetInstance()._board;
+		Frames(100);
+		Point at = Function.Get_BoardPos((int)Rules(Cells(board)).GetAccordBlocks()[0][0].x, (int)Rules(Cells(board)).GetAccordBlocks()[0][0].y);
+		Program.Act("touch " + at.x + " " + at.y);
+		Frames(GamePlayMgr.PLAY_TIME * 50);
+		Assert.Equal(GamePlayMgr.GAME_STEP.IS_READY, GamePlayMgr.GetInstance().GetGameStep());
+		int score = int.Parse(Label("_ulScore"));
+		Assert.True(play.Until(() => PANMsgBox.Instance.isEnable()));
+		Assert.StartsWith(score + " (+0)", PANMsgBox.Instance._scMsg.text);
+		Assert.Equal(score, play.web.accounts.Find("player1").bestScore);
+		play.Act("click PANMsgBox OnOk");
+		Assert.Equal("SCMainHome", Application.loadedLevelName);
+
+		play.Act("click MainHomeSocketProcess OnGAMESELECT");
+		play.Act("click MainHomeSocketProcess OnGAMESTART");
+		Assert.True(play.Until(() => Application.loadedLevelName == "SCGame"));
+		Frames(GamePlayMgr.PLAY_TIME * 50);
+		Assert.True(play.Until(() => Play.MessageShows("0 (+0)\n" + LTEXTUI.get(LTEXTUIIDX.MYINFO_BESTSCORE) + " : " + gPTBuffer.GetMoneyString(score) + "\n+0 coin, +0 money")));
+		Assert.Equal(score, play.web.accounts.Find("player1").bestScore);
+	}
 }
