@@ -1,6 +1,7 @@
 // Stand-in for the Android side of the app (the Java bridge): SMS, the web view, the camera and
-// picture picker and the phone book. No phone here: each call is kept and printed, and the phone
-// book answers with the contacts listed in GAME_CONTACTS ("name:number;name:number").
+// picture picker and the phone book. No phone here: each call is kept and printed, the camera and
+// the album pick the file named by GAME_PICTURE, and the phone book answers with the contacts
+// listed in GAME_CONTACTS.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -24,8 +25,11 @@ public class JavaCallTest
 	public void JavaWebShow(bool show) { Do("web view " + (show ? "shown" : "hidden")); }
 	public void JavaWebPageClose(string value) { Do("web view closed"); }
 	public void JavaCookieReset() { Do("cookies reset"); }
-	public void JavaTakePhotoAction(string id) { Do("camera for " + id); }
-	public void JavaSelectPicture(string id) { Do("picture picker for " + id); }
+	public void JavaTakePhotoAction(string id) { Do("camera for " + id); Pick(); }
+	public void JavaSelectPicture(string id) { Do("picture picker for " + id); Pick(); }
+
+	/// <summary>The camera and the album give the picture file named by GAME_PICTURE; none set, none picked.</summary>
+	void Pick() { pictureLocalPath = Environment.GetEnvironmentVariable("GAME_PICTURE") ?? string.Empty; }
 
 	/// <summary>The Java activity: "GetContactDatas" hands the phone book (GAME_CONTACTS: contacts
 	/// split by ';', each "N:name|P:number|E:email") to the callback, a contact a call.</summary>

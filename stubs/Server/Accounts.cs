@@ -6,7 +6,8 @@ public class Account
 {
 	public string id, password, nick, sid = string.Empty;
 	public long money, coin, hearts = 5, exp;
-	public int gameIndex, bestScore;        // the round under way (0: none) and the best score
+	public int gameIndex, bestScore;
+	public byte[] photo;                    // the uploaded photo, waiting for approval        // the round under way (0: none) and the best score
 	public string status = string.Empty, phone = string.Empty;
 	public int syncBlocks, syncGot, syncFound;
 	public bool synced;

@@ -65,6 +65,12 @@ public partial class GameServer
 		return System.Math.Max(0, (int)System.Math.Ceiling(GiftDelay - (System.DateTime.Now - sent).TotalSeconds));
 	}
 
+	/// <summary>The uploaded photo at the web stand-in's address, waiting for approval (2).</summary>
+	static stINFO_PHOTOINFO Photo(Account a)
+	{
+		return a.photo == null ? new stINFO_PHOTOINFO() : new stINFO_PHOTOINFO { szPHOTO = "http://web.example/photo/" + a.id + ".png", nWAITSTATE = 2 };
+	}
+
 	static stINFO_USEROPTION Option(Account a) { return new stINFO_USEROPTION { nRECMSG = a.recMsg, nRECINVITEFRIEND = a.recInvite, szSTATUSMSG = a.status, nISSYNCADDRESS = a.synced ? 1 : 0 }; }
 
 	/// <summary>The id, session and language every request here opens with; the link is bound to
@@ -210,7 +216,7 @@ public partial class GameServer
 			UserInfo(a, a).get(reply);
 			Level(a).get(reply);
 			Option(a).get(reply);
-			new stINFO_PHOTOINFO().get(reply);
+			Photo(a).get(reply);
 			Send(s, IK.R_INFO_MYPAGEREQ, reply);
 			break;
 		case IK.S_INFO_OPTIONCHANGE:
@@ -255,7 +261,7 @@ public partial class GameServer
 		case IK.S_INFO_GAMERESULTREQ:
 			return GameResult(s, a, protocol, b);
 		case IK.S_INFO_PHOTOINFOREQ:
-			new stINFO_PHOTOINFO().get(reply);
+			Photo(a).get(reply);
 			Send(s, IK.R_INFO_PHOTOINFOREQ, reply);
 			break;
 		}

@@ -3,6 +3,8 @@
 using System;
 using System.Net;
 using System.Text;
+using Microsoft.AspNetCore.WebUtilities;
+using Microsoft.Net.Http.Headers;
 
 public class WebServer
 {
@@ -34,13 +36,36 @@ public class WebServer
 		{
 			HttpListenerContext ctx = listener.GetContext();
 			string body;
-			try { body = Answer(ctx.Request.Url.AbsolutePath, ctx.Request.QueryString); }
+			byte[] bytes = null;
+			try
+			{
+				string path = ctx.Request.Url.AbsolutePath;
+				if (path.StartsWith("/photo/")) bytes = accounts.Find(path.Substring(7).Replace(".png", string.Empty))?.photo ?? new byte[0];
+				body = bytes != null ? bytes.Length + " bytes" : path == "/req/" + WEBURL.REQ_UPLOAD_PHOTO ? Upload(ctx.Request) : Answer(path, ctx.Request.QueryString);
+			}
 			catch (Exception e) { body = "-1|" + e.Message; }
 			Console.WriteLine("[web] " + ctx.Request.Url.PathAndQuery + " -> " + (body.Length > 80 ? body.Substring(0, 80) + "..." : body));
-			byte[] bytes = Encoding.UTF8.GetBytes("<html><body>" + body + "</body></html>");
+			bytes = bytes ?? Encoding.UTF8.GetBytes("<html><body>" + body + "</body></html>");
 			ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
 			ctx.Response.Close();
 		}
+	}
+
+	/// <summary>A photo posted as the file "<id>.png" is kept for that account, to be served at /photo/.</summary>
+	string Upload(HttpListenerRequest request)
+	{
+		var reader = new MultipartReader(HeaderUtilities.RemoveQuotes(MediaTypeHeaderValue.Parse(request.ContentType).Boundary).Value, request.InputStream);
+		for (MultipartSection part = reader.ReadNextSectionAsync().Result; part != null; part = reader.ReadNextSectionAsync().Result)
+		{
+			FileMultipartSection file = part.AsFileSection();
+			Account a = file == null ? null : accounts.Find(System.IO.Path.GetFileNameWithoutExtension(file.FileName));
+			if (a == null) continue;
+			var data = new System.IO.MemoryStream();
+			file.FileStream.CopyTo(data);
+			a.photo = data.ToArray();
+			return "0";
+		}
+		return "1";
 	}
 
 	/// <summary>The body of the reply to one request.</summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -129,5 +130,32 @@ public class AccountTests
 		play.Act("click MyInfoInterface OnLogout");
 		play.LogIn("player2", "newpass2");
 		Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+	}
+
+	[Fact]
+	public void PhotoPickedFromTheAlbumIsUploadedAndWaitsForApproval()
+	{
+		string picture = System.IO.Path.GetTempFileName();
+		System.IO.File.WriteAllBytes(picture, new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 1, 2, 3 });
+		System.Environment.SetEnvironmentVariable("GAME_PICTURE", picture);
+		try
+		{
+			var play = new Play();
+			play.LogIn("player1", "pass1");
+			Assert.True(play.Until(() => Application.loadedLevelName == "SCMainHome"));
+			play.Act("click PANEL_LayerBottom OnMyInfo");
+			Assert.True(play.Until(() => Application.loadedLevelName == "SCMyInfo" && MyInfoInterface.Instance.ulMyID.text.Length > 0));
+			play.Act("click MyInfoInterface OnUpload");
+			play.Until(() => false, 0.5f);
+			Assert.Null(play.web.accounts.Find("player1").photo);
+			play.Act("click MyInfoInterface OnRegistration");
+			play.Act("click MyInfoInterface OnCallAlbum");
+			play.Act("click MyInfoInterface OnUpload");
+			Assert.True(play.Until(() => Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.AVATAR_MSG_UPLOADOK))));
+			Assert.True(play.Until(() => MyInfoInterface.MYINFO.stMYPHOTO.nWAITSTATE == 2));
+			Assert.Equal("http://web.example/photo/player1.png", MyInfoInterface.MYINFO.stMYPHOTO.szPHOTO);
+			Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 1, 2, 3 }, play.web.accounts.Find("player1").photo.Take(7));
+		}
+		finally { System.Environment.SetEnvironmentVariable("GAME_PICTURE", null); }
 	}
 }
