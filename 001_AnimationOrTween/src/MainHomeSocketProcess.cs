@@ -269,7 +269,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 		req.send();
 	}
 
-	/// <summary>A sent heart turns its row to the wait the login gave; a taken gift leaves the box for the hearts it held.</summary>
+	/// <summary>A sent heart turns its row to the wait the login gave.</summary>
 	void PP_SendGift(R_INFO_SENDGIFTREQ pInfo)
 	{
 		if (pInfo.nISSUCCESS == 1 && _heartRow != null)
@@ -281,6 +281,7 @@ public class MainHomeSocketProcess : MonoBehaviour
 		PANMsgBox.Instance.MessageBox(string.Empty, pInfo.szRESULTMSG);
 	}
 
+	/// <summary>A taken gift leaves the box for the hearts it held.</summary>
 	void PP_TakeGift(R_INFO_GIFTBOXRECREQ pInfo)
 	{
 		stINFO_GIFTBOXMSG gift = gPTBuffer.INFO_CONNECT.lGIFTLIST.Find(g => g.nHMSGIDX == pInfo.nHMSGIDX && g.nLMSGIDX == pInfo.nLMSGIDX);
