@@ -116,9 +116,7 @@ public class GamePlayMgr : MonoBehaviour
 	void ShowResult(R_INFO_GAMERESULTREQ pInfo)
 	{
 		RESULT = pInfo;
-		gPTBuffer.GameHeartInfo.iMaxGameCount = pInfo.nMAXGAMECNT;
-		gPTBuffer.GameHeartInfo.iCurGameCount = pInfo.nCURGAMECNT;
-		gPTBuffer.GameHeartInfo.iChargeTime = pInfo.nCHARGETIME;
+		gPTBuffer.GameHeartInfo.Set(pInfo.nMAXGAMECNT, pInfo.nCURGAMECNT, pInfo.nCHARGETIME);
 		gPTBuffer.INFO_CONNECT.stMYINFO.nGAMEMONEY_H = pInfo.nGAMEMONEY_H;
 		gPTBuffer.INFO_CONNECT.stMYINFO.nGAMEMONEY_L = pInfo.nGAMEMONEY_L;
 		gPTBuffer.stMyInfo.n64Money = gPTBuffer.__INT64(pInfo.nGAMEMONEY_H, pInfo.nGAMEMONEY_L);

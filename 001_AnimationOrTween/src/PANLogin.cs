@@ -121,9 +121,7 @@ public class PANLogin : MonoBehaviour
 			gPTBuffer.stMyInfo.n64Money = gPTBuffer.__INT64(gPTBuffer.INFO_CONNECT.stMYINFO.nGAMEMONEY_H, gPTBuffer.INFO_CONNECT.stMYINFO.nGAMEMONEY_L);
 			stINFO_NOTICEINFO notice = gPTBuffer.INFO_CONNECT.stNOTICEINFO;
 			gPTBuffer.bSmsChargeOpen = notice.nSMSOPEN == 1;
-			gPTBuffer.GameHeartInfo.iMaxGameCount = notice.nMAXGAMECNT;
-			gPTBuffer.GameHeartInfo.iCurGameCount = notice.nCURGAMECNT;
-			gPTBuffer.GameHeartInfo.iChargeTime = notice.nCHARGETIME;
+			gPTBuffer.GameHeartInfo.Set(notice.nMAXGAMECNT, notice.nCURGAMECNT, notice.nCHARGETIME);
 			PANLoading.Instance.EnableWindow(false);
 			Application.LoadLevel("SCMainHome");
 		}

@@ -38,9 +38,7 @@ public class StoreSocketProcess : MonoBehaviour
 				break;
 			case IK.R_INFO_REFRESHMINIUSERINFO:
 				R_INFO_REFRESHMINIUSERINFO pInfo = new R_INFO_REFRESHMINIUSERINFO(bBuffer);
-				gPTBuffer.GameHeartInfo.iMaxGameCount = pInfo.nMAXGAMECNT;
-				gPTBuffer.GameHeartInfo.iCurGameCount = pInfo.nCURGAMECNT;
-				gPTBuffer.GameHeartInfo.iChargeTime = pInfo.nCHARGETIME;
+				gPTBuffer.GameHeartInfo.Set(pInfo.nMAXGAMECNT, pInfo.nCURGAMECNT, pInfo.nCHARGETIME);
 				PANEL_LayerTop.Instance.SetCoin(gPTBuffer.__INT64(pInfo.stUSERINFO.nCOIN_H, pInfo.stUSERINFO.nCOIN_L));
 				PANEL_LayerTop.Instance.SetCash(gPTBuffer.__INT64(pInfo.stUSERINFO.nGAMEMONEY_H, pInfo.stUSERINFO.nGAMEMONEY_L));
 				if (StorePPCardSMS.Instance.isFocus()) StorePPCardSMS.Instance.UpdateGameHeartInfo();

@@ -192,4 +192,12 @@ public class stGAMEHEARTINFO
 	public int iMaxGameCount;
 	public int iChargeTime;
 	public int iChargeResetTime = 600;
+
+	/// <summary>The hearts as a server reply gives them: most, now, and seconds to the next.</summary>
+	public void Set(int nMax, int nCur, int nChargeTime)
+	{
+		iMaxGameCount = nMax;
+		iCurGameCount = nCur;
+		iChargeTime = nChargeTime;
+	}
 }
