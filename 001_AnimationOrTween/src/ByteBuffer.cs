@@ -84,11 +84,11 @@ public class ByteBuffer
 
     public void get(byte[] dst, int offset, int length)
     {
-        if (_nAddPos < (_nPos + offset + length)) return;
+        if (_nAddPos < (_nPos + length)) return;
 
         for (int i = 0; i < length; i++)
         {
-            dst[i] = _ArrayByte[_nPos];
+            dst[offset + i] = _ArrayByte[_nPos];
             _nPos++;
         }
     }

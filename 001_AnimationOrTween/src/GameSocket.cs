@@ -441,6 +441,9 @@ public class GameSocket
             int iTargetLength = iPacketLength + 8;
             while (iTargetLength <= recvsizetemplength)
             {
+                // 큐가 차면 메인 루프가 꺼낼 때까지 기다린다. 덮어쓰면 읽지 않은 패킷을 잃는다.
+                while ((m_iPush + 1) % 100 == m_iPop && isActive)
+                    System.Threading.Thread.Sleep(1);
                 lock (m_ReadByteBuffer[m_iPush])
                 {
                     m_TempBuffer.ResizeBuffer(iPacketLength);

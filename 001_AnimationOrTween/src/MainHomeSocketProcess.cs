@@ -49,13 +49,13 @@ public class MainHomeSocketProcess : MonoBehaviour
 			case PK.R_LOBBYCHANNELLISTINFO:	PP_ChannelList(new R_LOBBYCHANNELLISTINFO(bBuffer));			break;
 			case PK.R_CHECKINCHANNEL:		PP_CheckInChannel(new R_CHECKINCHANNEL(bBuffer));				break;
 			case PK.R_ANTE:					PP_Ante();														break;
-			case PK.R_LOBBYROOMLIST:		_lRoom = Keep(new R_LOBBYROOMLIST(ref bBuffer)).lROOMS; ShowRooms();	break;
+			case PK.R_LOBBYROOMLIST:		_lRoom = new R_LOBBYROOMLIST(ref bBuffer).lROOMS; ShowRooms();	break;
 			case PK.R_GAMEROOMCREATE:
 				PANLoading.Instance.EnableWindow(false);
-				_lRoom.Add(Keep(new R_GAMEROOMCREATE(bBuffer)).stROOM);
+				_lRoom.Add(new R_GAMEROOMCREATE(bBuffer).stROOM);
 				ShowRooms();
 				break;
-			case PK.R_GAMEROOMONEINSERT:	_lRoom.Add(Keep(new R_GAMEROOMONEINSERT(bBuffer)).stROOM); ShowRooms();	break;
+			case PK.R_GAMEROOMONEINSERT:	_lRoom.Add(new R_GAMEROOMONEINSERT(bBuffer).stROOM); ShowRooms();	break;
 			case (PK)IK.R_INFO_PLAYITEMREQ:
 				MainHomeSelectItem.INFO = new R_INFO_PLAYITEMREQ(bBuffer);
 				MainHomeSelectItem.Instance.UpdateItems();
@@ -93,13 +93,6 @@ public class MainHomeSocketProcess : MonoBehaviour
 				break;
 			}
 		}
-	}
-
-	/// <summary>The packet's finalizer would clear the rooms it read, which the list keeps.</summary>
-	static T Keep<T>(T pkt)
-	{
-		System.GC.SuppressFinalize(pkt);
-		return pkt;
 	}
 
 	/// <summary>The inviter and the room as the invitation popup shows them.</summary>

@@ -948,7 +948,6 @@ public class R_CONNECTREQUEST
         nUPDATE = PKMAKER.get_Byte(ref bBuffer);				// 경劤역호굶뒈
         nNICKSET = PKMAKER.get_Byte(ref bBuffer);
     }
-    ~R_CONNECTREQUEST() { clear(); }
     /// <summary>
     /// Relies on the constructor having created stLV and stPHOTO, and resets them in place.
     /// </summary>
@@ -1068,7 +1067,6 @@ public class R_LOBBYUSERLIST
             lUSERS.Add( user );
         }
     }
-    ~R_LOBBYUSERLIST()  { clear(); }
     /// <summary>
     /// Resets each user in place before emptying the list, so a user taken out of the list earlier
     /// also ends up with zeroed fields.
@@ -1105,7 +1103,6 @@ public class R_LOBBYROOMLIST
             lROOMS.Add( room );
         }
     }
-    ~R_LOBBYROOMLIST()  { clear(); }
     /// <summary>
     /// Clears each room record in place, then empties the list.
     /// </summary>
@@ -1130,7 +1127,6 @@ public class R_ONEUSERINSERT
         stUSER = new stLOBBYUSERINFO();		// 놓迦뺏돨됴빅斤口
         stUSER.set( ref bBuffer );
     }
-    ~R_ONEUSERINSERT() { clear(); } 
     public void clear()
     {
         stUSER.clear();

@@ -124,11 +124,6 @@ public class R_GAMEROOMCREATE
 		stROOM.set(ref bBuffer);
 	}
 
-	~R_GAMEROOMCREATE() 
-	{
-		clear();
-	}
-
 	/// <summary>
 	/// stROOM is always assigned in the constructor, so it is non-null here for any object whose
 	/// constructor finished.
@@ -169,11 +164,6 @@ public class R_GAMEROOMONEINSERT
     {
 		stROOM = new stGAMEROOMINFO();
 		stROOM.set(ref bBuffer);
-	}
-
-	~R_GAMEROOMONEINSERT() 
-	{
-		clear();
 	}
 
 	public void clear()  
@@ -342,11 +332,6 @@ public class R_GAMEROOMINVITE
 		nMAX_LIMIT_HI = PKMAKER.get_Long(bBuffer);
 		nMAX_LIMIT_LO = PKMAKER.get_Long(bBuffer);
 		nVIPTYPE = PKMAKER.get_Byte(bBuffer);
-	}
-
-	~R_GAMEROOMINVITE() 
-	{
-		clear();
 	}
 
 	/// <summary>

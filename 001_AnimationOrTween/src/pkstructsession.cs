@@ -407,10 +407,6 @@ public class R_GAMEUSERLIST
 			lUSERS.Add(lUSERS_Class);
 		}		
 	}
-	~R_GAMEUSERLIST()
-	{
-		clear();
-	}
 	
 	/// <summary>
 	/// Resets each user record and then empties the list, the same pattern as stRESULTPART.clear.
@@ -832,10 +828,6 @@ public class R_PLAYERINFOMOD
 		stUSER = new stSESSIONUSERINFO();
 		stUSER.set( bBuffer );
 	}
-	~R_PLAYERINFOMOD()
-	{
-		clear();
-	}
 	
 	public void clear()
 	{
@@ -917,10 +909,6 @@ public class R_GAMESTART
 			lDIVIDUSERCARD_Class.set(bBuffer);
 			lDIVIDUSERCARD.Add(lDIVIDUSERCARD_Class);
 		}
-	}
-	~R_GAMESTART()
-	{
-		clear();
 	}
 	
 	public void clear()

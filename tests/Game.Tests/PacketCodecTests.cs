@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 public class PacketCodecTests
@@ -16,6 +17,33 @@ public class PacketCodecTests
 		// Reading past the written end gives zero and does not move.
 		Assert.Equal(0, buf.getInt());
 		Assert.Equal(7, buf.GetCurrentPos());
+
+		// Bytes read into an array land at the offset given.
+		byte[] dst = { 9, 9, 9 };
+		buf = new ByteBuffer();
+		buf.put((byte)1);
+		buf.put((byte)2);
+		buf.get(dst, 1, 2);
+		Assert.Equal(new byte[] { 9, 1, 2 }, dst);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	static System.Collections.Generic.List<stGAMEROOMINFO> RoomsOf(ByteBuffer body)
+	{
+		ByteBuffer[] b = { body };
+		return new R_LOBBYROOMLIST(ref b).lROOMS;
+	}
+
+	[Fact]
+	public void RecordsKeptFromAReplyStayWholeAfterTheReplyIsCollected()
+	{
+		var body = new ByteBuffer();
+		PKMAKER.make_Long(body, 1);
+		new stGAMEROOMINFO { nNO = 7, szNAME = "room7" }.get(ref body);
+		var rooms = RoomsOf(body);
+		System.GC.Collect();
+		System.GC.WaitForPendingFinalizers();
+		Assert.Equal("room7", Assert.Single(rooms).szNAME);
 	}
 
 	[Fact]
@@ -65,6 +93,30 @@ public class FramingTests
 		Assert.Equal(4004, data[0]);
 		Assert.Equal("second", PKMAKER.get_String(buf));
 		Assert.False(GameSocket.GetPacket(data, buf));
+		GameSocket.End();
+		listener.Stop();
+	}
+
+	[Fact]
+	public void PacketsBeyondTheQueueWaitForTheGameLoopAndNoneIsLost()
+	{
+		var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		listener.Start();
+		Assert.True(GameSocket.Connect("127.0.0.1", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port));
+		var all = new System.IO.MemoryStream();
+		for (int i = 0; i < 150; i++) all.Write(Frame(4003, "p" + i));
+		byte[] bytes = all.ToArray();
+		var reader = new System.Threading.Thread(() => GameSocket.receive(bytes, bytes.Length)) { IsBackground = true };
+		reader.Start();
+		reader.Join(500);
+
+		int[] data = new int[2];
+		var buf = new[] { new ByteBuffer() };
+		var got = new System.Collections.Generic.List<string>();
+		var until = System.DateTime.Now.AddSeconds(10);
+		while (got.Count < 150 && System.DateTime.Now < until)
+			if (GameSocket.GetPacket(data, buf)) got.Add(PKMAKER.get_String(buf));
+		Assert.Equal(System.Linq.Enumerable.Range(0, 150).Select(i => "p" + i), got);
 		GameSocket.End();
 		listener.Stop();
 	}
