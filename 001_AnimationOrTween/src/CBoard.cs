@@ -225,12 +225,13 @@ public class CBoard {
 					}
 				}
 			}
-			// The gauge drains by 5 every 2 seconds after the last burst or bomb. _fBombTime stays
-			// 0 after a reset, so it does not drain until the first burst. The drain is not
-			// clamped at zero.
+			// The gauge drains by 5 every 2 seconds after the last burst or bomb, down to zero.
+			// _fBombTime stays 0 after a reset, so it does not drain until the first burst.
 			if (GamePlayMgr._fSysTime - _fBombTime > 2.0f) {
 				if (_fBombTime != 0) {
 					_nBombCnt -= 5;
+					if (_nBombCnt < 0)
+						_nBombCnt = 0;
 					GamePlayMgr.GetInstance ().SetBombGauge (_nBombCnt);
 					_fBombTime = GamePlayMgr._fSysTime;
 				}
@@ -977,9 +978,11 @@ public class CBoard {
 		}
 
 		StopHelpBlockAni();
-		for(int i=0; i<ptBombList.Count; i++)
+		// The bombs are found before any break, as each realignment moves the blocks.
+		List<CBlock> listBomb = ptBombList.ConvertAll(pt => FindBlock((int)pt.x,(int)pt.y));
+		for(int i=0; i<listBomb.Count; i++)
 		{
-			CBlock block = FindBlock((int)ptBombList[i].x,(int)ptBombList[i].y);
+			CBlock block = listBomb[i];
 
 			if(block != null)
 			{
@@ -990,11 +993,14 @@ public class CBoard {
 				}
 				else if(block.GetMyType() == CBlock.BLOCK_TYPE.BLOCK_TYPE_BOMB)
 				{
-					listBreakBlock = _rules.GetSameTypeBlocks(_enBoard, block.GetMyType());
+					listBreakBlock = _rules.GetSameTypeBlocks(_enBoard, (CBlock.BLOCK_TYPE)UnityEngine.Random.Range(1,6));
+					listBreakBlock.Add(new Point(block.GetMyBoardPos().x,block.GetMyBoardPos().y));
 				}
+				// A block that is no longer a bomb breaks nothing; the other bombs still go.
 				if(listBreakBlock.Count == 0){
-					return;
+					continue;
 				}
+				_nBreakBlockCnt = listBreakBlock.Count*2;
 				BurstBlock(listBreakBlock, true,(int)block.GetMyBoardPos().x,(int)block.GetMyBoardPos().y);
 				BoardRealignment (listBreakBlock, true, CBlock.BLOCK_TYPE.BLOCK_NONE);
 				GamePlayMgr.GetInstance().SetBombGauge(_nBombCnt);

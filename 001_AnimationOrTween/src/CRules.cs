@@ -363,23 +363,26 @@ public class CRules {
 	}
 
 	/// <summary>
-	/// Picks a random discord group whose first cell holds no bomb or item. The loop never exits if
-	/// no such group exists, and an empty discord list makes Range return 0 and the indexing throw.
+	/// Picks a random discord group whose first cell holds no bomb or item, or returns null when
+	/// there is no such group.
 	/// </summary>
 	public List<Rect> GetChangeBlock(CBoard.CBoardInfo[,] enBoard)
 	{
 		int nRandomCount;
-		while (true)
+		List<int> listCandidate = new List<int>();
+		for (nRandomCount = 0; nRandomCount < _listDiscordBlocks.Count; nRandomCount++)
 		{
-				nRandomCount = UnityEngine.Random.Range(0, _listDiscordBlocks.Count);
 				if (enBoard[(int)_listDiscordBlocks[nRandomCount][0].x, (int)_listDiscordBlocks[nRandomCount][0].y].blockType != CBlock.BLOCK_TYPE.BLOCK_CROSS_BOMB 
 					&& enBoard[(int)_listDiscordBlocks[nRandomCount][0].x, (int)_listDiscordBlocks[nRandomCount][0].y].blockType != CBlock.BLOCK_TYPE.BLOCK_TYPE_BOMB 
 					&& enBoard[(int)_listDiscordBlocks[nRandomCount][0].x, (int)_listDiscordBlocks[nRandomCount][0].y].itemType != Item.ITEM_TYPE.ITEM_CHANGE_BOMB
 					&& enBoard[(int)_listDiscordBlocks[nRandomCount][0].x, (int)_listDiscordBlocks[nRandomCount][0].y].itemType != Item.ITEM_TYPE.ITEM_FEVER_BOMB)
 				{
-					break;
+					listCandidate.Add(nRandomCount);
 				}
 			}
+		if (listCandidate.Count == 0)
+			return null;
+		nRandomCount = listCandidate[UnityEngine.Random.Range(0, listCandidate.Count)];
 
 		List<Rect> changeBlock = new List<Rect>();
 		// A single-cell group gets two swap candidates and a pair gets one, so either way two

@@ -107,6 +107,18 @@ public class BoardTests
 	}
 
 	[Fact]
+	public void BreakingAllBombsBreaksEachWhereverItFellAndScoresItsBlocks()
+	{
+		CBoard board = Open();
+		board.ChangeBlockType(0, 6, T.BLOCK_CROSS_BOMB);
+		board.ChangeBlockType(1, 2, T.BLOCK_CROSS_BOMB);	// falls a row when the first clears row 6
+		board.BreakAllBomb();
+		Host.Frame(0.02f);
+		Assert.DoesNotContain(T.BLOCK_CROSS_BOMB, Cells(board).Cast<CBoard.CBoardInfo>().Select(c => c.blockType));
+		Assert.Equal("520", Label("_ulScore"));			// 13 blocks each, at double score
+	}
+
+	[Fact]
 	public void TenCombosStartFeverWhichWidensTheBreakUntilAMiss()
 	{
 		CBoard board = Open();
@@ -189,6 +201,17 @@ public class BoardTests
 		Assert.Equal(new Point(1, 1), area[0]);
 		Assert.Equal(new Point(2, 2), rules.GetChangeBombItemPos(cells));
 		Assert.True(rules.CheckFeverBombItemIsDiscordBlock(cells));
+	}
+
+	[Fact]
+	public void NoBlockToChangeWhenEveryLoneGroupIsABomb()
+	{
+		var cells = Checkerboard();
+		foreach (CBoard.CBoardInfo c in cells) c.blockType = T.BLOCK_CROSS_BOMB;
+		var rules = Rules(cells);
+		var pick = System.Threading.Tasks.Task.Run(() => rules.GetChangeBlock(cells));
+		Assert.True(pick.Wait(2000));
+		Assert.Null(pick.Result);
 	}
 
 	[Fact]
