@@ -167,8 +167,9 @@ public class FriendsCatalogOfBlock : MonoBehaviour
 		
 		FriendsInfoBlockItem tmpRoomItem = info.linkObject.GetComponent<FriendsInfoBlockItem>();
 		// The row this entry used before is also released, because the entry is about to move to
-		// destObj.
-		AvtDownloader.Instance.SetBreakUITexture(tmpRoomItem.utPhoto);
+		// destObj, unless an entry before it has already taken that row in this refresh.
+		if (RLRecycler.FindLink(info.linkObject) == info)
+			AvtDownloader.Instance.SetBreakUITexture(tmpRoomItem.utPhoto);
 		
 		// 신청 허용
 		info.bReadyUpdate = true;	

@@ -165,8 +165,9 @@ public class FriendsCatalogOfFriends : MonoBehaviour
 		
 		FriendsInfoFriendItem tmpRoomItem = info.linkObject.GetComponent<FriendsInfoFriendItem>();
 		// The row this entry used before is also released, because the entry is about to move to
-		// destObj.
-		AvtDownloader.Instance.SetBreakUITexture(tmpRoomItem.utPhoto);
+		// destObj, unless an entry before it has already taken that row in this refresh.
+		if (RLRecycler.FindLink(info.linkObject) == info)
+			AvtDownloader.Instance.SetBreakUITexture(tmpRoomItem.utPhoto);
 		
 		// 신청 허용
 		info.bReadyUpdate = true;	

@@ -482,9 +482,10 @@ public class FriendsListRecycler
 		// entry is left.
 		if (linkStartPoint != -1 && isStartPoint(info) == true)
 		{
-			linkStartPoint = GetNextEnableIndex(linkStartPoint);
+			int cur = linkStartPoint;
+			linkStartPoint = GetNextEnableIndex(cur);
 			if (linkStartPoint == -1)
-				linkStartPoint = GetBackEnableIndex(linkStartPoint);
+				linkStartPoint = GetBackEnableIndex(cur);
 		}
 		return linkStartPoint;
 	}

@@ -33,18 +33,25 @@ public class MainHomeRankingInfoItem : MonoBehaviour {
 
     float[] posPhoto;
     float[] posID;
+    float[] scaleID;
+    float[] posLinkInfo, scaleLinkInfo, posLinkIcon;
     int widthID;
 
     RankingBarMode      INFO_MODE = RankingBarMode.End;
 
     /// <summary>
     /// Caches the prefab layout so RankingInfo mode can restore it after GoldBox mode has shifted
-    /// the photo and nickname left.
+    /// the photo and nickname left and rescaled the nickname, and each link kind after another has
+    /// moved the link label and icon.
     /// </summary>
     void Awake()
     {
         posPhoto    = LogicHelper.ConvertToFloatArray(utPhoto.transform.localPosition);
         posID       = LogicHelper.ConvertToFloatArray(ulRankID.transform.localPosition);
+        scaleID     = LogicHelper.ConvertToFloatArray(ulRankID.transform.localScale);
+        posLinkInfo = LogicHelper.ConvertToFloatArray(ulLinkFriendInfo.transform.localPosition);
+        scaleLinkInfo = LogicHelper.ConvertToFloatArray(ulLinkFriendInfo.transform.localScale);
+        posLinkIcon = LogicHelper.ConvertToFloatArray(usLinkFriendIcon.transform.localPosition);
         widthID     = ulRankID.lineWidth;
     }
     
@@ -63,6 +70,7 @@ public class MainHomeRankingInfoItem : MonoBehaviour {
             ubTake.GetComponentInChildren<UISlicedSprite>().spriteName = "heart_send";
             ulRankID.lineWidth = widthID;
             ulRankID.transform.localPosition    = new Vector3(posID[0],     posID[1],     posID[2]);
+            ulRankID.transform.localScale       = new Vector3(scaleID[0],   scaleID[1],   scaleID[2]);
             utPhoto.transform.localPosition     = new Vector3(posPhoto[0],  posPhoto[1],  posPhoto[2]);
 			usPhotoBox.transform.localPosition  = new Vector3(posPhoto[0],  posPhoto[1],  posPhoto[2]);
             ulRankScore.enabled = true;
@@ -135,6 +143,9 @@ public class MainHomeRankingInfoItem : MonoBehaviour {
         // overwritten for the chosen kind.
         SetMode(RankingBarMode.ReqLinkMessage);
         linkageKind = linkKind;
+        ulLinkFriendInfo.transform.localPosition = new Vector3(posLinkInfo[0], posLinkInfo[1], posLinkInfo[2]);
+        ulLinkFriendInfo.transform.localScale    = new Vector3(scaleLinkInfo[0], scaleLinkInfo[1], scaleLinkInfo[2]);
+        usLinkFriendIcon.transform.localPosition = new Vector3(posLinkIcon[0], posLinkIcon[1], posLinkIcon[2]);
 
         switch(linkKind)
         {
@@ -161,8 +172,7 @@ public class MainHomeRankingInfoItem : MonoBehaviour {
                 ulLinkFriendInfo.text = LTEXTUI.get(LTEXTUIIDX.MAINHOME_RANK_BTN_ON);
                 ulLinkFriendInfo.color = new Color(0f, 0f, 0f, 1f);
 				// Cydazo and InfoMessage move and rescale the label, and InfoMessage also moves
-				// the icon. The other kinds never reset these, so a reused row keeps the last
-				// offset.
+				// the icon; the prefab's layout is put back above for every kind.
 				ulLinkFriendInfo.transform.localPosition = new Vector3(-100f, 0f, 0f);
                 ulLinkFriendInfo.transform.localScale = new Vector3(20f, 22f, 1f);
 				ussLinkFriendGnd.enabled = true;

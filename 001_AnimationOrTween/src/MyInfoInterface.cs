@@ -517,7 +517,7 @@ public class MyInfoInterface : MonoBehaviour {
 		if(bWebPlayerVersion)
 			return;
 
-		ubLogout.enabled = bEnable;
+		ubLogout.isEnabled = bEnable;
 	}
 	
 	#endregion

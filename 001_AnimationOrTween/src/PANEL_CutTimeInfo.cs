@@ -90,13 +90,12 @@ public class PANEL_CutTimeInfo : MonoBehaviour {
 
     void UpdateCutTime(int nowTime)
     {
-        // Example: 3725 gives (62 % 60) = 2 here and 3725 / 3600 = 1 below, so the sprites read
-        // NP2, NP0, NP1, NP0.
-        int min_ten = (nowTime / 60) % 60;
-        int sec_ten = (nowTime / 3600);
+        // Example: 3725 gives 62 minutes and 5 seconds, so the sprites read NP2, NP6, NP5, NP0.
+        int min_ten = (nowTime / 60);
+        int sec_ten = (nowTime % 60);
 
-        if (sec_ten > 99)
-            sec_ten = 99; // 디자인상 99분까지만 출력.
+        if (min_ten > 99)
+            min_ten = 99; // 디자인상 99분까지만 출력.
         
         uCutTimeNums[0].spriteName = "NP" + (min_ten % 10);
         uCutTimeNums[1].spriteName = "NP" + (min_ten / 10);

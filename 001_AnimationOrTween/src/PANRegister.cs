@@ -173,6 +173,12 @@ public class PANRegister : MonoBehaviour
 		// The password is lowercased, so "Abc123" is sent as "abc123".
 		szPwd = _scEditPWD.text.ToLower();
 
+		if (!szPwd.Equals(_scEditPWDConfirm.text.ToLower()))
+		{
+			PANMsgBox.Instance.MessageBox(string.Empty, LTEXTMSG.get(LTEXTMSGIDX.REGISTER_ERR_INPUT_PWDCONFIRM));
+			return;
+		}
+
 		if (!InfoCheck(INFOCHECK.EMAIL, _scEditEMAIL.text))
 		{
 			PANMsgBox.Instance.MessageBox(string.Empty, LTEXTMSG.get(LTEXTMSGIDX.REGISTER_ERR_INPUT_EMAIL));

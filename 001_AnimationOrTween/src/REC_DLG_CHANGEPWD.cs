@@ -54,9 +54,9 @@ public class REC_DLG_CHANGEPWD : MonoBehaviour
 					string szResult = string.Empty;
 					switch (_webPwd.ChanPwdResult)
 					{
-					case 0:		szResult = "0" + LTEXTMSG.get(LTEXTMSGIDX.CHANPWD_MSG_RESULT_0); 	break;
-					case 1:		szResult = "1" + LTEXTMSG.get(LTEXTMSGIDX.CHANPWD_MSG_RESULT_1); 	break;
-					default:	szResult = "Default" + LTEXTMSG.get(LTEXTMSGIDX.REGISTER_MSG_REGRESULT_DEFAULT); 		break;
+					case 0:		szResult = LTEXTMSG.get(LTEXTMSGIDX.CHANPWD_MSG_RESULT_0); 	break;
+					case 1:		szResult = LTEXTMSG.get(LTEXTMSGIDX.CHANPWD_MSG_RESULT_1); 	break;
+					default:	szResult = LTEXTMSG.get(LTEXTMSGIDX.REGISTER_MSG_REGRESULT_DEFAULT); 		break;
 					}
 					PANLoading.Instance.EnableWindow(false);
 					PANMsgBox.Instance.MessageBox(string.Empty, szResult);

@@ -152,6 +152,7 @@ public class REC_DLG_MAKEROOM : MonoBehaviour
 		Transform[] trChildren	= trRoot.GetComponentsInChildren<Transform>(true);
 		for(int j = trChildren.Length-1; j > 0; --j ) 
 			DestroyObject(trChildren[j].gameObject);
+		trRoot.DetachChildren();	// 제거는 프레임 끝에 되므로 지금 그리드에서 뺀다.
 		
 		
 		// 베팅 금액 항목 보이기

@@ -157,6 +157,8 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 		// stops above 0 to keep the grid and destroy only its children.
 		for (int i = all.Length - 1; i > 0; i--)
 			DestroyObject(all[i].gameObject);
+		// Destroy waits for the frame's end, so the old rows leave the grid now.
+		tGrid.DetachChildren();
 
 		_pR_Info.csANTE.setLevel(_stInfo.nChLevel);
 		int nCnt = 0;

@@ -188,6 +188,8 @@ public class REC_DLG_MAKEROOM_PHOM : MonoBehaviour
 		{ 
 			DestroyObject(pTrList[i].gameObject);
 		}
+		// Destroy waits for the frame's end, so the old rows leave the grid now.
+		pTr.DetachChildren();
 		
 		// The level must be set before get_Default, get_Count and getAnte_char read from csANTE.
 		_pR_Info.csANTE.setLevel(_stInfo.nChLevel);

@@ -125,10 +125,10 @@ public class REC_DLG_MAKEROOM_VELLALIN : MonoBehaviour {
         if (onOff) {
             for (int i = 0; i < 2; i++) {
                 if (i == autobetIndex) {
-                    ussAutoBets[i].spriteName = "b_blue_off";
+                    ussAutoBets[i].spriteName = "b_makeblue";
                 }
                 else {
-                    ussAutoBets[i].spriteName = "b_makeblue";
+                    ussAutoBets[i].spriteName = "b_blue_off";
                 }
             }
         }
@@ -214,6 +214,8 @@ public class REC_DLG_MAKEROOM_VELLALIN : MonoBehaviour {
 		for(int idx=pChildTr.Length-1; idx>0; --idx) {
 			DestroyObject(pChildTr[idx].gameObject);
 		}
+		// Destroy waits for the frame's end, so the old rows leave the grid now.
+		pTr.DetachChildren();
 		
 		_pR_Info.csANTE.setLevel(_stInfo.nChLevel);
 		int nDefaultAnteCount = 0;

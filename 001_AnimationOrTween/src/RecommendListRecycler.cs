@@ -261,7 +261,7 @@ Debug.Log("RecommendListRecycler:GetGridObject, #ERROR index="+index);
 		{
 			linkList.Insert(index, srd);
 		}
-		return linkList.Count-1;
+		return index;
 	}
 
 	/// <summary>

@@ -145,6 +145,11 @@ public class ServerSetProcess : MonoBehaviour
 					}
 				}
 			}
+			else
+			{
+				PANLoading.Instance.EnableWindow(false);
+				PANMsgBox.Instance.MessageBox(string.Empty, LTEXTMSG.get(LTEXTMSGIDX.ALL_ERR_CANTJOIN_SVR));
+			}
 		}
 	}
 

@@ -120,7 +120,7 @@ public class StorePPCardSMS : MonoBehaviour {
 	/// <summary>
 	/// Entity-decodes the template, replaces every 'U' with the login ID and drops the angle
 	/// brackets. Example: "&amp;lt;U&amp;gt;" becomes "&lt;U&gt;", and then the login ID alone. A
-	/// template of three characters or fewer is only decoded: its 'U' and brackets stay as they
+	/// template of fewer than three characters is only decoded: its 'U' and brackets stay as they
 	/// are.
 	/// </summary>
 	string SMSInsertID(string msg)
@@ -130,7 +130,7 @@ public class StorePPCardSMS : MonoBehaviour {
 
 		string ret = string.Empty;
 
-		if (msg.Length > 3)
+		if (msg.Length >= 3)
 		{
 			for (int i = 0; i < msg.Length; i++)
 			{

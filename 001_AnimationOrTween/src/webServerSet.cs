@@ -122,7 +122,8 @@ public class webServerSet : MonoBehaviour {
 			// 특수문자 자르기
 			string[] stringsplit1 = new string[] { "<body>", "</body>" , "<BODY>", "</BODY>"};
 			string[] token1 = result.Split(stringsplit1, System.StringSplitOptions.RemoveEmptyEntries);
-			result = token1[1];
+			// A page without body tags is all body.
+			result = token1.Length > 1 ? token1[1] : string.Concat(token1);
 			
 			
 			string szMsg1 = string.Empty;

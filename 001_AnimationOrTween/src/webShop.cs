@@ -39,8 +39,8 @@ public class webShop : MonoBehaviour {
 	public void Get_OnCash()
 	{
 		getOnCashOK = 0;
-		StopCoroutine("OnCashCallBack");
-		StartCoroutine(OnCashCallback());
+		StopCoroutine("OnCashCallback");
+		StartCoroutine("OnCashCallback");
 	}
 	
 	

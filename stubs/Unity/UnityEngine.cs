@@ -207,6 +207,7 @@ namespace UnityEngine
 		public Vector3 position { get { return mParent == null ? localPosition : mParent.position + localPosition; } set { localPosition = mParent == null ? value : value - mParent.position; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
+		public void DetachChildren() { foreach (Transform t in children.ToArray()) t.parent = null; }
 		public void Rotate(Vector3 eulerAngles) { localRotation.eulerAngles += eulerAngles; }
 
 		/// <summary>Finds a child by name or path ("a/b"). What the scene holds and nobody made yet is made here.</summary>

@@ -46,8 +46,13 @@ public class AccountTests
 		play.Act("click PANLogin OnJoin");
 		play.Act("type PANRegister/_scEditID newbie1");
 		play.Act("type PANRegister/_scEditPWD secret1");
-		play.Act("type PANRegister/_scEditPWDConfirm secret1");
+		play.Act("type PANRegister/_scEditPWDConfirm secret2");
 		play.Act("type PANRegister/_scEditEMAIL newbie@example.com");
+		play.Act("click PANRegister OnRegister");
+		Assert.True(Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.REGISTER_ERR_INPUT_PWDCONFIRM)));
+		Assert.Null(play.web.accounts.Find("newbie1"));
+		play.Act("click PANMsgBox OnOk");
+		play.Act("type PANRegister/_scEditPWDConfirm secret1");
 		play.Act("click PANRegister OnRegister");
 		Assert.True(play.Until(() => Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.REGISTER_MSG_REGRESULT_0))));
 		Assert.False(PANRegister.Instance.gameObject.activeSelf);
@@ -125,7 +130,7 @@ public class AccountTests
 		play.Act("type REC_DLG_CHANGEPWD/_scEditPWDNOW pass2");
 		play.Act("type REC_DLG_CHANGEPWD/_scEditPWDNEW newpass2");
 		play.Act("click REC_DLG_CHANGEPWD OnOK");
-		Assert.True(play.Until(() => Play.MessageShows("0" + LTEXTMSG.get(LTEXTMSGIDX.CHANPWD_MSG_RESULT_0))));
+		Assert.True(play.Until(() => Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.CHANPWD_MSG_RESULT_0))));
 		play.Act("click PANMsgBox OnOk");
 		play.Act("click MyInfoInterface OnLogout");
 		play.LogIn("player2", "newpass2");

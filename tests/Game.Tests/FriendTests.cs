@@ -42,6 +42,20 @@ public class FriendTests
 	}
 
 	[Fact]
+	public void ListStartMovesBackWhenTheLastEntryGoesAndAnInsertSaysItsPlace()
+	{
+		var friends = new FriendsListRecycler(3);
+		var links = Enumerable.Range(0, 3).Select(i => { LinkFriendsInfo l = friends.nextFree; l.bEnable = true; friends.AddLink(l); return l; }).ToArray();
+		friends.linkStartPoint = 2;
+		Assert.Equal(1, friends.AutoRepositionStartPoint(links[2]));
+
+		var recommend = new RecommendListRecycler(2);
+		recommend.AddLink(recommend.nextFree);
+		recommend.AddLink(recommend.nextFree);
+		Assert.Equal(0, recommend.InsertLink(0, recommend.nextFree));
+	}
+
+	[Fact]
 	public void FindByNameListsMatchesAndAddsAFriend()
 	{
 		var play = OpenFriends("player1", "pass1");

@@ -17,11 +17,11 @@ public class Play
 		var accounts = new Accounts(System.IO.Path.Combine(AppContext.BaseDirectory, "accounts.txt"));
 		accounts.LoadFriends(System.IO.Path.Combine(AppContext.BaseDirectory, "friends.txt"));
 		web = new WebServer(accounts, tcpPort);
+		WWW.server = "http://127.0.0.1:" + webPort;
 		settings?.Invoke(web);
 		new Thread(() => new GameServer(accounts, web.country).Run(tcpPort)) { IsBackground = true }.Start();
 		HttpListener listener = web.Listen("http://127.0.0.1:" + webPort + "/");
 		new Thread(() => web.Run(listener)) { IsBackground = true }.Start();
-		WWW.server = "http://127.0.0.1:" + webPort;
 
 		Host.Reset();
 		ServerSetProcess.bChecked = false;
@@ -32,7 +32,7 @@ public class Play
 		Program.LoadScene("SCLogin");
 	}
 
-	static int FreePort()
+	public static int FreePort()
 	{
 		var l = new TcpListener(IPAddress.Loopback, 0);
 		l.Start();

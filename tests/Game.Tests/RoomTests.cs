@@ -103,6 +103,11 @@ public class RoomTests
 		Assert.Equal((int)REG_METHOD.REGULARIZATION, room.nRULE1);
 
 		play.Act("click MainHomeSocketProcess OnMAKEROOM_VELLALIN");
+		play.Act("click REC_DLG_MAKEROOM_VELLALIN OnAutoBet1");
+		play.Act("click REC_DLG_MAKEROOM_VELLALIN OnMISSION");
+		play.Act("click REC_DLG_MAKEROOM_VELLALIN OnTRADITION");
+		// Back in five-card mode the chosen auto-bet is the one shown on.
+		Assert.Equal(new[] { "b_blue_off", "b_makeblue" }, REC_DLG_MAKEROOM_VELLALIN.Instance.ussAutoBets.Take(2).Select(s => s.spriteName));
 		play.Act("pick REC_DLG_MAKEROOM_VELLALIN/_scFilterUsers 2");
 		play.Act("click REC_DLG_MAKEROOM_VELLALIN OnOK");
 		room = NewRoom(play, before + 1);

@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Specialized;
+using System.Net;
+using System.Text;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -14,6 +19,39 @@ public class StartUpTests
 		Assert.Equal(2, webAppInfos.appList.Count);
 		Assert.False(PANMsgBox.Instance.isEnable());
 		Assert.True(PANLogin.Instance.gameObject.activeInHierarchy);
+	}
+
+	/// <summary>A web server of the test's own on this machine, for pages the stand-in does not
+	/// send: each request's path and query to the reply's status and text.</summary>
+	static string Serve(Func<string, NameValueCollection, (int, string)> answer)
+	{
+		string prefix = "http://127.0.0.1:" + Play.FreePort() + "/";
+		var listener = new HttpListener();
+		listener.Prefixes.Add(prefix);
+		listener.Start();
+		new Thread(() =>
+		{
+			while (true)
+			{
+				HttpListenerContext ctx = listener.GetContext();
+				(int status, string text) = answer(ctx.Request.Url.AbsolutePath, ctx.Request.QueryString);
+				ctx.Response.StatusCode = status;
+				ctx.Response.OutputStream.Write(Encoding.UTF8.GetBytes(text));
+				ctx.Response.Close();
+			}
+		}) { IsBackground = true }.Start();
+		return prefix.TrimEnd('/');
+	}
+
+	[Fact]
+	public void AStatusPageWithoutBodyTagsIsCantJoinAndAFailedInviteTextEndsTheLoading()
+	{
+		new Play(w => WWW.server = Serve((path, q) => (200, "Service Unavailable")));
+		Assert.True(Host.RunUntil(() => Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.ALL_ERR_CANTJOIN_SVR)), 10f));
+
+		var play = new Play(w => WWW.server = Serve((path, q) => path == "/req/REQ_INVITE_MSG" ? (500, "") : (200, "<html><body>" + w.Answer(path, q) + "</body></html>")));
+		Assert.True(play.Until(() => Play.MessageShows(LTEXTMSG.get(LTEXTMSGIDX.ALL_ERR_CANTJOIN_SVR))));
+		Assert.False(PANLoading.Instance.gameObject.activeSelf);
 	}
 
 	[Fact]
