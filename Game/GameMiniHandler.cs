@@ -101,7 +101,7 @@ public class S_INFO_IAPCONFIRM
 		
 		// The buffer's array is handed over together with its _nAddPos value. 4036 is the number
 		// this request is written under; each request class uses its own number.
-		GameSocket.WritePacket(4036, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_IAPCONFIRM, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_INFO_IAPCONFIRM()
@@ -176,7 +176,7 @@ public class S_INFO_VERSIONINFOREQ
 		PKMAKER.make_Byte(bBuffer, nLANG);
 		PKMAKER.make_String(bBuffer, szVERSION);
 		
-		GameSocket.WritePacket(4038, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_VERSIONINFOREQ, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_INFO_VERSIONINFOREQ()
@@ -241,7 +241,7 @@ public class S_INFO_FRIENDLISTREQ
 		PKMAKER.make_String(bBuffer, szSID);
 		PKMAKER.make_Byte(bBuffer, nLANG);
 		
-		GameSocket.WritePacket(4040, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_FRIENDLISTREQ, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_FRIENDLISTREQ()
@@ -350,7 +350,7 @@ public class S_INFO_SENDMESSAGE
 		PKMAKER.make_Long(bBuffer, nHMSGIDX);
 		PKMAKER.make_Long(bBuffer, nLMSGIDX);
 		
-		GameSocket.WritePacket(4042, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_SENDMESSAGE, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_SENDMESSAGE()
@@ -481,7 +481,7 @@ public class S_INFO_MSGLISTREQ
 		// total with get_Byte.
 		PKMAKER.make_Byte(bBuffer, nREQPAGE);		
 		
-		GameSocket.WritePacket(4046, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_MSGLISTREQ, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_MSGLISTREQ()
@@ -572,7 +572,7 @@ public class S_INFO_BLOCKLISTREQ
 		PKMAKER.make_String(bBuffer, szSID);
 		PKMAKER.make_Byte(bBuffer, nLANG);
 		
-		GameSocket.WritePacket(4048, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_BLOCKLISTREQ, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_BLOCKLISTREQ()
@@ -665,7 +665,7 @@ public class S_INFO_BLOCKFRIEND
 		this.stBLOCKFRIEND.get(bBuffer);
 		PKMAKER.make_Byte(bBuffer, nBLOCKTYPE);
 		
-		GameSocket.WritePacket(4050, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_BLOCKFRIEND, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_BLOCKFRIEND()
@@ -745,7 +745,7 @@ public class S_INFO_FINDFRIEND
 		PKMAKER.make_Byte(bBuffer, nLANG);
 		PKMAKER.make_String(bBuffer, szSEARCHNICK);
 		
-		GameSocket.WritePacket(4052, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_FINDFRIEND, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_FINDFRIEND()
@@ -849,7 +849,7 @@ public class S_INFO_USERINFOREQ
 		PKMAKER.make_String(bBuffer, szREQID);
 		PKMAKER.make_String(bBuffer, szGAMECODE);
 		
-		GameSocket.WritePacket(4054, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_USERINFOREQ, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_USERINFOREQ()
@@ -918,7 +918,7 @@ public class S_INFO_FREECHARGEREQ
 		PKMAKER.make_Byte(bBuffer, nLANG);
 		PKMAKER.make_String(bBuffer, szGAMECODE);
 		
-		GameSocket.WritePacket(4060, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_FREECHARGEREQ, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_FREECHARGEREQ()
@@ -994,7 +994,7 @@ public class S_INFO_SETNICKNAME
 		PKMAKER.make_String(bBuffer, szNICK);
 		PKMAKER.make_Byte(bBuffer, nSEX);
 		
-		GameSocket.WritePacket(4062, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_SETNICKNAME, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_SETNICKNAME()
@@ -1072,7 +1072,7 @@ public class S_INFO_SENDUSERLIKE
 		PKMAKER.make_Byte(bBuffer, nLANG);
 		PKMAKER.make_String(bBuffer, szREQID);
 		
-		GameSocket.WritePacket(4064, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_SENDUSERLIKE, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_SENDUSERLIKE()
@@ -1151,7 +1151,7 @@ public class S_INFO_REQAUTHPHONEREADY
 		PKMAKER.make_String(bBuffer, szPHONENUM);
 		PKMAKER.make_String(bBuffer, szAUTHNUM);		
 		
-		GameSocket.WritePacket(4066, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_REQAUTHPHONEREADY, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_REQAUTHPHONEREADY()
@@ -1231,7 +1231,7 @@ public class S_INFO_REQAUTHPHONE
 		PKMAKER.make_String(bBuffer, szAUTHNUM);		
 		PKMAKER.make_String(bBuffer, szGAMECODE);
 		
-		GameSocket.WritePacket(4068, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_REQAUTHPHONE, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_REQAUTHPHONE()
@@ -1309,7 +1309,7 @@ public class S_INFO_SAVETRANSACTION
 		PKMAKER.make_Byte(bBuffer, nTYPE);		
 		PKMAKER.make_String(bBuffer, szTRANSACTIONID);
 		
-		GameSocket.WritePacket(4070, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_SAVETRANSACTION, bBuffer.array(), bBuffer._nAddPos);
 	}
 	
 	~S_INFO_SAVETRANSACTION()

@@ -30,7 +30,7 @@ public class S_ONEUSERDISCONNECT
         PKMAKER.make_String(bBuffer, szID);
         PKMAKER.make_String(bBuffer, szSTATEMENT);
 
-        GameSocket.WritePacket(3001, bBuffer.array(), bBuffer._nAddPos);
+        GameSocket.WritePacket((int)PK.S_ONEUSERDISCONNECT, bBuffer.array(), bBuffer._nAddPos);
     }
 
 
@@ -103,7 +103,7 @@ public class S_ONEUSERMESSAGESEND
         PKMAKER.make_String(bBuffer, szID);
         PKMAKER.make_String(bBuffer, szMSG);
 
-        GameSocket.WritePacket(3003, bBuffer.array(), bBuffer._nAddPos);
+        GameSocket.WritePacket((int)PK.S_ONEUSERMESSAGESEND, bBuffer.array(), bBuffer._nAddPos);
     }
 
     ~S_ONEUSERMESSAGESEND()
@@ -176,7 +176,7 @@ public class S_PUSHMESSAGESEND
         PKMAKER.make_String(bBuffer, szID);
         PKMAKER.make_String(bBuffer, szMSG);
 
-        GameSocket.WritePacket(3005, bBuffer.array(), bBuffer._nAddPos);
+        GameSocket.WritePacket((int)PK.S_PUSHMESSAGESEND, bBuffer.array(), bBuffer._nAddPos);
     }
 
 
@@ -254,7 +254,7 @@ public class S_ALLDLGUSERMESSAGESEND
         PKMAKER.make_Long(bBuffer, nLIMITTIME);
         PKMAKER.make_String(bBuffer, szMSG);
 
-        GameSocket.WritePacket(3007, bBuffer.array(), bBuffer._nAddPos);
+        GameSocket.WritePacket((int)PK.S_ALLDLGUSERMESSAGESEND, bBuffer.array(), bBuffer._nAddPos);
     }
 
 
@@ -327,7 +327,7 @@ public class S_USERSERVICESTOP
         PKMAKER.make_Byte(bBuffer, nSTOP);
         PKMAKER.make_String(bBuffer, szSTATEMENT);
 
-        GameSocket.WritePacket(3009, bBuffer.array(), bBuffer._nAddPos);
+        GameSocket.WritePacket((int)PK.S_USERSERVICESTOP, bBuffer.array(), bBuffer._nAddPos);
     }
 
     ~S_USERSERVICESTOP()
@@ -369,7 +369,7 @@ public class S_DELETEROOM
         PKMAKER.make_Long(bBuffer, nINDEX);
         PKMAKER.make_String(bBuffer, szMSG);
 
-        GameSocket.WritePacket(3010, bBuffer.array(), bBuffer._nAddPos);
+        GameSocket.WritePacket((int)PK.S_DELETEROOM, bBuffer.array(), bBuffer._nAddPos);
     }
 
 

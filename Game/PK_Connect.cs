@@ -34,7 +34,7 @@ public class S_INFO_GIFTBOXREQ
 
 		// _nAddPos is passed with the array as its length, so the packet is sized by what was
 		// written.
-		GameSocket.WritePacket(4056, buffer.array(), buffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_GIFTBOXREQ, buffer.array(), buffer._nAddPos);
 
 
 	}
@@ -124,7 +124,7 @@ public class S_INFO_GIFTBOXRECREQ
 		PKMAKER.make_Byte(buffer, this.nRECTYPE);
 		PKMAKER.make_String(buffer, this.szGAMECODE);
 
-		GameSocket.WritePacket(4058, buffer.array(), buffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_GIFTBOXRECREQ, buffer.array(), buffer._nAddPos);
 	}
 	~S_INFO_GIFTBOXRECREQ()
 	{

@@ -172,7 +172,7 @@ public class S_INFO_CHECKINCHANNEL
 
         // The buffer's array is handed over together with its _nAddPos value, under message number
         // 4007.
-        GameSocket.WritePacket(4007, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_CHECKINCHANNEL, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_CHECKINCHANNEL()
@@ -302,7 +302,7 @@ public class S_INFO_MAININFOREQ
         PKMAKER.make_Byte(buff, nLANG);
         PKMAKER.make_String(buff, szGAMECODE);
 
-        GameSocket.WritePacket(4010, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_MAININFOREQ, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_MAININFOREQ()
@@ -458,7 +458,7 @@ public class S_INFO_RANKINFOREQ
         PKMAKER.make_Byte(buff, nLANG);
         PKMAKER.make_String(buff, szGAMECODE);
 
-        GameSocket.WritePacket(4013, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_RANKINFOREQ, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_RANKINFOREQ()
@@ -540,7 +540,7 @@ public class S_INFO_CHANNELLISTREQ
         PKMAKER.make_Byte(buff, nLANG);
         PKMAKER.make_String(buff, szGAMECODE);
 
-        GameSocket.WritePacket(4015, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_CHANNELLISTREQ, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_CHANNELLISTREQ()
@@ -584,7 +584,7 @@ public class S_INFO_MYPAGEREQ
         PKMAKER.make_Byte(buff, nLANG);
         PKMAKER.make_String(buff, szGAMECODE);
 
-        GameSocket.WritePacket(4016, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_MYPAGEREQ, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_MYPAGEREQ()
@@ -676,7 +676,7 @@ public class S_INFO_OPTIONCHANGE
         PKMAKER.make_Byte(buff, nRECINVITEFRIEND);
         PKMAKER.make_String(buff, szSTATUSMSG);
 
-        GameSocket.WritePacket(4018, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_OPTIONCHANGE, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_OPTIONCHANGE()
@@ -743,7 +743,7 @@ public class S_INFO_PHOTOINFOREQ
         PKMAKER.make_String(buff, szSID);
         PKMAKER.make_Byte(buff, nLANG);
 
-        GameSocket.WritePacket(4020, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_PHOTOINFOREQ, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_PHOTOINFOREQ()
@@ -820,7 +820,7 @@ public class S_INFO_INTERWORK
         PKMAKER.make_String(buff, szGAMECODE);
 
         // The seven fields are written in declaration order and sent as message 4022.
-        GameSocket.WritePacket(4022, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_INTERWORK, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_INTERWORK()
@@ -903,7 +903,7 @@ public class S_INFO_SYNCADDRESSREADY
         PKMAKER.make_Byte(buff, nTRANSMITCNT);
         PKMAKER.make_String(buff, szGAMECODE);
 
-        GameSocket.WritePacket(4024, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_SYNCADDRESSREADY, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_SYNCADDRESSREADY()
@@ -981,7 +981,7 @@ public class S_INFO_SYNCADDRESSDATA
         PKMAKER.make_ByteArray(buff, Encoding.UTF8.GetBytes(szDATA));
         PKMAKER.make_String(buff, szGAMECODE);
 
-        GameSocket.WritePacket(4026, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_SYNCADDRESSDATA, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_SYNCADDRESSDATA()
@@ -1055,7 +1055,7 @@ public class S_INFO_NEWSREQ
         PKMAKER.make_String(buff, szSID);
         PKMAKER.make_Byte(buff, nLANG);
 
-        GameSocket.WritePacket(4028, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_NEWSREQ, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_NEWSREQ()
@@ -1134,7 +1134,7 @@ public class S_INFO_EVENTREQ
         PKMAKER.make_String(buff, szSID);
         PKMAKER.make_Byte(buff, nLANG);
 
-        GameSocket.WritePacket(4030, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_EVENTREQ, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_EVENTREQ()
@@ -1215,7 +1215,7 @@ public class S_INFO_SHOPINFO
         PKMAKER.make_Byte(buff, nLANG);
         PKMAKER.make_String(buff, szGAMECODE);
 
-        GameSocket.WritePacket(4032, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_SHOPINFO, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_SHOPINFO()
@@ -1358,7 +1358,7 @@ public class S_INFO_REFRESHMINIUSERINFO
         PKMAKER.make_String(buff, szGAMECODE);
         
 
-        GameSocket.WritePacket(4034, buff.array(), buff._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_REFRESHMINIUSERINFO, buff.array(), buff._nAddPos);
     }
     
     ~S_INFO_REFRESHMINIUSERINFO()

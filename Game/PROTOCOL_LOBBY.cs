@@ -82,7 +82,7 @@ public class S_GAMEROOMCREATE
 
 		// A new ByteBuffer is built on each send, so bytes from one call never mix with another's.
 		// Its array and _nAddPos are handed to WritePacket together with the packet number 1013.
-		GameSocket.WritePacket(1013, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_GAMEROOMCREATE, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	/// <summary>
@@ -228,7 +228,7 @@ public class S_BADIDSINGO
 		PKMAKER.make_ByteArray(bBuffer, szREASON);
 
 		// Packet number 1018 carries the report.
-		GameSocket.WritePacket(1018, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_BADIDSINGO, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_BADIDSINGO()  
@@ -404,7 +404,7 @@ public class S_LOBBYUSERINFOREQUEST
 
 		PKMAKER.make_String(bBuffer, szID);
 
-		GameSocket.WritePacket(1022, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_LOBBYUSERINFOREQUEST, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_LOBBYUSERINFOREQUEST()  
@@ -542,7 +542,7 @@ public class S_INVITESETUP
 		PKMAKER.make_Byte(bBuffer, nVOICENUM);
 		PKMAKER.make_Byte(bBuffer, nAVTIDX);
 
-		GameSocket.WritePacket(1025, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_INVITESETUP, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_INVITESETUP()  
@@ -613,7 +613,7 @@ public class S_JACKPOT_OPEN
 		PKMAKER.make_String(bBuffer, szID);
 		PKMAKER.make_String(bBuffer, szJOKBO);
 
-		GameSocket.WritePacket(1027, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_JACKPOT_OPEN, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_JACKPOT_OPEN()  
@@ -692,7 +692,7 @@ public class S_LOBBYJJOKJIMESSAGE
 		PKMAKER.make_String(bBuffer, szRECEIVEID);
 		PKMAKER.make_String(bBuffer, szJJOKJIMSG);
 
-		GameSocket.WritePacket(1029, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_LOBBYJJOKJIMESSAGE, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_LOBBYJJOKJIMESSAGE()  
@@ -787,7 +787,7 @@ public class S_LOBBYONECHATMSG
 		PKMAKER.make_String(bBuffer, szRECEIVEID);
 		PKMAKER.make_String(bBuffer, szCMSG);
 
-		GameSocket.WritePacket(1032, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_LOBBYONECHATMSG, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_LOBBYONECHATMSG()  
@@ -848,7 +848,7 @@ public class S_LOBBYEMOTICONSEND
 		PKMAKER.make_String(bBuffer, szID);
 		PKMAKER.make_Byte(bBuffer, nEINDEX);
 
-		GameSocket.WritePacket(1034, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_LOBBYEMOTICONSEND, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_LOBBYEMOTICONSEND()  
@@ -906,7 +906,7 @@ public class S_LOBBYAVATARPOSITION
 		PKMAKER.make_Long(bBuffer, nPOSX);
 		PKMAKER.make_Long(bBuffer, nPOSY);
 
-		GameSocket.WritePacket(1036, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_LOBBYAVATARPOSITION, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_LOBBYAVATARPOSITION()  
@@ -962,7 +962,7 @@ public class S_LOBBYCHANNELLISTINFO
 
 		PKMAKER.make_Byte(bBuffer, nCHLVL);
 
-		GameSocket.WritePacket(1038, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_LOBBYCHANNELLISTINFO, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_LOBBYCHANNELLISTINFO()  
@@ -1054,7 +1054,7 @@ public class S_CHECKINCHANNEL
 
 		PKMAKER.make_Byte(bBuffer, nCHNO);
 
-		GameSocket.WritePacket(1040, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_CHECKINCHANNEL, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_CHECKINCHANNEL()  
@@ -1111,7 +1111,7 @@ public class S_SUPERHOSTISUSEDREQUEST
     {
 		ByteBuffer bBuffer = new ByteBuffer();
 
-		GameSocket.WritePacket(1042, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_SUPERHOSTISUSEDREQUEST, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_SUPERHOSTISUSEDREQUEST()  
@@ -1191,7 +1191,7 @@ public class S_GAMEATTACKREQUEST
 
 		PKMAKER.make_String(bBuffer, szID);
 
-		GameSocket.WritePacket(1045, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_GAMEATTACKREQUEST, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_GAMEATTACKREQUEST() 
@@ -1294,7 +1294,7 @@ public class S_GAMEATTACKREJECT
 
 		PKMAKER.make_String(bBuffer, szID);
 
-		GameSocket.WritePacket(1047, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_GAMEATTACKREJECT, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_GAMEATTACKREJECT() 
@@ -1348,7 +1348,7 @@ public class S_GAMEATTACKOK
 		PKMAKER.make_String(bBuffer, szID1);
 		PKMAKER.make_String(bBuffer, szID2);
 
-		GameSocket.WritePacket(1049, bBuffer.array(), bBuffer._nAddPos);
+		GameSocket.WritePacket((int)PK.S_GAMEATTACKOK, bBuffer.array(), bBuffer._nAddPos);
 	}
 
 	~S_GAMEATTACKOK() 

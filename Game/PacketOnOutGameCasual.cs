@@ -45,7 +45,7 @@ public class S_INFO_PLAYITEMREQ
 
 		// Only the first _nAddPos bytes of the array are sent, which is the amount written so far;
 		// each request class passes its own id here.
-		GameSocket.WritePacket(4071, buffer.array(), buffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_PLAYITEMREQ, buffer.array(), buffer._nAddPos);
 	}
 
 	~S_INFO_PLAYITEMREQ()
@@ -153,7 +153,7 @@ stEQUIPITEM.get(buffer);
 		// every element.
 		PKMAKER.make_Byte(buffer, nDEVICETYPE);
 
-		GameSocket.WritePacket(4073, buffer.array(), buffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_GAMESTARTREQ, buffer.array(), buffer._nAddPos);
 	}
 
 	~S_INFO_GAMESTARTREQ()
@@ -324,7 +324,7 @@ public class S_INFO_GAMERESULTREQ
 		stINFO_SCORELOG stSCORELOG = lSCORELOG[i0];
 stSCORELOG.get(buffer);
 	}
-		GameSocket.WritePacket(4075, buffer.array(), buffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_GAMERESULTREQ, buffer.array(), buffer._nAddPos);
 	}
 
 	~S_INFO_GAMERESULTREQ()
@@ -459,7 +459,7 @@ public class S_INFO_PURCHASINGREQ
 		PKMAKER.make_String(buffer, szGAMECODE);
 		PKMAKER.make_String(buffer, szITEMCODE);
 
-		GameSocket.WritePacket(4077, buffer.array(), buffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_PURCHASINGREQ, buffer.array(), buffer._nAddPos);
 	}
 
 	~S_INFO_PURCHASINGREQ()
@@ -541,7 +541,7 @@ public class S_INFO_NOTICEINFOREQ
 		PKMAKER.make_Byte(buffer, nLANG);
 		PKMAKER.make_String(buffer, szGAMECODE);
 
-		GameSocket.WritePacket(4081, buffer.array(), buffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_NOTICEINFOREQ, buffer.array(), buffer._nAddPos);
 	}
 
 	~S_INFO_NOTICEINFOREQ()
@@ -658,7 +658,7 @@ public class S_INFO_PLAYITEMINFOREQ
 		PKMAKER.make_Byte(buffer, nLANG);
 		PKMAKER.make_String(buffer, szGAMECODE);
 
-		GameSocket.WritePacket(4083, buffer.array(), buffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_PLAYITEMINFOREQ, buffer.array(), buffer._nAddPos);
 	}
 
 	~S_INFO_PLAYITEMINFOREQ()
@@ -726,7 +726,7 @@ public class S_INFO_CASUALSHOPINFO
 		PKMAKER.make_Byte(buffer, nLANG);
 		PKMAKER.make_String(buffer, szGAMECODE);
 
-		GameSocket.WritePacket(4088, buffer.array(), buffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_CASUALSHOPINFO, buffer.array(), buffer._nAddPos);
 	}
 
 	~S_INFO_CASUALSHOPINFO()

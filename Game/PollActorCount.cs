@@ -24,7 +24,7 @@ public class S_INFO_SENDGIFTREQ
 		PKMAKER.make_Byte(sBuff, nLANG);
 		PKMAKER.make_String(sBuff, szTOID);
 		PKMAKER.make_String(sBuff, szGAMECODE);
-		GameSocket.WritePacket(4005, sBuff.array(), sBuff._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_SENDGIFTREQ, sBuff.array(), sBuff._nAddPos);
 	}
 	~S_INFO_SENDGIFTREQ()
 	{

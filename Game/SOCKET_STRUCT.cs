@@ -104,7 +104,7 @@ public class S_INFO_GAMERESULTREQ2
 
         // 4092 is the packet id for the game result. The array and _nAddPos are passed together,
         // with _nAddPos marking how far the make_* calls filled the buffer.
-        GameSocket.WritePacket(4092, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_GAMERESULTREQ2, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     /// <summary>
@@ -202,7 +202,7 @@ public class S_INFO_READYPAGEINFOREQ_R
         PKMAKER.make_String(bSendBuffer, szGAMECODE);
 
 
-        GameSocket.WritePacket(4201, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_READYPAGEINFOREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_READYPAGEINFOREQ_R()
@@ -342,7 +342,7 @@ public class S_INFO_SHIPLISTREQ_R
 
         // Same header-only layout as the ready page request; only packet id 4203 tells the two
         // apart.
-        GameSocket.WritePacket(4203, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_SHIPLISTREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_SHIPLISTREQ_R()
@@ -439,7 +439,7 @@ public class S_INFO_SHIPPINGREQ_R
         PKMAKER.make_Long(bSendBuffer, nCODE);
         PKMAKER.make_Byte(bSendBuffer, nPAYTYPE);
 
-        GameSocket.WritePacket(4205, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_SHIPPINGREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_SHIPPINGREQ_R()
@@ -547,7 +547,7 @@ public class S_INFO_SHIPCHANGEREQ_R
         PKMAKER.make_Byte(bSendBuffer, nTYPE);
         PKMAKER.make_Long(bSendBuffer, nSHIPCODE);
 
-        GameSocket.WritePacket(4207, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_SHIPCHANGEREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_SHIPCHANGEREQ_R()
@@ -682,7 +682,7 @@ public class S_INFO_PETLISTREQ_R
         PKMAKER.make_String(bSendBuffer, szGAMECODE);
 
         // Header-only request under packet id 4209. Its reply is the pet list parsed below.
-        GameSocket.WritePacket(4209, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_PETLISTREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_PETLISTREQ_R()
@@ -767,7 +767,7 @@ public class S_INFO_DRAWPETREQ_R
         PKMAKER.make_Byte(bSendBuffer, nREQTYPE);
         PKMAKER.make_Byte(bSendBuffer, nPAYTYPE);
 
-        GameSocket.WritePacket(4211, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_DRAWPETREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_DRAWPETREQ_R()
@@ -881,7 +881,7 @@ public class S_INFO_PETINFOREQ_R
         PKMAKER.make_Long(bSendBuffer, nIDX_H);
         PKMAKER.make_Long(bSendBuffer, nIDX_L);
 
-        GameSocket.WritePacket(4213, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_PETINFOREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_PETINFOREQ_R()
@@ -957,7 +957,7 @@ public class S_INFO_PETLVUPREQ_R
         PKMAKER.make_Long(bSendBuffer, nIDX_L);
 
 
-        GameSocket.WritePacket(4215, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_PETLVUPREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_PETLVUPREQ_R()
@@ -1072,7 +1072,7 @@ public class S_INFO_PETUSINGREQ_R
         PKMAKER.make_Byte(bSendBuffer, nUSETYPE);
 
 
-        GameSocket.WritePacket(4217, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_PETUSINGREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_PETUSINGREQ_R()
@@ -1201,7 +1201,7 @@ public class S_INFO_PETMIXPREVIEWREQ_R
         PKMAKER.make_Long(bSendBuffer, nMIXIDX_L);
 
 
-        GameSocket.WritePacket(4219, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_PETMIXPREVIEWREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_PETMIXPREVIEWREQ_R()
@@ -1307,7 +1307,7 @@ public class S_INFO_PETMIXREQ_R
         PKMAKER.make_Long(bSendBuffer, nMIXIDX_H);
         PKMAKER.make_Long(bSendBuffer, nMIXIDX_L);
 
-        GameSocket.WritePacket(4221, bSendBuffer.array(), bSendBuffer._nAddPos);
+        GameSocket.WritePacket((int)IK.S_INFO_PETMIXREQ_R, bSendBuffer.array(), bSendBuffer._nAddPos);
     }
 
     ~S_INFO_PETMIXREQ_R()

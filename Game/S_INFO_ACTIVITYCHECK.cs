@@ -33,7 +33,7 @@ public class S_INFO_ACTIVITYCHECK{
 		PKMAKER.make_String(bb, szGAMECODE );
 		PKMAKER.make_String(bb, szPROVIDEID );
 		PKMAKER.make_Byte(bb, nDEVICETYPE );
-		GameSocket.WritePacket(4087, bb.array(), bb._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_ACTIVITYCHECK, bb.array(), bb._nAddPos);
     }
 
 

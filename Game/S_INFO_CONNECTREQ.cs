@@ -40,7 +40,7 @@ public class S_INFO_CONNECTREQ
 		PKMAKER.make_String(sBuffer, szPROVIDEID);
 		
 		// The length sent is _nAddPos, not the array's length.
-		GameSocket.WritePacket(4002, sBuffer.array(), sBuffer._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_CONNECTREQ, sBuffer.array(), sBuffer._nAddPos);
 	}
 	
 	~S_INFO_CONNECTREQ()

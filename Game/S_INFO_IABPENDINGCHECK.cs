@@ -37,7 +37,7 @@ public class S_INFO_IABPENDINGCHECK{
 			 // Each stINFO_STRING is given bb through get, which adds its data after the count.
 			 element .get( bb );
 		}
-		GameSocket.WritePacket(4090, bb.array(), bb._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_IABPENDINGCHECK, bb.array(), bb._nAddPos);
     }
 
 

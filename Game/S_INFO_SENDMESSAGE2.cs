@@ -48,7 +48,7 @@ public class S_INFO_SENDMESSAGE2{
 		PKMAKER.make_Long(bb, nHMSGIDX );
 		PKMAKER.make_Long(bb, nLMSGIDX );
 		PKMAKER.make_String(bb, szGAMECODE );
-		GameSocket.WritePacket(4085, bb.array(), bb._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_SENDMESSAGE2, bb.array(), bb._nAddPos);
     }
 
 

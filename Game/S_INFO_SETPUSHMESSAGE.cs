@@ -37,7 +37,7 @@ public class S_INFO_SETPUSHMESSAGE{
 		// szDEVICEID must be assigned before send(): the constructor and clear() leave it null,
 		// and Encoding.UTF8.GetBytes throws ArgumentNullException on null.
 		PKMAKER.make_ByteArray(bb , System.Text.Encoding.UTF8.GetBytes( szDEVICEID) );
-		GameSocket.WritePacket(4079, bb.array(), bb._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_SETPUSHMESSAGE, bb.array(), bb._nAddPos);
     }
 
 

@@ -29,7 +29,7 @@ public class S_INFO_SHOPINFO2{
 		PKMAKER.make_String(bb, szGAMECODE );
 		// nDEVICEID is an integer field but is written with make_Byte, last in the packet.
 		PKMAKER.make_Byte(bb, nDEVICEID );
-		GameSocket.WritePacket(4086, bb.array(), bb._nAddPos);
+		GameSocket.WritePacket((int)IK.S_INFO_SHOPINFO2, bb.array(), bb._nAddPos);
     }
 
 

@@ -279,7 +279,7 @@ public class S_INTOSESSIONROOM
         PKMAKER.make_Byte(bw, nALZZAINVITE);
 		// Passes the buffer's array and its _nAddPos to the socket, tagged with packet number
 		// 1501.
-		GameSocket.WritePacket(1501, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_INTOSESSIONROOM, bw.array(), bw._nAddPos);
 	}
 	~S_INTOSESSIONROOM()
 	{
@@ -507,7 +507,7 @@ public class S_OUTTOSESSIONROOM
 	public void send()
 	{
         ByteBuffer bw = new ByteBuffer();
-		GameSocket.WritePacket(1507, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_OUTTOSESSIONROOM, bw.array(), bw._nAddPos);
 	}
 	~S_OUTTOSESSIONROOM()
 	{
@@ -554,7 +554,7 @@ public class S_SESSIONINVITEREQUEST
 	public void send()
 	{
         ByteBuffer bw = new ByteBuffer();
-		GameSocket.WritePacket(1509, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_SESSIONINVITEREQUEST, bw.array(), bw._nAddPos);
 	}
 	~S_SESSIONINVITEREQUEST()
 	{
@@ -619,7 +619,7 @@ public class S_SESSIONINVITE
 	{
         ByteBuffer bw = new ByteBuffer();
         PKMAKER.make_String(bw, szID);
-		GameSocket.WritePacket(1511, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_SESSIONINVITE, bw.array(), bw._nAddPos);
 	}
 	~S_SESSIONINVITE()
 	{
@@ -757,7 +757,7 @@ public class S_SESSIONGAMEDATA
 	{
         ByteBuffer bw = new ByteBuffer();
         PKMAKER.make_ByteArray(bw, szDATA);
-		GameSocket.WritePacket(1514, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_SESSIONGAMEDATA, bw.array(), bw._nAddPos);
 	}
 	~S_SESSIONGAMEDATA()
 	{
@@ -872,7 +872,7 @@ public class S_GAMESTART
 	public void send()
 	{
         ByteBuffer bw = new ByteBuffer();
-		GameSocket.WritePacket(1519, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_GAMESTART, bw.array(), bw._nAddPos);
 	}
 	~S_GAMESTART()
 	{
@@ -987,7 +987,7 @@ public class S_VIEWPEOPLECHANGE
         ByteBuffer bw = new ByteBuffer();
         PKMAKER.make_String(bw, szID);
         PKMAKER.make_Byte(bw, nSERIAL);
-		GameSocket.WritePacket(1523, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_VIEWPEOPLECHANGE, bw.array(), bw._nAddPos);
 	}
 	~S_VIEWPEOPLECHANGE()
 	{
@@ -1041,7 +1041,7 @@ public class S_SESSIONCHATMSG
 	{
         ByteBuffer bw = new ByteBuffer();
         PKMAKER.make_String(bw, szCHATMSG);
-		GameSocket.WritePacket(1525, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_SESSIONCHATMSG, bw.array(), bw._nAddPos);
 	}
 	~S_SESSIONCHATMSG()
 	{
@@ -1091,7 +1091,7 @@ public class S_GAMESINC
 	{
         ByteBuffer bw = new ByteBuffer();
         PKMAKER.make_Byte(bw, nSTEP);
-		GameSocket.WritePacket(1527, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_GAMESINC, bw.array(), bw._nAddPos);
 	}
 	~S_GAMESINC()
 	{
@@ -1180,7 +1180,7 @@ public class S_GAMECHANGESINC
         ByteBuffer bw = new ByteBuffer();
         PKMAKER.make_String(bw, szUSERID);
         PKMAKER.make_Byte(bw, nUSERSERIAL);
-		GameSocket.WritePacket(1530, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_GAMECHANGESINC, bw.array(), bw._nAddPos);
 	}
 	~S_GAMECHANGESINC()
 	{
@@ -1232,7 +1232,7 @@ public class S_AUTOJOKBO
         ByteBuffer bw = new ByteBuffer();
         PKMAKER.make_String(bw, szUSERID);
         PKMAKER.make_Byte(bw, nOVER);
-		GameSocket.WritePacket(1532, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_AUTOJOKBO, bw.array(), bw._nAddPos);
 	}
 	~S_AUTOJOKBO()
 	{
@@ -1358,7 +1358,7 @@ public class S_SETJOKBO
 			lCARD_Class = lCARD[i];
 			lCARD_Class.get( bw );
 		}
-		GameSocket.WritePacket(1534, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_SETJOKBO, bw.array(), bw._nAddPos);
 	}
 	~S_SETJOKBO()
 	{
@@ -1423,7 +1423,7 @@ public class S_MODIFYCARD
         PKMAKER.make_String(bw, szUSERID);
         stSELECT.get(bw);
         stTARGET.get(bw);
-		GameSocket.WritePacket(1536, bw.array(), bw._nAddPos);
+		GameSocket.WritePacket((int)PK.S_MODIFYCARD, bw.array(), bw._nAddPos);
 	}
 	~S_MODIFYCARD()
 	{
@@ -1509,7 +1509,7 @@ public class S_RESULTINFO
         ByteBuffer bw = new ByteBuffer();
         PKMAKER.make_Long(bw, nSETSTATE);
         PKMAKER.make_Byte(bw, nISJOIN);
-        GameSocket.WritePacket(1539, bw.array(), bw._nAddPos);
+        GameSocket.WritePacket((int)PK.S_RESULTINFO, bw.array(), bw._nAddPos);
 	}
 	~S_RESULTINFO()
 	{
