@@ -254,7 +254,7 @@ public class ANTE
 			// An index outside 0..Count-1 returns 0 and leaves nMoney untouched. A missing level
 			// does the same.
 			if(nCnt >= list.Count || 0 > nCnt) { return 0; }
-			_ANTE info = (_ANTE)list[nCnt];
+			_ANTE info = list[nCnt];
 			ante = info.nMoney;
 			nMoney = ante;
 		}
@@ -270,7 +270,7 @@ public class ANTE
 		if (null != list)
 		{
 			if (nCnt >= list.Count || 0 > nCnt) { return 0; }
-			_ANTE info = (_ANTE)list[nCnt];
+			_ANTE info = list[nCnt];
 			ante = info.nMoney;
 			nMoney = ante;
 		}
@@ -284,7 +284,7 @@ public class ANTE
 		List<_ANTE> list = find_Ante(_mpANTE, nLv);
 		if(null != list) {
 			if(nCnt >= list.Count || 0 > nCnt) { return 0; }
-			_ANTE info = (_ANTE)list[nCnt];
+			_ANTE info = list[nCnt];
 			ante = info.nMoney;
 			// The display string is copied only when the caller passed a non-null string, so
 			// passing null returns the amount alone.
@@ -303,7 +303,7 @@ public class ANTE
 		List<_ANTE> list = find_Ante(_mpANTE, _nChLevel);
 		if(null != list) {
 			if(nCnt >= list.Count || 0 > nCnt) { return 0; }
-			_ANTE info = (_ANTE)list[nCnt];
+			_ANTE info = list[nCnt];
 			ante = info.nMoney;
 			if(null != pMoney) {
 				pMoney = info.szANTE;
@@ -373,7 +373,7 @@ public class ANTE
 		List<_ANTE> list = find_Ante(_mpANTE, nLv);
 		if(null != list) {
 			for(int i=0; i<list.Count; i++) {
-				_ANTE info = (_ANTE)list[i];
+				_ANTE info = list[i];
 				if (nAnte == info.nMoney) {
 					// [普　　　　]유저들 대화방이고, 최대 최소값이 다 정해져있는거
 					if(1 != info.nMIN && 1 != info.nMAX) {
@@ -411,7 +411,7 @@ public class ANTE
 		List<_ANTE> list = find_Ante(_mpANTE, _nChLevel);
 		if(null != list) {
 			for(int i=0; i<list.Count; i++) {
-				_ANTE info = (_ANTE)list[i];
+				_ANTE info = list[i];
 				if (nAnte == info.nMoney) {
 					// 一般　　　　ユーザーたちのチャットルームで、最大、最小値が全部決まっているもの
 					if (1 != info.nMIN && 1 != info.nMAX)
@@ -450,7 +450,7 @@ public class ANTE
 		bool bIsEntry = false;
 		List<_ANTE> list = find_Ante(_mpANTE, nLv);
 		if(null != list && 0 < list.Count) {
-			_ANTE info = (_ANTE)list[0];
+			_ANTE info = list[0];
 			// [普　　　　]유저들 대화방이고, 최대 최소값이 다 정해져있는거
 			if(1 != info.nCH_MIN && 1 != info.nCH_MAX) {
 				if(nMoney >= info.nCH_MIN && nMoney < info.nCH_MAX) {
@@ -479,7 +479,7 @@ public class ANTE
 		bool bIsEntry = false;
 		List<_ANTE> list = find_Ante(_mpANTE, _nChLevel);
 		if(null != list && 0 < list.Count) {
-			_ANTE info = (_ANTE)list[0];
+			_ANTE info = list[0];
 			// 一般　　　　ユーザーたちのチャットルームで、最大、最小値が全部決まっているもの
 			if (1 != info.nCH_MIN && 1 != info.nCH_MAX)
 			{
@@ -618,7 +618,7 @@ public class ANTE
 			if(0 > nIndex || cnt <= nIndex) {
 				return false;
 			}
-			_ANTE info = (_ANTE)list[nIndex];
+			_ANTE info = list[nIndex];
 			if(null != info) {
 				nMoney = info.nMoney;
 				nMIN = info.nMIN;
@@ -649,7 +649,7 @@ public class ANTE
 			if(0 > nIndex || cnt <= nIndex) {
 				return false;
 			}
-			_ANTE info = (_ANTE)list[nIndex];
+			_ANTE info = list[nIndex];
 			if(null != info) {
 				// Splits each amount at 100,000,000, so 1,250,000,000 gives high 12 and low
 				// 50,000,000. Integer division truncates toward zero, so a negative amount gives
@@ -684,7 +684,7 @@ public class ANTE
 			// nothing. The method returns false on every path, so the result does not show whether
 			// bounds were set.
 			for(int i=0; i<cnt; i++) {
-				_ANTE info = (_ANTE)list[i];
+				_ANTE info = list[i];
 				if(null != info) {
 					info.nCH_MIN = gPTBuffer.__INT64(nHiMIN, nLoMIN);
 					info.nCH_MAX = gPTBuffer.__INT64(nHiMAX, nLoMAX);
@@ -704,7 +704,7 @@ public class ANTE
 		if(null != list) {
 			int cnt = list.Count;
 			for(int i=0; i<cnt; i++) {
-				_ANTE info = (_ANTE)list[i];
+				_ANTE info = list[i];
 				if(null != info) {
 					info.nCH_MIN = nMIN;
 					info.nCH_MAX = nMAX;
@@ -724,7 +724,7 @@ public class ANTE
 		List<_ANTE> list = find_Ante(_mpANTE, nLv);
 		if(null != list) {
 			for(int i=0; i<list.Count; i++) {
-				_ANTE info = (_ANTE)list[i];
+				_ANTE info = list[i];
 				if(nAnte == info.nMoney) {
 					// Only multipliers 2, 3 and 5 are recognised; any other nMulti leaves the
 					// result false.

@@ -110,7 +110,7 @@ public class CBoard {
 					Point pos = Function.Get_BoardPos(x,y);
 					// Each cell gets a burst sprite made once. Init only creates the missing ones,
 					// so they are reused across resets.
-					_sprBurst[x,y] = Function.Load_Burst( new Point(160, 160) ,4 ,"Burst_" ,"Burst_0" ,"PANEL_BOARD/OBJ_BLOCK/EFFECT",(short)100);
+					_sprBurst[x,y] = Function.Load_Burst( new Point(160, 160) ,4 ,"Burst_" ,"Burst_0" ,"PANEL_BOARD/OBJ_BLOCK/EFFECT",100);
 					_sprBurst[x,y].transform.localPosition=new Vector3(pos.x,pos.y,-100);
 				}
 			}
@@ -577,14 +577,14 @@ public class CBoard {
 					continue;
 				} else {
 					Rect rect = new Rect();
-					rect.x = (float)ptAniList[i].x;
+					rect.x = ptAniList[i].x;
 					// The target row is the gap row minus the number of blocks already shifted in
 					// this column, so the first block lands in the gap and each one after it lands
 					// one row lower. For example, a gap at y=4 with blocks at y=3 and y=2 sends
 					// the first to 4 and the second to 3.
-					rect.y = (float)heightBoardBlocks[j-1].y + ((float)ptAniList[i].y - (float)((int)heightBoardBlocks[j-1].y + addHeight));
-					rect.width = (float)heightBoardBlocks[j-1].x;
-					rect.height = (float)heightBoardBlocks[j-1].y;
+					rect.y = heightBoardBlocks[j-1].y + (ptAniList[i].y - ((int)heightBoardBlocks[j-1].y + addHeight));
+					rect.width = heightBoardBlocks[j-1].x;
+					rect.height = heightBoardBlocks[j-1].y;
 
 					// The board arrays must be updated before the blocks swap positions, because
 					// BlockSetting finds both blocks by their current board position.
@@ -603,9 +603,9 @@ public class CBoard {
 			for (int j=0; j<7; j++) {
 				if(_enBoard[i,j].blockType == CBlock.BLOCK_TYPE.BLOCK_NONE){
 					Rect rect = new Rect();
-					rect.x = (float) i;
-					rect.y = (float) j;
-					rect.width = (float) i;
+					rect.x = i;
+					rect.y = j;
+					rect.width = i;
 					// The height is a negative start row above the board. For example, with 5
 					// blocks left in a column, the empty cell at y=0 gets 5-(9-0) = -4.
 					rect.height = heightBC - ((9 - rect.y));
@@ -692,7 +692,7 @@ public class CBoard {
 				if(NewBlockPos[i].x == SelectPoint.x)
 				{
 					if(NewBlockPos[i].y ==SelectPoint.y){
-						_listAliveBlock [j].NewBlockFallAnimation (NewBlockPos [i], 0.05f, time, (float)0.06f, (uint)50);
+						_listAliveBlock [j].NewBlockFallAnimation (NewBlockPos [i], 0.05f, time, 0.06f, 50);
 						if(nMaxHeight< (uint)NewBlockPos[i].y)
 						{
 							nMaxHeight = (uint)NewBlockPos[i].y;
@@ -798,7 +798,7 @@ public class CBoard {
 		// _listAliveBlock has 49 entries and at least one cell qualifies.
 		while (true) {
 			bool nNot_Bomb_Fl = false;
-			nRandomIndex = (int)Random.Range (0, 49);
+			nRandomIndex = Random.Range (0, 49);
 			//내 타입이 폭탄이면 안만들고
 			if(_listAliveBlock[nRandomIndex].GetMyType() == CBlock.BLOCK_TYPE.BLOCK_CROSS_BOMB || _listAliveBlock[nRandomIndex].GetMyType() == CBlock.BLOCK_TYPE.BLOCK_TYPE_BOMB )
 			{
@@ -881,7 +881,7 @@ public class CBoard {
 		for (int i = 0; i < ptTemp.Count; i++) {
 			CBlock block = FindBlock((int)ptTemp[i].x, (int)ptTemp[i].y);
 			
-			UISprite sprHelp = Function.Load_Image( new Point(90, 90),5,"Help_","Help_0", "PANEL_BOARD/OBJ_BLOCK/EFFECT", (short)100 );
+			UISprite sprHelp = Function.Load_Image( new Point(90, 90),5,"Help_","Help_0", "PANEL_BOARD/OBJ_BLOCK/EFFECT", 100 );
 			Vector3 vPos = block.GetMyObjectPos();
 			sprHelp.transform.localPosition = new Vector3( vPos.x, vPos.y, vPos.z );
 			
@@ -949,7 +949,7 @@ public class CBoard {
 				else if(block.GetMyType() == CBlock.BLOCK_TYPE.BLOCK_TYPE_BOMB)
 				{
 					listBreakBlock = _rules.GetSameTypeBlocks(_enBoard, (CBlock.BLOCK_TYPE)UnityEngine.Random.Range(1,6));
-					Point point = new Point((float)width, (float)height);
+					Point point = new Point(width, height);
 					if(listBreakBlock.Contains(point) == false) {
 						listBreakBlock.Add(point);
 					}

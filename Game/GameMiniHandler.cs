@@ -32,9 +32,9 @@ public class R_INFO_REFRESHMINIUSERINFO
 		this.stUSERINFO = new stINFO_MINIPROFILE();
 		this.stUSERINFO.set(bBuffer);
 
-		nMAXGAMECNT = (int)PKMAKER.get_Long(bBuffer);
-		nCURGAMECNT = (int)PKMAKER.get_Long(bBuffer);	
-		nCHARGETIME = (int)PKMAKER.get_Long(bBuffer);	
+		nMAXGAMECNT = PKMAKER.get_Long(bBuffer);
+		nCURGAMECNT = PKMAKER.get_Long(bBuffer);	
+		nCHARGETIME = PKMAKER.get_Long(bBuffer);	
 	}
 
 	~R_INFO_REFRESHMINIUSERINFO()
@@ -270,7 +270,7 @@ public class R_INFO_FRIENDLISTREQ
 	{				
 		int nCNT = 0;
 		this.lFRIENDLIST = new List<stINFO_FRIENDINFO>();
-		nCNT = (int)PKMAKER.get_Long(bBuffer);		
+		nCNT = PKMAKER.get_Long(bBuffer);		
 		
 		for(int i=0; i<nCNT ;i++)
 		{
@@ -435,8 +435,8 @@ public class R_INFO_DELMESSAGE
 	/// </summary>
 	public R_INFO_DELMESSAGE(ByteBuffer[] bBuffer) 
 	{						
-		nHMSGIDX = (int)PKMAKER.get_Long(bBuffer);		
-		nLMSGIDX = (int)PKMAKER.get_Long(bBuffer);		
+		nHMSGIDX = PKMAKER.get_Long(bBuffer);		
+		nLMSGIDX = PKMAKER.get_Long(bBuffer);		
 	}
 	
 	~R_INFO_DELMESSAGE()
@@ -515,7 +515,7 @@ public class R_INFO_MSGLISTREQ
 		
 		int nCNT = 0;		
 		this.lMESSAGELIST = new List<stINFO_MESSAGE>();
-		nCNT = (int)PKMAKER.get_Long(bBuffer);		
+		nCNT = PKMAKER.get_Long(bBuffer);		
 		
 		for(int i=0; i<nCNT ;i++)
 		{
@@ -599,7 +599,7 @@ public class R_INFO_BLOCKLISTREQ
 	{							
 		int nCNT = 0;
 		this.lBLOCKLIST = new List<stINFO_BLOCKFRIEND>();
-		nCNT = (int)PKMAKER.get_Long(bBuffer);		
+		nCNT = PKMAKER.get_Long(bBuffer);		
 		
 		for(int i=0; i<nCNT ;i++)
 		{
@@ -780,7 +780,7 @@ public class R_INFO_FINDFRIEND
 		
 		int nCNT = 0;		
 		this.lRESULTPROFILE = new List<stINFO_LISTPROFILE>();
-		nCNT = (int)PKMAKER.get_Long(bBuffer);		
+		nCNT = PKMAKER.get_Long(bBuffer);		
 		
 		for(int i=0; i<nCNT ;i++)
 		{

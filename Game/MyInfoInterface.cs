@@ -730,7 +730,7 @@ public class MyInfoInterface : MonoBehaviour {
 		
 		WWWForm form = new WWWForm();
 		
-		form.AddField("file", (string)fullPath);
+		form.AddField("file", fullPath);
 		form.AddField("submit","upload");
 		
 		WWW w = new WWW (url, form);		

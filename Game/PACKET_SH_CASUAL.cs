@@ -711,7 +711,7 @@ public class stINFO_PET_R
 		PKMAKER.make_Long(bBuffer, iCnt);
 		for ( int i = 0; i < iCnt; i++ )
 		{
-			stINFO_PETABILITY_R aa = (stINFO_PETABILITY_R)lABILITY[i];
+			stINFO_PETABILITY_R aa = lABILITY[i];
 			aa.get(bBuffer);
 		}
 		PKMAKER.make_Byte(bBuffer, nTYPE);
@@ -813,7 +813,7 @@ public class stINFO_FLEETINFO_R
 		PKMAKER.make_Long(bBuffer, iCnt);
 		for ( int i = 0; i < iCnt; i++ )
 		{
-			stINFO_PET_R aa = (stINFO_PET_R)lMYPET[i];
+			stINFO_PET_R aa = lMYPET[i];
 			aa.get(bBuffer);
 		}
 	}
@@ -943,7 +943,7 @@ public class stINFO_PETRESULT_R
 		PKMAKER.make_Long(bBuffer, iCnt);
 		for ( int i = 0; i < iCnt; i++ )
 		{
-			stINFO_PETABILITY_R aa = (stINFO_PETABILITY_R)lABILITY[i];
+			stINFO_PETABILITY_R aa = lABILITY[i];
 			aa.get(bBuffer);
 		}
 	}

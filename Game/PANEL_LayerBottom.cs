@@ -28,14 +28,14 @@ public class PANEL_LayerBottom : MonoBehaviour
     /// Bit flags passed to MyInfoInterface.NextScene to choose the target scene; main home sits
     /// apart at bit 16.
     /// </summary>
-    public const uint ActiveMainHomeScene = (uint)(1 << 16);
-    public const uint ActiveMyInfoScene = (uint)(1 << 0);
-    public const uint ActiveFriendsScene = (uint)(1 << 1);
-    public const uint ActiveShopScene = (uint)(1 << 2);
-    public const uint ActiveNewsScene = (uint)(1 << 3);
-    public const uint ActiveOptionScene = (uint)(1 << 4);
-    public const uint ActiveOtherGamesScene = (uint)(1 << 5);
-    public const uint ActiveLoginScene = (uint)(1 << 6);
+    public const uint ActiveMainHomeScene = 1 << 16;
+    public const uint ActiveMyInfoScene = 1 << 0;
+    public const uint ActiveFriendsScene = 1 << 1;
+    public const uint ActiveShopScene = 1 << 2;
+    public const uint ActiveNewsScene = 1 << 3;
+    public const uint ActiveOptionScene = 1 << 4;
+    public const uint ActiveOtherGamesScene = 1 << 5;
+    public const uint ActiveLoginScene = 1 << 6;
 
     void Awake() { Instance = this; }
 
@@ -82,7 +82,7 @@ public class PANEL_LayerBottom : MonoBehaviour
 
         gPTBuffer.ResetConnection();
 
-        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene((uint)ActiveOtherGamesScene);
+        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene(ActiveOtherGamesScene);
         else gPTBuffer.SceneOtherGames();
     }
 
@@ -109,7 +109,7 @@ public class PANEL_LayerBottom : MonoBehaviour
 
         gPTBuffer.ResetConnection();
 
-        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene((uint)ActiveFriendsScene);
+        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene(ActiveFriendsScene);
         else gPTBuffer.SceneFriends();
     }
 
@@ -118,7 +118,7 @@ public class PANEL_LayerBottom : MonoBehaviour
 
         gPTBuffer.ResetConnection();
 
-        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene((uint)ActiveOptionScene);
+        if (Application.loadedLevelName.Equals("SCMyInfo")) MyInfoInterface.Instance.NextScene(ActiveOptionScene);
         else gPTBuffer.SceneOption();
     }
 

@@ -79,7 +79,7 @@ public class PKMAKER
 
         byte[] data = new byte[nSize];
 
-        bBuffer[0].get(data, 0, (int)nSize);
+        bBuffer[0].get(data, 0, nSize);
 
         return data;
 
@@ -87,12 +87,12 @@ public class PKMAKER
 
     public static int get_Byte(ByteBuffer[]  bBuffer)
     {
-        return (int)bBuffer[0].getByte();
+        return bBuffer[0].getByte();
     }
 
     public static int get_Long(ByteBuffer[]  bBuffer)
     {
-        return (int)bBuffer[0].getInt();
+        return bBuffer[0].getInt();
     }
 
     // The same reads for the callers that hand the buffer array by ref.

@@ -24,7 +24,7 @@ public class stINFO_INTEGER
 	{
 		// Reads and writes use the same Long form, and the result is cast to int before it is
 		// stored.
-		nVALUE = (int)PKMAKER.get_Long(bBuffer);
+		nVALUE = PKMAKER.get_Long(bBuffer);
 	}
 	
 	public void get(ByteBuffer bBuffer)
@@ -81,7 +81,7 @@ public class stINFO_BYTE
 	public void set(ByteBuffer[] bBuffer)
 	{
 		// A byte field is held in an int, and writing goes back through make_Byte.
-		nVALUE = (int)PKMAKER.get_Byte(bBuffer);
+		nVALUE = PKMAKER.get_Byte(bBuffer);
 	}
 	
 	public void get(ByteBuffer bBuffer)
@@ -127,14 +127,14 @@ public class stINFO_MINIPROFILE
 		// writes the same sequence.
 		szNICK = PKMAKER.get_String(bBuffer);
 		szPHOTO = PKMAKER.get_String(bBuffer);
-		nSEX = (int)PKMAKER.get_Byte(bBuffer);
+		nSEX = PKMAKER.get_Byte(bBuffer);
 		nLEVEL = PKMAKER.get_Byte(bBuffer);
 		// The high and low halves of money and coins are stored apart; combining them is left to
 		// callers.
-		nGAMEMONEY_H = (int)PKMAKER.get_Long(bBuffer);
-		nGAMEMONEY_L = (int)PKMAKER.get_Long(bBuffer);
-		nCOIN_H = (int)PKMAKER.get_Long(bBuffer);
-		nCOIN_L = (int)PKMAKER.get_Long(bBuffer);
+		nGAMEMONEY_H = PKMAKER.get_Long(bBuffer);
+		nGAMEMONEY_L = PKMAKER.get_Long(bBuffer);
+		nCOIN_H = PKMAKER.get_Long(bBuffer);
+		nCOIN_L = PKMAKER.get_Long(bBuffer);
 	}
 	
 	public void get(ByteBuffer bBuffer)
@@ -195,13 +195,13 @@ public class stINFO_CHANNELLIST
 		// Channel number, level and entry flag are byte fields, while the user counts and port use
 		// the Long form. Reordering any of them shifts every later field.
 		szSERVERNAME = PKMAKER.get_String(bBuffer);
-		nCHNO = (int)PKMAKER.get_Byte(bBuffer);
-		nCHLV = (int)PKMAKER.get_Byte(bBuffer);
-		nCURUSER = (int)PKMAKER.get_Long(bBuffer);
-		nMAXUSER = (int)PKMAKER.get_Long(bBuffer);
+		nCHNO = PKMAKER.get_Byte(bBuffer);
+		nCHLV = PKMAKER.get_Byte(bBuffer);
+		nCURUSER = PKMAKER.get_Long(bBuffer);
+		nMAXUSER = PKMAKER.get_Long(bBuffer);
 		szSERVERIP = PKMAKER.get_String(bBuffer);
-		nPORT = (int)PKMAKER.get_Long(bBuffer);
-		nENTRY = (int)PKMAKER.get_Byte(bBuffer);
+		nPORT = PKMAKER.get_Long(bBuffer);
+		nENTRY = PKMAKER.get_Byte(bBuffer);
 	}
 	
 	public void get(ByteBuffer bBuffer)
@@ -265,15 +265,15 @@ public class stINFO_RANKINFO
 		// get both keep this order.
 		szID = PKMAKER.get_String(bBuffer);
 		szNICK = PKMAKER.get_String(bBuffer);
-		nSEX = (int)PKMAKER.get_Byte(bBuffer);
+		nSEX = PKMAKER.get_Byte(bBuffer);
 		szPHOTO = PKMAKER.get_String(bBuffer);
 		// Points arrive high then low, followed by rank.
-		nPOINT_H = (int)PKMAKER.get_Long(bBuffer);
-		nPOINT_L = (int)PKMAKER.get_Long(bBuffer);
-		nRANK = (int)PKMAKER.get_Long(bBuffer);
-		nISSENDGAMECNT = (int)PKMAKER.get_Byte(bBuffer);
-		nREMAININGTIME = (int)PKMAKER.get_Long(bBuffer);
-		nISPHONEAUTH = (int)PKMAKER.get_Byte(bBuffer);
+		nPOINT_H = PKMAKER.get_Long(bBuffer);
+		nPOINT_L = PKMAKER.get_Long(bBuffer);
+		nRANK = PKMAKER.get_Long(bBuffer);
+		nISSENDGAMECNT = PKMAKER.get_Byte(bBuffer);
+		nREMAININGTIME = PKMAKER.get_Long(bBuffer);
+		nISPHONEAUTH = PKMAKER.get_Byte(bBuffer);
 	}
 	
 	public void get(ByteBuffer bBuffer)

@@ -47,7 +47,7 @@ public class R_INFO_CONNECTREQ
         // and lRANKLIST stays empty, but decoding still continues from the next position. With a
         // count of 3, three stINFO_RANKINFO records are read back to back, and the gift count is
         // read right after the last field of the third record.
-        RankListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        RankListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < RankListIndexCount; i++)
         {
             stINFO_RANKINFO RANKLIST = new stINFO_RANKINFO();
@@ -59,7 +59,7 @@ public class R_INFO_CONNECTREQ
         lGIFTLIST = new List<stINFO_GIFTBOXMSG>();
         // The gift list uses the same count-then-records pattern as the rank list. Its count is
         // only read correctly once every rank record before it has been fully consumed.
-        GiftListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        GiftListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < GiftListIndexCount; i++)
         {
         	stINFO_GIFTBOXMSG GIFTLIST = new stINFO_GIFTBOXMSG();
@@ -92,14 +92,14 @@ public class R_INFO_CONNECTREQ
         {
             // Each record is cleared in place before lRANKLIST.Clear drops the list's references
             // to it. Code still holding one of these records will therefore see it reset.
-            stINFO_RANKINFO RANKLIST = (stINFO_RANKINFO) (lRANKLIST[i]);
+            stINFO_RANKINFO RANKLIST = lRANKLIST[i];
             RANKLIST.clear();
         }
         lRANKLIST.Clear();
         
         for (int i = 0; i < lGIFTLIST.Count; i++)
         {
-            stINFO_GIFTBOXMSG GIFTLIST = (stINFO_GIFTBOXMSG) (lGIFTLIST[i]);
+            stINFO_GIFTBOXMSG GIFTLIST = lGIFTLIST[i];
             GIFTLIST.clear();
         }
         lGIFTLIST.Clear();
@@ -205,10 +205,10 @@ public class R_INFO_CHECKINCHANNEL
     {
     	// nISSUCCESS and nCHNO come from byte-sized reads widened to int, while nPORT comes from a
     	// long-sized read cast to int.
-    	nISSUCCESS = (int) PKMAKER.get_Byte(bBuffer);
+    	nISSUCCESS = PKMAKER.get_Byte(bBuffer);
     	szIP = PKMAKER.get_String(bBuffer);
-    	nPORT = (int) PKMAKER.get_Long(bBuffer);
-    	nCHNO = (int) PKMAKER.get_Byte(bBuffer);
+    	nPORT = PKMAKER.get_Long(bBuffer);
+    	nCHNO = PKMAKER.get_Byte(bBuffer);
     	szERRMSG = PKMAKER.get_String(bBuffer);
     }
     
@@ -239,7 +239,7 @@ public class R_INFO_CHANNELLISTREQ
 
         int RoomListIndexCount = 0;
         lCHANNELLIST = new List<stINFO_CHANNELLIST>();
-        RoomListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        RoomListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < RoomListIndexCount; i++)
         {
             stINFO_CHANNELLIST RoomList = new stINFO_CHANNELLIST();
@@ -260,7 +260,7 @@ public class R_INFO_CHANNELLISTREQ
     {
         for (int i = 0; i < lCHANNELLIST.Count; i++)
         {
-            stINFO_CHANNELLIST CHANNELLIST = (stINFO_CHANNELLIST) (lCHANNELLIST[i]);
+            stINFO_CHANNELLIST CHANNELLIST = lCHANNELLIST[i];
             CHANNELLIST.clear();
         }
 
@@ -347,7 +347,7 @@ public class R_INFO_MAININFOREQ
         lRANKLIST = new List<stINFO_RANKINFO>();
         // Same pattern as the connect reply. For a count of 2, two rank records are read before
         // the gift count, and a count of zero goes straight on to the gift count.
-        RankListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        RankListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < RankListIndexCount; i++)
         {
             stINFO_RANKINFO RANKLIST = new stINFO_RANKINFO();
@@ -357,7 +357,7 @@ public class R_INFO_MAININFOREQ
 
         int GiftListIndexCount = 0;
         lGIFTLIST = new List<stINFO_GIFTBOXMSG>();
-        GiftListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        GiftListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < GiftListIndexCount; i++)
         {
         	stINFO_GIFTBOXMSG GIFTLIST = new stINFO_GIFTBOXMSG();
@@ -385,14 +385,14 @@ public class R_INFO_MAININFOREQ
         
         for (int i = 0; i < lRANKLIST.Count; i++)
         {
-            stINFO_RANKINFO RANKLIST = (stINFO_RANKINFO) (lRANKLIST[i]);
+            stINFO_RANKINFO RANKLIST = lRANKLIST[i];
             RANKLIST.clear();
         }
         lRANKLIST.Clear();
         
         for (int i = 0; i < lGIFTLIST.Count; i++)
         {
-            stINFO_GIFTBOXMSG GIFTLIST = (stINFO_GIFTBOXMSG) (lGIFTLIST[i]);
+            stINFO_GIFTBOXMSG GIFTLIST = lGIFTLIST[i];
             GIFTLIST.clear();
         }
         lGIFTLIST.Clear();
@@ -413,8 +413,8 @@ public class R_INFO_REQERR
 
     public R_INFO_REQERR(ByteBuffer[] bBuffer)
     {
-    	nPACKETNUM = (int) PKMAKER.get_Long(bBuffer);
-    	nERRCODE = (int) PKMAKER.get_Byte(bBuffer);
+    	nPACKETNUM = PKMAKER.get_Long(bBuffer);
+    	nERRCODE = PKMAKER.get_Byte(bBuffer);
         szERRMSG = PKMAKER.get_String(bBuffer);
     }
     
@@ -487,7 +487,7 @@ public class R_INFO_RANKINFOREQ
 
         int RankListIndexCount = 0;
         lRANKLIST = new List<stINFO_RANKINFO>();
-        RankListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        RankListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < RankListIndexCount; i++)
         {
             stINFO_RANKINFO RANKLIST = new stINFO_RANKINFO();
@@ -504,7 +504,7 @@ public class R_INFO_RANKINFOREQ
     {
         for (int i = 0; i < lRANKLIST.Count; i++)
         {
-            stINFO_RANKINFO RANKLIST = (stINFO_RANKINFO) (lRANKLIST[i]);
+            stINFO_RANKINFO RANKLIST = lRANKLIST[i];
             RANKLIST.clear();
         }
 
@@ -930,7 +930,7 @@ public class R_INFO_SYNCADDRESSREADY
     public R_INFO_SYNCADDRESSREADY(ByteBuffer[] bBuffer)
     {
 
-        nTRANSMITCNT = (int) PKMAKER.get_Byte(bBuffer);
+        nTRANSMITCNT = PKMAKER.get_Byte(bBuffer);
     }
     
     ~R_INFO_SYNCADDRESSREADY()
@@ -1012,7 +1012,7 @@ public class R_INFO_SYNCADDRESSOK
     public R_INFO_SYNCADDRESSOK(ByteBuffer[] bBuffer)
     {
         szSUCCESSMSG = PKMAKER.get_String(bBuffer);
-        nTRANSMITCNT = (int) PKMAKER.get_Byte(bBuffer);
+        nTRANSMITCNT = PKMAKER.get_Byte(bBuffer);
 
         stMYOPTION = new stINFO_USEROPTION();
         stMYOPTION.set(bBuffer);
@@ -1083,7 +1083,7 @@ public class R_INFO_NEWSREQ
 
         int RoomListIndexCount = 0;
         lNEWS = new List<stINFO_NEWS>();
-        RoomListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        RoomListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < RoomListIndexCount; i++)
         {
             stINFO_NEWS RoomList = new stINFO_NEWS();
@@ -1100,7 +1100,7 @@ public class R_INFO_NEWSREQ
     {
         for (int i = 0; i < lNEWS.Count; i++)
         {
-            stINFO_NEWS NEWS = (stINFO_NEWS) (lNEWS[i]);
+            stINFO_NEWS NEWS = lNEWS[i];
             NEWS.clear();
         }
 
@@ -1162,7 +1162,7 @@ public class R_INFO_EVENTREQ
 
         int RoomListIndexCount = 0;
         lNEWS = new List<stINFO_NEWS>();
-        RoomListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        RoomListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < RoomListIndexCount; i++)
         {
             stINFO_NEWS RoomList = new stINFO_NEWS();
@@ -1179,7 +1179,7 @@ public class R_INFO_EVENTREQ
     {
         for (int i = 0; i < lNEWS.Count; i++)
         {
-            stINFO_NEWS NEWS = (stINFO_NEWS) (lNEWS[i]);
+            stINFO_NEWS NEWS = lNEWS[i];
             NEWS.clear();
         }
 
@@ -1249,16 +1249,16 @@ public class R_INFO_SHOPINFO
     {
         // These are four separate long-sized reads, each cast to int and stored in its own field.
         // Nothing here combines an _H field with its _L partner.
-        nGAMEMONEY_H = (int) PKMAKER.get_Long(bBuffer);
-        nGAMEMONEY_L = (int) PKMAKER.get_Long(bBuffer);
-        nCOIN_H = (int) PKMAKER.get_Long(bBuffer);
-        nCOIN_L = (int) PKMAKER.get_Long(bBuffer);
+        nGAMEMONEY_H = PKMAKER.get_Long(bBuffer);
+        nGAMEMONEY_L = PKMAKER.get_Long(bBuffer);
+        nCOIN_H = PKMAKER.get_Long(bBuffer);
+        nCOIN_L = PKMAKER.get_Long(bBuffer);
 
         int GameItemListIndexCount = 0;
         lGAMEITEM = new List<stINFO_GAMEITEM>();
         // The three lists follow one another directly. With counts of 2, 0 and 1, two game items
         // are read, the zero count leaves lSMSONCASH empty, and one transaction is then read.
-        GameItemListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        GameItemListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < GameItemListIndexCount; i++)
         {
             stINFO_GAMEITEM GAMEITEM = new stINFO_GAMEITEM();
@@ -1268,7 +1268,7 @@ public class R_INFO_SHOPINFO
 
         int SmsOnCashListIndexCount = 0;
         lSMSONCASH = new List<stINFO_SMSONCASH>();
-        SmsOnCashListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        SmsOnCashListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < SmsOnCashListIndexCount; i++)
         {
         	stINFO_SMSONCASH SMSONCASH = new stINFO_SMSONCASH();
@@ -1278,7 +1278,7 @@ public class R_INFO_SHOPINFO
 
         int TransactionListIndexCount = 0;
         lTRANSACTION = new List<stINFO_TRANSACTION>();
-        TransactionListIndexCount = (int) PKMAKER.get_Long(bBuffer);
+        TransactionListIndexCount = PKMAKER.get_Long(bBuffer);
         for (int i = 0; i < TransactionListIndexCount; i++)
         {
         	stINFO_TRANSACTION TRANSACTION = new stINFO_TRANSACTION();
@@ -1304,21 +1304,21 @@ public class R_INFO_SHOPINFO
         
         for (int i = 0; i < lGAMEITEM.Count; i++)
         {
-            stINFO_GAMEITEM GAMEITEM = (stINFO_GAMEITEM) (lGAMEITEM[i]);
+            stINFO_GAMEITEM GAMEITEM = lGAMEITEM[i];
             GAMEITEM.clear();
         }
         lGAMEITEM.Clear();
         
         for (int i = 0; i < lSMSONCASH.Count; i++)
         {
-            stINFO_SMSONCASH SMSONCASH = (stINFO_SMSONCASH) (lSMSONCASH[i]);
+            stINFO_SMSONCASH SMSONCASH = lSMSONCASH[i];
             SMSONCASH.clear();
         }
         lSMSONCASH.Clear();
         
         for (int i = 0; i < lTRANSACTION.Count; i++)
         {
-            stINFO_TRANSACTION TRANSACTION = (stINFO_TRANSACTION) (lTRANSACTION[i]);
+            stINFO_TRANSACTION TRANSACTION = lTRANSACTION[i];
             TRANSACTION.clear();
         }
         lTRANSACTION.Clear();

@@ -27,7 +27,7 @@ public class S_INFO_PLAYITEMREQ
 		// Strings start as empty, not null, and clear restores these same values.
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 	}
 
@@ -55,7 +55,7 @@ public class S_INFO_PLAYITEMREQ
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 	}
 }
@@ -78,7 +78,7 @@ public class R_INFO_PLAYITEMREQ
 		lp= PKMAKER.get_Long(bBuffer);
 
 		lPLAYITEMLIST = new List<stINFO_PLAYITEM>();
-	for(int i0=0; i0<(int)lp; ++i0)
+	for(int i0=0; i0<lp; ++i0)
 	{
 		stINFO_PLAYITEM stPLAYITEMLISTSub = new stINFO_PLAYITEM();
 // set reads from the same shared buffer, so each entry starts where the previous one ended.
@@ -121,10 +121,10 @@ public class S_INFO_GAMESTARTREQ
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 		lEQUIPITEM = new List<stINFO_EQUIPPLAYITEM>();
-		nDEVICETYPE = (int)0;
+		nDEVICETYPE = 0;
 	}
 
 	public void send()
@@ -142,7 +142,7 @@ public class S_INFO_GAMESTARTREQ
 		// entries.
 		lp= lEQUIPITEM.Count;
 		PKMAKER.make_Long(buffer, lp);
-	for(int i0=0; i0<(int)lp; ++i0)
+	for(int i0=0; i0<lp; ++i0)
 	{
 		stINFO_EQUIPPLAYITEM stEQUIPITEM = lEQUIPITEM[i0];
 // Each element's get is handed the outgoing buffer, so the element data follows the count in list
@@ -163,7 +163,7 @@ stEQUIPITEM.get(buffer);
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 		for(int i0=0; i0<lEQUIPITEM.Count; ++i0)
 		{
@@ -171,7 +171,7 @@ stEQUIPITEM.get(buffer);
 			ctEQUIPITEM.clear();
 		}
 		lEQUIPITEM.Clear();
-		nDEVICETYPE = (int)0;
+		nDEVICETYPE = 0;
 	}
 }
 
@@ -223,7 +223,7 @@ public class R_INFO_GAMESTARTREQ
 		lp= PKMAKER.get_Long(bBuffer);
 
 		lEQUIPITEM = new List<stINFO_EQUIPPLAYITEM>();
-	for(int i0=0; i0<(int)lp; ++i0)
+	for(int i0=0; i0<lp; ++i0)
 	{
 		stINFO_EQUIPPLAYITEM stEQUIPITEMSub = new stINFO_EQUIPPLAYITEM();
 stEQUIPITEMSub.set(bBuffer);
@@ -242,28 +242,28 @@ lEQUIPITEM.Add(stEQUIPITEMSub);
 	}
 	public void clear()
 	{
-		nCOIN_H = (int)0;
-		nCOIN_L = (int)0;
-		nCURGAMECNT = (int)0;
-		nGAMEIDX_H = (int)0;
-		nGAMEIDX_L = (int)0;
-		nMISSIONTYPE = (int)0;
-		nSETVALUE1 = (int)0;
-		nSETVALUE2 = (int)0;
-		nSETVALUE3 = (int)0;
-		nSETVALUE4 = (int)0;
-		nSETVALUE5 = (int)0;
+		nCOIN_H = 0;
+		nCOIN_L = 0;
+		nCURGAMECNT = 0;
+		nGAMEIDX_H = 0;
+		nGAMEIDX_L = 0;
+		nMISSIONTYPE = 0;
+		nSETVALUE1 = 0;
+		nSETVALUE2 = 0;
+		nSETVALUE3 = 0;
+		nSETVALUE4 = 0;
+		nSETVALUE5 = 0;
 	for(int i0=0; i0<lEQUIPITEM.Count; ++i0)
 	{
 		stINFO_EQUIPPLAYITEM ctEQUIPITEM = lEQUIPITEM[i0];
 ctEQUIPITEM.clear();
 	}
 		lEQUIPITEM.Clear();
-		nSETVALUE6 = (int)0;
-		nSETVALUE7 = (int)0;
-		nSETVALUE8 = (int)0;
-		nSETVALUE9 = (int)0;
-		nSETVALUE10 = (int)0;
+		nSETVALUE6 = 0;
+		nSETVALUE7 = 0;
+		nSETVALUE8 = 0;
+		nSETVALUE9 = 0;
+		nSETVALUE10 = 0;
 		szMONTH = string.Empty;
 	}
 }
@@ -288,13 +288,13 @@ public class S_INFO_GAMERESULTREQ
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
-		nGAMESCORE = (int)0;
-		nGAMEIDX_H = (int)0;
-		nGAMEIDX_L = (int)0;
-		nPLAYTIME = (int)0;
-		nPAUSETIME = (int)0;
+		nGAMESCORE = 0;
+		nGAMEIDX_H = 0;
+		nGAMEIDX_L = 0;
+		nPLAYTIME = 0;
+		nPAUSETIME = 0;
 		lSCORELOG = new List<stINFO_SCORELOG>();
 	}
 
@@ -319,7 +319,7 @@ public class S_INFO_GAMERESULTREQ
 		// Count of log entries. For example, 2 is followed by two entries, each written by its own
 		// get; an empty list sends only the count 0.
 		PKMAKER.make_Long(buffer, lp);
-	for(int i0=0; i0<(int)lp; ++i0)
+	for(int i0=0; i0<lp; ++i0)
 	{
 		stINFO_SCORELOG stSCORELOG = lSCORELOG[i0];
 stSCORELOG.get(buffer);
@@ -334,13 +334,13 @@ stSCORELOG.get(buffer);
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
-		nGAMESCORE = (int)0;
-		nGAMEIDX_H = (int)0;
-		nGAMEIDX_L = (int)0;
-		nPLAYTIME = (int)0;
-		nPAUSETIME = (int)0;
+		nGAMESCORE = 0;
+		nGAMEIDX_H = 0;
+		nGAMEIDX_L = 0;
+		nPLAYTIME = 0;
+		nPAUSETIME = 0;
 		for(int i0=0; i0<lSCORELOG.Count; ++i0)
 		{
 			stINFO_SCORELOG ctSCORELOG = lSCORELOG[i0];
@@ -407,26 +407,26 @@ stMYLEVEL.set(bBuffer);
 	}
 	public void clear()
 	{
-		nCOIN_H = (int)0;
-		nCOIN_L = (int)0;
-		nGAMEMONEY_H = (int)0;
-		nGAMEMONEY_L = (int)0;
-		nMAXGAMECNT = (int)0;
-		nCURGAMECNT = (int)0;
-		nCHARGETIME = (int)0;
-		nBESTSCORE = (int)0;
-		nGAMESCORE = (int)0;
-		nBONUSSCORE = (int)0;
-		nGETEXP = (int)0;
-		nGETCOIN = (int)0;
-		nGETGAMEMONEY = (int)0;
-		nISWEEKBEST = (int)0;
+		nCOIN_H = 0;
+		nCOIN_L = 0;
+		nGAMEMONEY_H = 0;
+		nGAMEMONEY_L = 0;
+		nMAXGAMECNT = 0;
+		nCURGAMECNT = 0;
+		nCHARGETIME = 0;
+		nBESTSCORE = 0;
+		nGAMESCORE = 0;
+		nBONUSSCORE = 0;
+		nGETEXP = 0;
+		nGETCOIN = 0;
+		nGETGAMEMONEY = 0;
+		nISWEEKBEST = 0;
 		// stMYLEVEL is cleared in place rather than replaced, so any reference already taken to it
 		// sees the result of its clear.
 		stMYLEVEL.clear();
-		nBONUSPER = (int)0;
-		nLVUPPER = (int)0;
-		nLVUPCOIN = (int)0;
+		nBONUSPER = 0;
+		nLVUPPER = 0;
+		nLVUPCOIN = 0;
 	}
 }
 
@@ -445,7 +445,7 @@ public class S_INFO_PURCHASINGREQ
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 		szITEMCODE = string.Empty;
 	}
@@ -469,7 +469,7 @@ public class S_INFO_PURCHASINGREQ
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 		szITEMCODE = string.Empty;
 	}
@@ -504,14 +504,14 @@ public class R_INFO_PURCHASINGREQ
 	}
 	public void clear()
 	{
-		nISSUCCESS = (int)0;
+		nISSUCCESS = 0;
 		szRESULTMSG = string.Empty;
-		nGAMEMONEY_H = (int)0;
-		nGAMEMONEY_L = (int)0;
-		nCOIN_H = (int)0;
-		nCOIN_L = (int)0;
-		nMAXGAMECNT = (int)0;
-		nCURGAMECNT = (int)0;
+		nGAMEMONEY_H = 0;
+		nGAMEMONEY_L = 0;
+		nCOIN_H = 0;
+		nCOIN_L = 0;
+		nMAXGAMECNT = 0;
+		nCURGAMECNT = 0;
 	}
 }
 
@@ -529,7 +529,7 @@ public class S_INFO_NOTICEINFOREQ
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 	}
 
@@ -551,7 +551,7 @@ public class S_INFO_NOTICEINFOREQ
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 	}
 }
@@ -579,7 +579,7 @@ public class R_INFO_NOTICEINFOREQ
 		lp= PKMAKER.get_Long(bBuffer);
 
 		lRANKLIST = new List<stINFO_RANKINFO>();
-	for(int i0=0; i0<(int)lp; ++i0)
+	for(int i0=0; i0<lp; ++i0)
 	{
 		stINFO_RANKINFO stRANKLISTSub = new stINFO_RANKINFO();
 stRANKLISTSub.set(bBuffer);
@@ -590,7 +590,7 @@ lRANKLIST.Add(stRANKLISTSub);
 		lp= PKMAKER.get_Long(bBuffer);
 
 		lGIFTLIST = new List<stINFO_GIFTBOXMSG>();
-	for(int i0=0; i0<(int)lp; ++i0)
+	for(int i0=0; i0<lp; ++i0)
 	{
 		stINFO_GIFTBOXMSG stGIFTLISTSub = new stINFO_GIFTBOXMSG();
 stGIFTLISTSub.set(bBuffer);
@@ -624,11 +624,11 @@ ctRANKLISTSub.clear();
 ctGIFTLISTSub.clear();
 	}
 		lGIFTLIST.Clear();
-		nMAXGAMECNT = (int)0;
-		nCURGAMECNT = (int)0;
-		nCHARGETIME = (int)0;
-		nRESETTIME = (int)0;
-		nNEWMSGCNT = (int)0;
+		nMAXGAMECNT = 0;
+		nCURGAMECNT = 0;
+		nCHARGETIME = 0;
+		nRESETTIME = 0;
+		nNEWMSGCNT = 0;
 	}
 }
 
@@ -646,7 +646,7 @@ public class S_INFO_PLAYITEMINFOREQ
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 	}
 
@@ -668,7 +668,7 @@ public class S_INFO_PLAYITEMINFOREQ
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 	}
 }
@@ -694,9 +694,9 @@ public class R_INFO_PLAYITEMINFOREQ
 	}
 	public void clear()
 	{
-		nMAXGAMECNT = (int)0;
-		nCURGAMECNT = (int)0;
-		nCHARGETIME = (int)0;
+		nMAXGAMECNT = 0;
+		nCURGAMECNT = 0;
+		nCHARGETIME = 0;
 	}
 }
 
@@ -714,7 +714,7 @@ public class S_INFO_CASUALSHOPINFO
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 	}
 
@@ -736,7 +736,7 @@ public class S_INFO_CASUALSHOPINFO
 	{
 		szID = string.Empty;
 		szSID = string.Empty;
-		nLANG = (int)0;
+		nLANG = 0;
 		szGAMECODE = string.Empty;
 	}
 }
@@ -770,7 +770,7 @@ public class R_INFO_CASUALSHOPINFO
 		lp= PKMAKER.get_Long(bBuffer);
 
 		lGAMEITEM = new List<stINFO_CASUALGAMEITEM>();
-	for(int i0=0; i0<(int)lp; ++i0)
+	for(int i0=0; i0<lp; ++i0)
 	{
 		stINFO_CASUALGAMEITEM stGAMEITEMListSub = new stINFO_CASUALGAMEITEM();
 stGAMEITEMListSub.set(bBuffer);
@@ -780,7 +780,7 @@ stGAMEITEMListSub.set(bBuffer);
 		lp= PKMAKER.get_Long(bBuffer);
 
 		lSMSONCASH = new List<stINFO_CASUALSMSONCASH>();
-	for(int i0=0; i0<(int)lp; ++i0)
+	for(int i0=0; i0<lp; ++i0)
 	{
 		stINFO_CASUALSMSONCASH stSMSONCASHListSub = new stINFO_CASUALSMSONCASH();
 stSMSONCASHListSub.set(bBuffer);
@@ -792,7 +792,7 @@ stSMSONCASHListSub.set(bBuffer);
 		lp= PKMAKER.get_Long(bBuffer);
 
 		lTRANSACTION = new List<stINFO_TRANSACTION>();
-	for(int i0=0; i0<(int)lp; ++i0)
+	for(int i0=0; i0<lp; ++i0)
 	{
 		stINFO_TRANSACTION stTRANSACTIONSub = new stINFO_TRANSACTION();
 stTRANSACTIONSub.set(bBuffer);
@@ -808,10 +808,10 @@ lTRANSACTION.Add(stTRANSACTIONSub);
 	/// </summary>
 	public void clear()
 	{
-		nGAMEMONEY_H = (int)0;
-		nGAMEMONEY_L = (int)0;
-		nCOIN_H = (int)0;
-		nCOIN_L = (int)0;
+		nGAMEMONEY_H = 0;
+		nGAMEMONEY_L = 0;
+		nCOIN_H = 0;
+		nCOIN_L = 0;
 	for(int i0=0; i0<lGAMEITEM.Count; ++i0)
 	{
 		stINFO_CASUALGAMEITEM ctGAMEITEMList = lGAMEITEM[i0];

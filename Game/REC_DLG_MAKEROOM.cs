@@ -182,12 +182,12 @@ public class REC_DLG_MAKEROOM : MonoBehaviour
 					if (n64Ante == 0L)
 					{
 						ulItem.text = LTEXTUI.get(LTEXTUIIDX.COMMON_T_0ANTE);		
-						UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>() as UISprite;
+						UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
 						uSprGold.enabled = false;
 					}
 					else
 					{
-						UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>() as UISprite;
+						UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
 						if (n64Ante < 100)
 						{
 							ulItem.text = szAnte;
@@ -256,12 +256,12 @@ public class REC_DLG_MAKEROOM : MonoBehaviour
 					if (n64Ante == 0)
 					{
 						ulItem.text = LTEXTUI.get(LTEXTUIIDX.COMMON_T_0ANTE);		
-						UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>() as UISprite;
+						UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
 						uSprGold.enabled = false;
 					}
 					else
 					{
-						UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>() as UISprite;
+						UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
 						if (n64Ante < 100)
 						{
 							ulItem.text = szAnte;

@@ -194,12 +194,12 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 				{
 					uNumeric.text = LTEXTUI.get(LTEXTUIIDX.COMMON_T_0ANTE);
 
-					UISprite uSprGold = (UISprite)obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
+					UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
 					uSprGold.enabled = false;
 				}
 				else
 				{
-					UISprite uSprGold = (UISprite)obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
+					UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
 
 					// Values below 100 show their own text with the silver icon. From 100 up they
 					// show nMoney / 100 with the gold icon, so 2500 reads as 25.
@@ -272,12 +272,12 @@ public class REC_DLG_MAKEROOM_JANG : MonoBehaviour
 				{
 					uNumeric.text = LTEXTUI.get(LTEXTUIIDX.COMMON_T_0ANTE);
 
-					UISprite uSprGold = (UISprite)obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
+					UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
 					uSprGold.enabled = false;
 				}
 				else
 				{
-					UISprite uSprGold = (UISprite)obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
+					UISprite uSprGold = obj.transform.FindChild("K_GOLD").GetComponent<UISprite>();
 
 					if (nMoney < 100)
 					{

@@ -251,8 +251,8 @@ public class StorePPCardSMS : MonoBehaviour {
 	
 	void UpdateGameHeartCreateTime() {
 		// Formats the remaining seconds as m:ss; 125 gives "2:05".
-		int leftMin 	= (int)gPTBuffer.GameHeartInfo.iChargeTime / 60;
-		int leftSec 	= (int)gPTBuffer.GameHeartInfo.iChargeTime % 60;
+		int leftMin 	= gPTBuffer.GameHeartInfo.iChargeTime / 60;
+		int leftSec 	= gPTBuffer.GameHeartInfo.iChargeTime % 60;
 		
 		ulHeartCount.text = leftMin.ToString() + ":";
 		if( leftSec < 10 ) {

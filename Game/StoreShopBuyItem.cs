@@ -85,7 +85,7 @@ public class StoreShopBuyItem : MonoBehaviour {
 		// ios, iab cash
 		if (StoreAppleIAP.Instance.isIAPMode() || StoreAppleIAP.Instance.isIABMode()) {
 			if (pItem == SHOP_ITEM.eNONE) {
-				float fusd = (float)(payM) / 100.0f;
+				float fusd = payM / 100.0f;
 				ulPayItem.text = "$" + fusd.ToString();
 
 				return ;

@@ -102,7 +102,7 @@ public class stRESULTPART
 		for (int i=0; i<nCnt; i++)
 		{
 			stCARDINFO lCARD_Class;
-			lCARD_Class = (stCARDINFO)lCARD[i];
+			lCARD_Class = lCARD[i];
 			lCARD_Class.get( bBuffer );
 		}
 		nCnt = lWINLOSE.Count;
@@ -110,7 +110,7 @@ public class stRESULTPART
 		for (int i=0; i<nCnt; i++)
 		{
 			stRESULTPARTINFO lWINLOSE_Class;
-			lWINLOSE_Class = (stRESULTPARTINFO)lWINLOSE[i];
+			lWINLOSE_Class = lWINLOSE[i];
 			lWINLOSE_Class.get( bBuffer );
 		}		
 	}
@@ -128,7 +128,7 @@ public class stRESULTPART
 		for (int i=0; i<lCARD.Count; i++)
 		{
 			stCARDINFO lCARD_Class;
-			lCARD_Class = (stCARDINFO)lCARD[i];
+			lCARD_Class = lCARD[i];
 			lCARD_Class.clear();
 		}
 		lCARD.Clear();
@@ -136,7 +136,7 @@ public class stRESULTPART
 		for (int i=0; i<lWINLOSE.Count; i++)
 		{
 			stRESULTPARTINFO lWINLOSE_Class;
-			lWINLOSE_Class = (stRESULTPARTINFO)lWINLOSE[i];
+			lWINLOSE_Class = lWINLOSE[i];
 			lWINLOSE_Class.clear();
 		}
 		lWINLOSE.Clear();		

@@ -30,13 +30,13 @@ public class stINFO_USEROPTION {
 	/// lands on the wrong bytes.
 	/// </summary>
 	public void set( ByteBuffer[] bBuffer ) {	
-		nRECMSG = (int)PKMAKER.get_Byte( bBuffer );	
-		nRECINVITEFRIEND = (int)PKMAKER.get_Byte( bBuffer );	
+		nRECMSG = PKMAKER.get_Byte( bBuffer );	
+		nRECINVITEFRIEND = PKMAKER.get_Byte( bBuffer );	
 		szSTATUSMSG = PKMAKER.get_String( bBuffer );	
-		nAUTOSYNCADDRESS = (int)PKMAKER.get_Byte( bBuffer );	
-		nISCONFIRMPHONENUM = (int)PKMAKER.get_Byte( bBuffer );	
-		nISINTEGONGAMEID = (int)PKMAKER.get_Byte( bBuffer );	
-		nISSYNCADDRESS = (int)PKMAKER.get_Byte( bBuffer );	
+		nAUTOSYNCADDRESS = PKMAKER.get_Byte( bBuffer );	
+		nISCONFIRMPHONENUM = PKMAKER.get_Byte( bBuffer );	
+		nISINTEGONGAMEID = PKMAKER.get_Byte( bBuffer );	
+		nISSYNCADDRESS = PKMAKER.get_Byte( bBuffer );	
 	}
 	/// <summary>
 	/// Writes the body in the exact order set reads it. The flag values go through make_Byte, so

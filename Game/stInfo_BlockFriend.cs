@@ -24,8 +24,8 @@ public class stINFO_BLOCKFRIEND {
 	public void set( ByteBuffer[] bBuffer ) {
 		stPROFILE.set( bBuffer );
 		stFRIENDTYPE.set( bBuffer );
-		nHIDX = (int)PKMAKER.get_Long( bBuffer );	
-		nLIDX = (int)PKMAKER.get_Long( bBuffer );	
+		nHIDX = PKMAKER.get_Long( bBuffer );	
+		nLIDX = PKMAKER.get_Long( bBuffer );	
 	}
 	public void get( ByteBuffer bBuffer ) {
 		stPROFILE.get( bBuffer );

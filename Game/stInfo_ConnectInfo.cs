@@ -28,11 +28,11 @@ public class stINFO_CONNECTINFO {
 	public void set( ByteBuffer[] bBuffer ) {	
 		szLASTCONNECT = PKMAKER.get_String( bBuffer );	
 		szLASTGAMECODE = PKMAKER.get_String( bBuffer );	
-		nISCONNECTED = (int)PKMAKER.get_Byte( bBuffer );	
+		nISCONNECTED = PKMAKER.get_Byte( bBuffer );	
 		szCURGAMECODE = PKMAKER.get_String( bBuffer );	
 		szCURCHANNEL = PKMAKER.get_String( bBuffer );	
-		nCURCHNO = (int)PKMAKER.get_Long( bBuffer );	
-		nCURROOMNO = (int)PKMAKER.get_Long( bBuffer );	
+		nCURCHNO = PKMAKER.get_Long( bBuffer );	
+		nCURROOMNO = PKMAKER.get_Long( bBuffer );	
 	}
 	/// <summary>
 	/// Writes the same seven values in the sequence set reads them.

@@ -23,12 +23,12 @@ public class stINFO_DATE {
 	/// get must keep this order and this helper.
 	/// </summary>
 	public void set( ByteBuffer[] bBuffer ) {	
-		nYEAR = (int)PKMAKER.get_Byte( bBuffer );	
-		nMONTH = (int)PKMAKER.get_Byte( bBuffer );	
-		nDAY = (int)PKMAKER.get_Byte( bBuffer );	
-		nHOUR = (int)PKMAKER.get_Byte( bBuffer );	
-		nMIN = (int)PKMAKER.get_Byte( bBuffer );	
-		nSEC = (int)PKMAKER.get_Byte( bBuffer );	
+		nYEAR = PKMAKER.get_Byte( bBuffer );	
+		nMONTH = PKMAKER.get_Byte( bBuffer );	
+		nDAY = PKMAKER.get_Byte( bBuffer );	
+		nHOUR = PKMAKER.get_Byte( bBuffer );	
+		nMIN = PKMAKER.get_Byte( bBuffer );	
+		nSEC = PKMAKER.get_Byte( bBuffer );	
 	}
 	/// <summary>
 	/// Writes the parts in the order set reads them. All six, the year included, go through the

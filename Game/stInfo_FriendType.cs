@@ -20,9 +20,9 @@ public class stINFO_FRIENDTYPE {
 	/// Order is phone, then the platform flag, then the in-game flag. get matches it.
 	/// </summary>
 	public void set( ByteBuffer[] bBuffer ) {	
-		nISPHONE = (int)PKMAKER.get_Byte( bBuffer );	
-		nISFACEBOOK = (int)PKMAKER.get_Byte( bBuffer );	
-		nISONGAME = (int)PKMAKER.get_Byte( bBuffer );	
+		nISPHONE = PKMAKER.get_Byte( bBuffer );	
+		nISFACEBOOK = PKMAKER.get_Byte( bBuffer );	
+		nISONGAME = PKMAKER.get_Byte( bBuffer );	
 	}
 	public void get( ByteBuffer bBuffer ) {	
 		PKMAKER.make_Byte( bBuffer, nISPHONE );	

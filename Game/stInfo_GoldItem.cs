@@ -22,10 +22,10 @@ public class stINFO_GOLDITEM {
 	/// </summary>
 	public void set( ByteBuffer[] bBuffer ) {	
 		szCODE = PKMAKER.get_String( bBuffer );	
-		nONCASH = (int)PKMAKER.get_Long( bBuffer );	
-		nHGOLD = (int)PKMAKER.get_Long( bBuffer );	
-		nLGOLD = (int)PKMAKER.get_Long( bBuffer );	
-		nITEMTYPE = (int)PKMAKER.get_Byte( bBuffer );	
+		nONCASH = PKMAKER.get_Long( bBuffer );	
+		nHGOLD = PKMAKER.get_Long( bBuffer );	
+		nLGOLD = PKMAKER.get_Long( bBuffer );	
+		nITEMTYPE = PKMAKER.get_Byte( bBuffer );	
 	}
 	public void get( ByteBuffer bBuffer ) {	
 		PKMAKER.make_String( bBuffer, szCODE );	

@@ -27,8 +27,8 @@ public class stINFO_LISTPROFILE {
 		szID = PKMAKER.get_String( bBuffer );	
 		szNICK = PKMAKER.get_String( bBuffer );	
 		szPHOTO = PKMAKER.get_String( bBuffer );	
-		nSEX = (int)PKMAKER.get_Byte( bBuffer );	
-		nAUTHPHONE = (int)PKMAKER.get_Byte( bBuffer );	
+		nSEX = PKMAKER.get_Byte( bBuffer );	
+		nAUTHPHONE = PKMAKER.get_Byte( bBuffer );	
 	}
 	/// <summary>
 	/// Writes the same five values in set's order.

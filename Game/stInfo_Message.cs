@@ -26,9 +26,9 @@ public class stINFO_MESSAGE {
 	public void set( ByteBuffer[] bBuffer ) {
 		stFROMPROFILE.set( bBuffer );
 		szDATE = PKMAKER.get_String( bBuffer );	
-		nHMSGIDX = (int)PKMAKER.get_Long( bBuffer );	
-		nLMSGIDX = (int)PKMAKER.get_Long( bBuffer );	
-		nMSGTYPE = (int)PKMAKER.get_Byte( bBuffer );	
+		nHMSGIDX = PKMAKER.get_Long( bBuffer );	
+		nLMSGIDX = PKMAKER.get_Long( bBuffer );	
+		nMSGTYPE = PKMAKER.get_Byte( bBuffer );	
 		szMSG = System.Text.Encoding.UTF8.GetString(PKMAKER.get_ByteArray( bBuffer ));	
 	}
 	/// <summary>

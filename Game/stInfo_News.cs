@@ -33,9 +33,9 @@ public class stINFO_NEWS {
 	/// decoded as UTF-8 here. The two index values are each Longs cast to int, H before L.
 	/// </summary>
 	public void set( ByteBuffer[] bBuffer ) {	
-		nNEWSTYPE = (int)PKMAKER.get_Byte( bBuffer );	
-		nHNEWSIDX = (int)PKMAKER.get_Long( bBuffer );	
-		nLNEWSIDX = (int)PKMAKER.get_Long( bBuffer );	
+		nNEWSTYPE = PKMAKER.get_Byte( bBuffer );	
+		nHNEWSIDX = PKMAKER.get_Long( bBuffer );	
+		nLNEWSIDX = PKMAKER.get_Long( bBuffer );	
 		szNEWSTITLE = PKMAKER.get_String( bBuffer );	
 		szSTARTDATE = PKMAKER.get_String( bBuffer );	
 		szENDDATE = PKMAKER.get_String( bBuffer );	

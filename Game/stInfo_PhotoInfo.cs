@@ -18,8 +18,8 @@ public class stINFO_PHOTOINFO {
 	/// </summary>
 	public void set( ByteBuffer[] bBuffer ) {	
 		szPHOTO = PKMAKER.get_String( bBuffer );	
-		nUSE = (int)PKMAKER.get_Byte( bBuffer );	
-		nWAITSTATE = (int)PKMAKER.get_Byte( bBuffer );	
+		nUSE = PKMAKER.get_Byte( bBuffer );	
+		nWAITSTATE = PKMAKER.get_Byte( bBuffer );	
 	}
 	public void get( ByteBuffer bBuffer ) {	
 		PKMAKER.make_String( bBuffer, szPHOTO );	

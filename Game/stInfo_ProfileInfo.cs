@@ -41,16 +41,16 @@ public class stINFO_PROFILEINFO {
 	public void set( ByteBuffer[] bBuffer ) {	
 		szID = PKMAKER.get_String( bBuffer );	
 		szNICK = PKMAKER.get_String( bBuffer );	
-		nSEX = (int)PKMAKER.get_Byte( bBuffer );	
-		nLEVEL = (int)PKMAKER.get_Byte( bBuffer );	
+		nSEX = PKMAKER.get_Byte( bBuffer );	
+		nLEVEL = PKMAKER.get_Byte( bBuffer );	
 		szPHOTO = PKMAKER.get_String( bBuffer );	
-		nGAMEMONEY_H = (int)PKMAKER.get_Long( bBuffer );	
-		nGAMEMONEY_L = (int)PKMAKER.get_Long( bBuffer );	
-		nCOIN_H = (int)PKMAKER.get_Long( bBuffer );	
-		nCOIN_L = (int)PKMAKER.get_Long( bBuffer );	
+		nGAMEMONEY_H = PKMAKER.get_Long( bBuffer );	
+		nGAMEMONEY_L = PKMAKER.get_Long( bBuffer );	
+		nCOIN_H = PKMAKER.get_Long( bBuffer );	
+		nCOIN_L = PKMAKER.get_Long( bBuffer );	
 		szSTATUSMSG = PKMAKER.get_String( bBuffer );	
-		nLIKECNT = (int)PKMAKER.get_Long( bBuffer );	
-		nAUTHPHONE = (int)PKMAKER.get_Byte( bBuffer );	
+		nLIKECNT = PKMAKER.get_Long( bBuffer );	
+		nAUTHPHONE = PKMAKER.get_Byte( bBuffer );	
 	}
 	/// <summary>
 	/// Mirrors set. If a field's helper (Byte or Long) changes here but not in set, the byte count

@@ -32,13 +32,13 @@ public class stINFO_PUZZLEITEM {
 	/// </summary>
 	public void set( ByteBuffer[] bBuffer ) {	
 		szCODE = PKMAKER.get_String( bBuffer );	
-		nONCASH = (int)PKMAKER.get_Long( bBuffer );	
-		nHGOLD = (int)PKMAKER.get_Long( bBuffer );	
-		nLGOLD = (int)PKMAKER.get_Long( bBuffer );	
+		nONCASH = PKMAKER.get_Long( bBuffer );	
+		nHGOLD = PKMAKER.get_Long( bBuffer );	
+		nLGOLD = PKMAKER.get_Long( bBuffer );	
 		szIMGURL = PKMAKER.get_String( bBuffer );	
 		szITEMNAME = PKMAKER.get_String( bBuffer );	
 		szITEMINFO = PKMAKER.get_String( bBuffer );	
-		nITEMTYPE = (int)PKMAKER.get_Byte( bBuffer );	
+		nITEMTYPE = PKMAKER.get_Byte( bBuffer );	
 	}
 	/// <summary>
 	/// Writes exactly what set reads, in the same order and with the same helpers.

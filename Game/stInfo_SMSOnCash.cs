@@ -29,10 +29,10 @@ public class stINFO_SMSONCASH {
 	public void set( ByteBuffer[] bBuffer ) {	
 		szSMSNUM = PKMAKER.get_String( bBuffer );	
 		szSMSTEXT = PKMAKER.get_String( bBuffer );	
-		nSALEVALUE = (int)PKMAKER.get_Long( bBuffer );	
-		nONCASH = (int)PKMAKER.get_Long( bBuffer );	
-		nHEARTVALUE = (int)PKMAKER.get_Long( bBuffer );	
-		nCOINVALUE = (int)PKMAKER.get_Long( bBuffer );	
+		nSALEVALUE = PKMAKER.get_Long( bBuffer );	
+		nONCASH = PKMAKER.get_Long( bBuffer );	
+		nHEARTVALUE = PKMAKER.get_Long( bBuffer );	
+		nCOINVALUE = PKMAKER.get_Long( bBuffer );	
 		szHEARTMSG = PKMAKER.get_String( bBuffer );	
 		szCOINMSG = PKMAKER.get_String( bBuffer );	
 	}

@@ -14,7 +14,7 @@ public class stINFO_TRANSACTION {
 	/// Reads the type byte, then the transaction ID string. get writes them in the same order.
 	/// </summary>
 	public void set( ByteBuffer[] bBuffer ) {	
-		nTYPE = (int)PKMAKER.get_Byte( bBuffer );	
+		nTYPE = PKMAKER.get_Byte( bBuffer );	
 		szTRANSACTIONID = PKMAKER.get_String( bBuffer );	
 	}
 	public void get( ByteBuffer bBuffer ) {	

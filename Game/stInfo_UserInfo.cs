@@ -26,7 +26,7 @@ public class stINFO_USERINFO {
 		stPROFILE.set( bBuffer );
 		stRECORD.set( bBuffer );
 		stCONNECTINFO.set( bBuffer );
-		nISFRIEND = (int)PKMAKER.get_Byte( bBuffer );	
+		nISFRIEND = PKMAKER.get_Byte( bBuffer );	
 	}
 	public void get( ByteBuffer bBuffer ) {
 		stPROFILE.get( bBuffer );

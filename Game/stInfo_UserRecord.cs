@@ -25,11 +25,11 @@ public class stINFO_USERRECORD {
 	/// profile, so its order here must match get.
 	/// </summary>
 	public void set( ByteBuffer[] bBuffer ) {	
-		nGAMECNT = (int)PKMAKER.get_Long( bBuffer );	
-		nBESTSCORE_H = (int)PKMAKER.get_Long( bBuffer );	
-		nBESTSCORE_L = (int)PKMAKER.get_Long( bBuffer );	
-		nCURSCORE_H = (int)PKMAKER.get_Long( bBuffer );	
-		nCURSCORE_L = (int)PKMAKER.get_Long( bBuffer );	
+		nGAMECNT = PKMAKER.get_Long( bBuffer );	
+		nBESTSCORE_H = PKMAKER.get_Long( bBuffer );	
+		nBESTSCORE_L = PKMAKER.get_Long( bBuffer );	
+		nCURSCORE_H = PKMAKER.get_Long( bBuffer );	
+		nCURSCORE_L = PKMAKER.get_Long( bBuffer );	
 	}
 	public void get( ByteBuffer bBuffer ) {	
 		PKMAKER.make_Long( bBuffer, nGAMECNT );	

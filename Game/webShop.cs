@@ -77,7 +77,7 @@ public class webShop : MonoBehaviour {
 				string szMsg = token[1].Trim();
 				Debug.Log(szMsg);
 				
-				int nCode = (int)szMsg[0];			// 처음 바디는 숫자값임. 점검중, 정상중 0 , 1 그 이외 응답이 아님
+				int nCode = szMsg[0];			// 처음 바디는 숫자값임. 점검중, 정상중 0 , 1 그 이외 응답이 아님
 				if (nCode >= 48 && nCode <= 57)
 				{
 					float fTemp = float.Parse(szMsg);
@@ -151,7 +151,7 @@ public class webShop : MonoBehaviour {
 			if (token.Length > 2)	
 			{
 				string szMsg = token[1].Trim();
-				int nCode = (int)szMsg[0];			// 처음 바디는 숫자값임. 점검중, 정상중 0 , 1 그 이외 응답이 아님
+				int nCode = szMsg[0];			// 처음 바디는 숫자값임. 점검중, 정상중 0 , 1 그 이외 응답이 아님
 				if (nCode >= 48 && nCode <= 57)
 				{
 					buyResult = int.Parse(szMsg);
