@@ -680,9 +680,9 @@ public class stINFO_PET_R
 		{
 			// Each entry is a new object, so list items never share state with each other or with
 			// earlier packets.
-			stINFO_PETABILITY_R aa = new stINFO_PETABILITY_R();
-			aa.set(bBuffer);
-			lABILITY.Add(aa);
+			stINFO_PETABILITY_R ability = new stINFO_PETABILITY_R();
+			ability.set(bBuffer);
+			lABILITY.Add(ability);
 		}
 		nTYPE = PKMAKER.get_Byte(bBuffer);
 		nIDX_H = PKMAKER.get_Long(bBuffer);
@@ -711,8 +711,8 @@ public class stINFO_PET_R
 		PKMAKER.make_Long(bBuffer, iCnt);
 		for ( int i = 0; i < iCnt; i++ )
 		{
-			stINFO_PETABILITY_R aa = lABILITY[i];
-			aa.get(bBuffer);
+			stINFO_PETABILITY_R ability = lABILITY[i];
+			ability.get(bBuffer);
 		}
 		PKMAKER.make_Byte(bBuffer, nTYPE);
 		PKMAKER.make_Long(bBuffer, nIDX_H);
@@ -739,8 +739,8 @@ public class stINFO_PET_R
 	{
 		for (int j=0; j<lABILITY.Count; j++)
 		{
-			stINFO_PETABILITY_R aa = lABILITY[j];
-			aa.clear();
+			stINFO_PETABILITY_R ability = lABILITY[j];
+			ability.clear();
 		}
 		lABILITY.Clear();
 		nTYPE = 0;
@@ -796,9 +796,9 @@ public class stINFO_FLEETINFO_R
 		iCnt = PKMAKER.get_Long(bBuffer);
 		for ( int i = 0; i < iCnt; i++ )
 		{
-			stINFO_PET_R aa = new stINFO_PET_R();
-			aa.set(bBuffer);
-			lMYPET.Add(aa);
+			stINFO_PET_R pet = new stINFO_PET_R();
+			pet.set(bBuffer);
+			lMYPET.Add(pet);
 		}
 	}
 	
@@ -813,8 +813,8 @@ public class stINFO_FLEETINFO_R
 		PKMAKER.make_Long(bBuffer, iCnt);
 		for ( int i = 0; i < iCnt; i++ )
 		{
-			stINFO_PET_R aa = lMYPET[i];
-			aa.get(bBuffer);
+			stINFO_PET_R pet = lMYPET[i];
+			pet.get(bBuffer);
 		}
 	}
 	
@@ -827,8 +827,8 @@ public class stINFO_FLEETINFO_R
 		stMYSHIP.clear();
 		for (int j=0; j<lMYPET.Count; j++)
 		{
-			stINFO_PET_R aa = lMYPET[j];
-			aa.clear();
+			stINFO_PET_R pet = lMYPET[j];
+			pet.clear();
 		}
 		lMYPET.Clear();
 	}
@@ -924,9 +924,9 @@ public class stINFO_PETRESULT_R
 		iCnt = PKMAKER.get_Long(bBuffer);
 		for ( int i = 0; i < iCnt; i++ )
 		{
-			stINFO_PETABILITY_R aa = new stINFO_PETABILITY_R();
-			aa.set(bBuffer);
-			lABILITY.Add(aa);
+			stINFO_PETABILITY_R ability = new stINFO_PETABILITY_R();
+			ability.set(bBuffer);
+			lABILITY.Add(ability);
 		}
 	}
 	
@@ -943,8 +943,8 @@ public class stINFO_PETRESULT_R
 		PKMAKER.make_Long(bBuffer, iCnt);
 		for ( int i = 0; i < iCnt; i++ )
 		{
-			stINFO_PETABILITY_R aa = lABILITY[i];
-			aa.get(bBuffer);
+			stINFO_PETABILITY_R ability = lABILITY[i];
+			ability.get(bBuffer);
 		}
 	}
 	
@@ -960,8 +960,8 @@ public class stINFO_PETRESULT_R
 		nGRADE = 0;
 		for (int j=0; j<lABILITY.Count; j++)
 		{
-			stINFO_PETABILITY_R aa = lABILITY[j];
-			aa.clear();
+			stINFO_PETABILITY_R ability = lABILITY[j];
+			ability.clear();
 		}
 		lABILITY.Clear();
 	}
